@@ -1610,6 +1610,32 @@ namespace BririVio
 			
 			public const int zdtm_image = 2131296891;
 			
+			public const int dl_telphone_number = 2131296898;
+			
+			public const int quit_dl = 2131296899;
+			
+			public const int dl_tel_password = 2131296900;
+			
+			public const int checkBox1 = 2131296901;
+			
+			public const int DL_Register1 = 2131296902;
+			
+			public const int spinner1 = 2131296903;
+			
+			public const int RL_spinner = 2131296904;
+			
+			public const int RL_ZH = 2131296905;
+			
+			public const int RL_MM = 2131296906;
+			
+			public const int surfaceView = 2131296907;
+			
+			public const int number = 2131296908;
+			
+			public const int buttonconfirmation = 2131296909;
+			
+			public const int imageButton_back = 2131296910;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1784,6 +1810,10 @@ namespace BririVio
 			
 			// aapt resource value: 0x7f030035
 			public const int ZYZDS = 2130903093;
+			
+			public const int login = 2130903094;
+			
+			public const int Main_Confirmation = 2130903095;
 			
 			static Layout()
 			{

@@ -2128,6 +2128,638 @@ namespace BririVio.Dispatch {
             }
         }
     }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3062.0")]
+    [global::System.SerializableAttribute()]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/", IsNullable=false)]
+    public partial class CredentialSoapHeader : global::System.Web.Services.Protocols.SoapHeader {
+        
+        private string userIDField;
+        
+        private string tokenField;
+        
+        /// <remarks/>
+        public string UserID {
+            get {
+                return this.userIDField;
+            }
+            set {
+                this.userIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Token {
+            get {
+                return this.tokenField;
+            }
+            set {
+                this.tokenField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3062.0")]
+    [global::System.SerializableAttribute()]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class AppVersion {
+        
+        private string miniRequiredVersionField;
+        
+        private string latestVersionField;
+        
+        private string remarkField;
+        
+        /// <remarks/>
+        public string MiniRequiredVersion {
+            get {
+                return this.miniRequiredVersionField;
+            }
+            set {
+                this.miniRequiredVersionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string LatestVersion {
+            get {
+                return this.latestVersionField;
+            }
+            set {
+                this.latestVersionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Remark {
+            get {
+                return this.remarkField;
+            }
+            set {
+                this.remarkField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3062.0")]
+    [global::System.SerializableAttribute()]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class ExtendWarrantyInfo {
+        
+        private string purchaseExtendWarrantyChannelField;
+        
+        private string extendWarrantyTypeField;
+        
+        private System.Nullable<System.DateTime> extendWarrantyStartDateField;
+        
+        private System.Nullable<System.DateTime> extendWarrantyEndDateField;
+        
+        /// <remarks/>
+        public string PurchaseExtendWarrantyChannel {
+            get {
+                return this.purchaseExtendWarrantyChannelField;
+            }
+            set {
+                this.purchaseExtendWarrantyChannelField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ExtendWarrantyType {
+            get {
+                return this.extendWarrantyTypeField;
+            }
+            set {
+                this.extendWarrantyTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [global::System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public System.Nullable<System.DateTime> ExtendWarrantyStartDate {
+            get {
+                return this.extendWarrantyStartDateField;
+            }
+            set {
+                this.extendWarrantyStartDateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [global::System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public System.Nullable<System.DateTime> ExtendWarrantyEndDate {
+            get {
+                return this.extendWarrantyEndDateField;
+            }
+            set {
+                this.extendWarrantyEndDateField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void SignUpItemCompletedEventHandler(object sender, SignUpItemCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SignUpItemCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SignUpItemCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void SignUpItemDetalCompletedEventHandler(object sender, SignUpItemDetalCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SignUpItemDetalCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SignUpItemDetalCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void HasMachineWordCompletedEventHandler(object sender, HasMachineWordCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class HasMachineWordCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal HasMachineWordCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void DataAcquisitionCompletedEventHandler(object sender, DataAcquisitionCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class DataAcquisitionCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal DataAcquisitionCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void DataAcquisitionWithCodeCompletedEventHandler(object sender, DataAcquisitionWithCodeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class DataAcquisitionWithCodeCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal DataAcquisitionWithCodeCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void DataAcquisitionSYCompletedEventHandler(object sender, DataAcquisitionSYCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class DataAcquisitionSYCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal DataAcquisitionSYCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void DataAcquisitionSYWithCodeCompletedEventHandler(object sender, DataAcquisitionSYWithCodeCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class DataAcquisitionSYWithCodeCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal DataAcquisitionSYWithCodeCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void UpdateMachinePasswordCompletedEventHandler(object sender, UpdateMachinePasswordCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UpdateMachinePasswordCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal UpdateMachinePasswordCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void UpdateMachinePasswordWithAddressCompletedEventHandler(object sender, UpdateMachinePasswordWithAddressCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UpdateMachinePasswordWithAddressCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal UpdateMachinePasswordWithAddressCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void CompleteItemCompletedEventHandler(object sender, CompleteItemCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CompleteItemCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CompleteItemCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void CompleteItemWithLocationAddressCompletedEventHandler(object sender, CompleteItemWithLocationAddressCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CompleteItemWithLocationAddressCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CompleteItemWithLocationAddressCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void CompleteItemWithAddrImgCompletedEventHandler(object sender, CompleteItemWithAddrImgCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CompleteItemWithAddrImgCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CompleteItemWithAddrImgCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void GetCompletedItemsCompletedEventHandler(object sender, GetCompletedItemsCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GetCompletedItemsCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetCompletedItemsCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void GetCompletedItemInfosCompletedEventHandler(object sender, GetCompletedItemInfosCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GetCompletedItemInfosCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetCompletedItemInfosCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public AssignItem[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AssignItem[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void GetSplitItemsNumbersCompletedEventHandler(object sender, GetSplitItemsNumbersCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GetSplitItemsNumbersCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetSplitItemsNumbersCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void GetAndroidVersionCompletedEventHandler(object sender, GetAndroidVersionCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GetAndroidVersionCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetAndroidVersionCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public AppVersion Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AppVersion)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void LoginByMobileWithMobileInfoCompletedEventHandler(object sender, LoginByMobileWithMobileInfoCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class LoginByMobileWithMobileInfoCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal LoginByMobileWithMobileInfoCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public MobileUserLoginInfo Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((MobileUserLoginInfo)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void FaceRegisterCompletedEventHandler(object sender, FaceRegisterCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class FaceRegisterCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal FaceRegisterCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void LoginByFaceCompletedEventHandler(object sender, LoginByFaceCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class LoginByFaceCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal LoginByFaceCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public UserLoginInfo Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((UserLoginInfo)(this.results[0]));
+            }
+        }
+    }
 }
 
 #pragma warning restore 1591

@@ -29,7 +29,7 @@ namespace BririVio
         /// <summary>
         /// 固定下载地址
         /// </summary>
-        private string uri = "http://downloads.example/dispatch/AttachFiles/dispatch.apk";
+        private string uri = Environment.GetEnvironmentVariable("APK_URL") ?? "http://downloads.example/dispatch/AttachFiles/dispatch.apk";
 
         public DownLoadApk(Context context, string folder,string banben, AppVersion v)
         {

@@ -5,7 +5,125 @@ namespace BririVio.Dispatch {
     using System;
     using System.Xml.Serialization;
 
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="DispatchServiceSoap", Namespace="http://tempuri.org/")]
     public partial class DispatchService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        private CredentialSoapHeader credentialSoapHeaderValueField;
+        
+        private System.Threading.SendOrPostCallback SignUpItemOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SignUpItemDetalOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback HasMachineWordOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback DataAcquisitionOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback DataAcquisitionWithCodeOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback DataAcquisitionSYOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback DataAcquisitionSYWithCodeOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback UpdateMachinePasswordOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback UpdateMachinePasswordWithAddressOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CompleteItemOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CompleteItemWithLocationAddressOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CompleteItemWithAddrImgOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetCompletedItemsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetCompletedItemInfosOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetSplitItemsNumbersOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetAndroidVersionOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback LoginByMobileWithMobileInfoOperationCompleted;
+        
+        
+        
+        /// <remarks/>
+        public DispatchService() {
+            string url = System.Environment.GetEnvironmentVariable("DISPATCH_URL");
+            if (string.IsNullOrEmpty(url)) {
+                url = "http://dispatch-api.example/dispatch/DispatchService.asmx";
+            }
+            this.Url = url;
+        }
+        
+        public CredentialSoapHeader CredentialSoapHeaderValue {
+            get {
+                return this.credentialSoapHeaderValueField;
+            }
+            set {
+                this.credentialSoapHeaderValueField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public event SignUpItemCompletedEventHandler SignUpItemCompleted;
+        
+        /// <remarks/>
+        public event SignUpItemDetalCompletedEventHandler SignUpItemDetalCompleted;
+        
+        /// <remarks/>
+        public event HasMachineWordCompletedEventHandler HasMachineWordCompleted;
+        
+        /// <remarks/>
+        public event DataAcquisitionCompletedEventHandler DataAcquisitionCompleted;
+        
+        /// <remarks/>
+        public event DataAcquisitionWithCodeCompletedEventHandler DataAcquisitionWithCodeCompleted;
+        
+        /// <remarks/>
+        public event DataAcquisitionSYCompletedEventHandler DataAcquisitionSYCompleted;
+        
+        /// <remarks/>
+        public event DataAcquisitionSYWithCodeCompletedEventHandler DataAcquisitionSYWithCodeCompleted;
+        
+        /// <remarks/>
+        public event UpdateMachinePasswordCompletedEventHandler UpdateMachinePasswordCompleted;
+        
+        /// <remarks/>
+        public event UpdateMachinePasswordWithAddressCompletedEventHandler UpdateMachinePasswordWithAddressCompleted;
+        
+        /// <remarks/>
+        public event CompleteItemCompletedEventHandler CompleteItemCompleted;
+        
+        /// <remarks/>
+        public event CompleteItemWithLocationAddressCompletedEventHandler CompleteItemWithLocationAddressCompleted;
+        
+        /// <remarks/>
+        public event CompleteItemWithAddrImgCompletedEventHandler CompleteItemWithAddrImgCompleted;
+        
+        /// <remarks/>
+        public event GetCompletedItemsCompletedEventHandler GetCompletedItemsCompleted;
+        
+        /// <remarks/>
+        public event GetCompletedItemInfosCompletedEventHandler GetCompletedItemInfosCompleted;
+        
+        /// <remarks/>
+        public event GetSplitItemsNumbersCompletedEventHandler GetSplitItemsNumbersCompleted;
+        
+        /// <remarks/>
+        public event GetAndroidVersionCompletedEventHandler GetAndroidVersionCompleted;
+        
+        /// <remarks/>
+        public event LoginByMobileWithMobileInfoCompletedEventHandler LoginByMobileWithMobileInfoCompleted;
+        
+        /// <remarks/>
+        public event FaceRegisterCompletedEventHandler FaceRegisterCompleted;
+        
+        /// <remarks/>
+        public event LoginByFaceCompletedEventHandler LoginByFaceCompleted;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapHeaderAttribute("CredentialSoapHeaderValue")]
@@ -515,5 +633,130 @@ namespace BririVio.Dispatch {
                 productID,});
             return ((BaseUser)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAndroidVersion", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public AppVersion GetAndroidVersion() {
+            object[] results = this.Invoke("GetAndroidVersion", new object[0]);
+            return ((AppVersion)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void GetAndroidVersionAsync() {
+            this.GetAndroidVersionAsync(null);
+        }
+        
+        /// <remarks/>
+        public void GetAndroidVersionAsync(object userState) {
+            if ((this.GetAndroidVersionOperationCompleted == null)) {
+                this.GetAndroidVersionOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAndroidVersionOperationCompleted);
+            }
+            this.InvokeAsync("GetAndroidVersion", new object[0], this.GetAndroidVersionOperationCompleted, userState);
+        }
+        
+        private void OnGetAndroidVersionOperationCompleted(object arg) {
+            if ((this.GetAndroidVersionCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetAndroidVersionCompleted(this, new GetAndroidVersionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ForcedFaceLogin", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ForcedFaceLogin(string userID) {
+            object[] results = this.Invoke("ForcedFaceLogin", new object[] {
+                        userID});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/LoginWithMobileInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public BaseUser LoginWithMobileInfo(string userID, string password, string appVersion, string mobileModel, string phoneBrand) {
+            object[] results = this.Invoke("LoginWithMobileInfo", new object[] {
+                        userID,
+                        password,
+                        appVersion,
+                        mobileModel,
+                        phoneBrand});
+            return ((BaseUser)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ForcedUseJalsatoPhoneByIDorStore", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ForcedUseJalsatoPhoneByIDorStore(string userID, string storeNo, string mobileModel) {
+            object[] results = this.Invoke("ForcedUseJalsatoPhoneByIDorStore", new object[] {
+                        userID,
+                        storeNo,
+                        mobileModel});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/LoginByMobileWithMobileInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public MobileUserLoginInfo LoginByMobileWithMobileInfo(string mobile, string mobileId, string userID, string password, string appVersion, string mobileModel, string phoneBrand) {
+            object[] results = this.Invoke("LoginByMobileWithMobileInfo", new object[] {
+                        mobile,
+                        mobileId,
+                        userID,
+                        password,
+                        appVersion,
+                        mobileModel,
+                        phoneBrand});
+            return ((MobileUserLoginInfo)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void LoginByMobileWithMobileInfoAsync(string mobile, string mobileId, string userID, string password, string appVersion, string mobileModel, string phoneBrand) {
+            this.LoginByMobileWithMobileInfoAsync(mobile, mobileId, userID, password, appVersion, mobileModel, phoneBrand, null);
+        }
+        
+        /// <remarks/>
+        public void LoginByMobileWithMobileInfoAsync(string mobile, string mobileId, string userID, string password, string appVersion, string mobileModel, string phoneBrand, object userState) {
+            if ((this.LoginByMobileWithMobileInfoOperationCompleted == null)) {
+                this.LoginByMobileWithMobileInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnLoginByMobileWithMobileInfoOperationCompleted);
+            }
+            this.InvokeAsync("LoginByMobileWithMobileInfo", new object[] {
+                        mobile,
+                        mobileId,
+                        userID,
+                        password,
+                        appVersion,
+                        mobileModel,
+                        phoneBrand}, this.LoginByMobileWithMobileInfoOperationCompleted, userState);
+        }
+        
+        private void OnLoginByMobileWithMobileInfoOperationCompleted(object arg) {
+            if ((this.LoginByMobileWithMobileInfoCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.LoginByMobileWithMobileInfoCompleted(this, new LoginByMobileWithMobileInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CheckSMS", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public MobileUserLoginInfo CheckSMS(string mobile, string smsCode) {
+            object[] results = this.Invoke("CheckSMS", new object[] {
+                        mobile,
+                        smsCode});
+            return ((MobileUserLoginInfo)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/FaceRegister", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string FaceRegister(string userID, [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")] byte[] faceData) {
+            object[] results = this.Invoke("FaceRegister", new object[] {
+                        userID,
+                        faceData});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/LoginByFace", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public UserLoginInfo LoginByFace(FaceLoginDTO faceLogin) {
+            object[] results = this.Invoke("LoginByFace", new object[] {
+                        faceLogin});
+            return ((UserLoginInfo)(results[0]));
+        }
+        
     }
 }

@@ -1,0 +1,239 @@
+// Stand-in for Android.Graphics and Android.Media.ExifInterface of Mono.Android: bitmaps, canvas,
+// paint and matrix handed on to System.Drawing (Mono, Debian's libgdiplus).
+using System;
+using System.IO;
+using SD = System.Drawing;
+using SD2 = System.Drawing.Drawing2D;
+
+namespace Android.Graphics
+{
+    public enum Format { Rgb565 = 4, Jpeg = 256 }
+
+    public struct Color
+    {
+        public int Argb;
+        public Color(int argb) { Argb = argb; }
+        public Color(int r, int g, int b) : this(r, g, b, 255) { }
+        public Color(int r, int g, int b, int a) { Argb = (a << 24) | (r << 16) | (g << 8) | b; }
+        public static Color Black => new Color(unchecked((int)0xFF000000));
+        public static Color White => new Color(unchecked((int)0xFFFFFFFF));
+        public static Color Red => new Color(unchecked((int)0xFFFF0000));
+        public static Color Green => new Color(unchecked((int)0xFF00FF00));
+        public static Color Blue => new Color(unchecked((int)0xFF0000FF));
+        public static Color Yellow => new Color(unchecked((int)0xFFFFFF00));
+        public static Color Gray => new Color(unchecked((int)0xFF888888));
+        public static Color Transparent => new Color(0);
+        public static Color ParseColor(string s) => new Color(unchecked((int)Convert.ToUInt32(s.TrimStart('#').Length == 6 ? "FF" + s.TrimStart('#') : s.TrimStart('#'), 16)));
+        public static implicit operator int(Color c) => c.Argb;
+        internal SD.Color ToDrawing() => SD.Color.FromArgb(Argb);
+    }
+
+    public class Rect : Java.Lang.Object
+    {
+        public int Left, Top, Right, Bottom;
+        public Rect() { }
+        public Rect(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+        public int CenterX() => (Left + Right) / 2;
+        public int CenterY() => (Top + Bottom) / 2;
+        public int Width() => Right - Left;
+        public int Height() => Bottom - Top;
+    }
+
+    public class RectF : Java.Lang.Object
+    {
+        public float Left, Top, Right, Bottom;
+        public RectF() { }
+        public RectF(float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+    }
+
+    public class Matrix : Java.Lang.Object
+    {
+        internal readonly SD2.Matrix M = new SD2.Matrix();
+        public void SetScale(float sx, float sy) { M.Reset(); M.Scale(sx, sy); }
+        public bool PostScale(float sx, float sy) { M.Scale(sx, sy, SD2.MatrixOrder.Append); return true; }
+        public bool PostRotate(float degrees) { M.Rotate(degrees, SD2.MatrixOrder.Append); return true; }
+        public bool PostTranslate(float dx, float dy) { M.Translate(dx, dy, SD2.MatrixOrder.Append); return true; }
+        public void SetRotate(float degrees) { M.Reset(); M.Rotate(degrees); }
+        public void Set(Matrix src) { M.Reset(); M.Multiply(src.M); }
+    }
+
+    public class Bitmap : Java.Lang.Object
+    {
+        internal SD.Bitmap Image;
+        internal Bitmap(SD.Bitmap image) { Image = image; }
+        public int Width => Image.Width;
+        public int Height => Image.Height;
+        public int ByteCount => Width * Height * 4;
+        public bool IsRecycled { get; private set; }
+        public void Recycle() { IsRecycled = true; }
+
+        public enum CompressFormat { Jpeg = 0, Png = 1, Webp = 2 }
+        public sealed class Config : Java.Lang.Object
+        {
+            public static readonly Config Argb8888 = new Config(), Rgb565 = new Config(), Argb4444 = new Config();
+        }
+
+        public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(new SD.Bitmap(Math.Max(1, width), Math.Max(1, height)));
+        public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(new SD.Bitmap(source.Image));
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => CreateBitmap(source, x, y, width, height, null, false);
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
+        {
+            var crop = source.Image.Clone(new SD.Rectangle(x, y, width, height), source.Image.PixelFormat);
+            if (m == null || m.M.IsIdentity) return new Bitmap(crop);
+            var corners = new[] { new SD.PointF(0, 0), new SD.PointF(width, 0), new SD.PointF(0, height), new SD.PointF(width, height) };
+            m.M.TransformPoints(corners);
+            float minX = float.MaxValue, minY = float.MaxValue, maxX = float.MinValue, maxY = float.MinValue;
+            foreach (var p in corners) { minX = Math.Min(minX, p.X); minY = Math.Min(minY, p.Y); maxX = Math.Max(maxX, p.X); maxY = Math.Max(maxY, p.Y); }
+            var result = new SD.Bitmap((int)Math.Round(maxX - minX), (int)Math.Round(maxY - minY));
+            using (var g = SD.Graphics.FromImage(result))
+            {
+                var t = m.M.Clone();
+                t.Translate(-minX, -minY, SD2.MatrixOrder.Append);
+                g.Transform = t;
+                g.DrawImage(crop, 0, 0, width, height);
+            }
+            return new Bitmap(result);
+        }
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) =>
+            new Bitmap(new SD.Bitmap(src.Image, Math.Max(1, dstWidth), Math.Max(1, dstHeight)));
+
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            if (format == CompressFormat.Png) { Image.Save(stream, SD.Imaging.ImageFormat.Png); return true; }
+            var codec = Array.Find(SD.Imaging.ImageCodecInfo.GetImageEncoders(), c => c.FormatID == SD.Imaging.ImageFormat.Jpeg.Guid);
+            var p = new SD.Imaging.EncoderParameters(1);
+            p.Param[0] = new SD.Imaging.EncoderParameter(SD.Imaging.Encoder.Quality, (long)quality);
+            Image.Save(stream, codec, p);
+            return true;
+        }
+        public int GetPixel(int x, int y) => Image.GetPixel(x, y).ToArgb();
+    }
+
+    public static class BitmapFactory
+    {
+        public class Options : Java.Lang.Object
+        {
+            public bool InJustDecodeBounds;
+            public int InSampleSize = 1;
+            public int OutWidth, OutHeight;
+            public Bitmap.Config InPreferredConfig;
+            public bool InPurgeable, InInputShareable;
+        }
+        static Bitmap Decode(Func<Stream> open, Options o)
+        {
+            try
+            {
+                using (var s = open())
+                using (var img = SD.Image.FromStream(s))
+                {
+                    if (o != null) { o.OutWidth = img.Width; o.OutHeight = img.Height; }
+                    if (o != null && o.InJustDecodeBounds) return null;
+                    int n = Math.Max(1, o?.InSampleSize ?? 1);
+                    return new Bitmap(new SD.Bitmap(img, Math.Max(1, img.Width / n), Math.Max(1, img.Height / n)));
+                }
+            }
+            catch (ArgumentException) { return null; }
+            catch (IOException) { return null; }
+        }
+        public static Bitmap DecodeFile(string path) => DecodeFile(path, null);
+        public static Bitmap DecodeFile(string path, Options o) => File.Exists(path) ? Decode(() => File.OpenRead(path), o) : null;
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeByteArray(data, offset, length, null);
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options o) => Decode(() => new MemoryStream(data, offset, length), o);
+        public static Bitmap DecodeStream(Stream s) => Decode(() => s, null);
+        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => DecodeFile(Android.App.Host.DrawablePath(id));
+    }
+
+    public class Paint : Java.Lang.Object
+    {
+        public Paint() { }
+        public Paint(PaintFlags flags) { }
+        public Color Color { get; set; } = Color.Black;
+        public float TextSize { get; set; } = 12;
+        public float StrokeWidth { get; set; } = 1;
+        public Style MyStyle;
+        public void SetStyle(Style style) { MyStyle = style; }
+        public bool AntiAlias { get; set; }
+        public void SetARGB(int a, int r, int g, int b) => Color = new Color(r, g, b, a);
+        public float MeasureText(string text) => text.Length * TextSize * 0.6f;
+        public enum Style { Fill = 0, Stroke = 1, FillAndStroke = 2 }
+        public enum Cap { Butt = 0, Round = 1, Square = 2 }
+        public enum Join { Miter = 0, Round = 1, Bevel = 2 }
+        public Cap StrokeCap { get; set; }
+        public Join StrokeJoin { get; set; }
+        public bool Dither { get; set; }
+        internal SD.Font Font() => new SD.Font(SD.FontFamily.GenericSansSerif, Math.Max(1, TextSize), SD.GraphicsUnit.Pixel);
+    }
+    [Flags] public enum PaintFlags { AntiAlias = 1, Dither = 4 }
+
+    public class Path : Java.Lang.Object
+    {
+        internal readonly SD2.GraphicsPath P = new SD2.GraphicsPath();
+        SD.PointF last;
+        public void MoveTo(float x, float y) { P.StartFigure(); last = new SD.PointF(x, y); }
+        public void LineTo(float x, float y) { var p = new SD.PointF(x, y); P.AddLine(last, p); last = p; }
+        public void QuadTo(float x1, float y1, float x2, float y2) => LineTo(x2, y2);
+        public void Reset() => P.Reset();
+    }
+
+    public class Canvas : Java.Lang.Object
+    {
+        readonly SD.Graphics g;
+        public Canvas() { }
+        public Canvas(Bitmap bitmap) { g = SD.Graphics.FromImage(bitmap.Image); }
+        public int Width => (int)(g?.VisibleClipBounds.Width ?? 0);
+        public int Height => (int)(g?.VisibleClipBounds.Height ?? 0);
+        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) => g?.DrawImage(bitmap.Image, left, top, bitmap.Width, bitmap.Height);
+        public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) =>
+            g?.DrawImage(bitmap.Image, new SD.Rectangle(dst.Left, dst.Top, dst.Width(), dst.Height()), src == null ? new SD.Rectangle(0, 0, bitmap.Width, bitmap.Height) : new SD.Rectangle(src.Left, src.Top, src.Width(), src.Height()), SD.GraphicsUnit.Pixel);
+        public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint) { if (g == null) return; var t = g.Transform; g.Transform = matrix.M; g.DrawImage(bitmap.Image, 0, 0, bitmap.Width, bitmap.Height); g.Transform = t; }
+        public void DrawText(string text, float x, float y, Paint paint)
+        {
+            if (g == null) return;
+            using (var f = paint.Font()) using (var b = new SD.SolidBrush(paint.Color.ToDrawing())) g.DrawString(text, f, b, x, y - paint.TextSize);
+        }
+        public void DrawColor(Color color) => g?.Clear(color.ToDrawing());
+        public void DrawLine(float x1, float y1, float x2, float y2, Paint paint) { using (var p = new SD.Pen(paint.Color.ToDrawing(), paint.StrokeWidth)) g?.DrawLine(p, x1, y1, x2, y2); }
+        public void DrawPath(Path path, Paint paint) { using (var p = new SD.Pen(paint.Color.ToDrawing(), paint.StrokeWidth)) g?.DrawPath(p, path.P); }
+        public void DrawRect(float l, float t, float r, float b, Paint paint) { using (var br = new SD.SolidBrush(paint.Color.ToDrawing())) g?.FillRectangle(br, l, t, r - l, b - t); }
+        public void DrawRect(Rect r, Paint paint) => DrawRect(r.Left, r.Top, r.Right, r.Bottom, paint);
+        public void DrawCircle(float cx, float cy, float radius, Paint paint) { using (var br = new SD.SolidBrush(paint.Color.ToDrawing())) g?.FillEllipse(br, cx - radius, cy - radius, 2 * radius, 2 * radius); }
+        public int Save() { return 0; }
+        public void Restore() { }
+        public void Rotate(float degrees) => g?.RotateTransform(degrees);
+        public void Translate(float dx, float dy) => g?.TranslateTransform(dx, dy);
+        public void Scale(float sx, float sy) => g?.ScaleTransform(sx, sy);
+    }
+}
+
+namespace Android.Media
+{
+    /// <summary>Reads the orientation tag (0x0112) of a JPEG through System.Drawing.</summary>
+    public class ExifInterface : Java.Lang.Object
+    {
+        public const string TagOrientation = "Orientation";
+        public const int OrientationNormal = 1, OrientationRotate90 = 6, OrientationRotate180 = 3, OrientationRotate270 = 8;
+        readonly string path;
+        public ExifInterface(string path)
+        {
+            if (!File.Exists(path)) throw new IOException(path);
+            this.path = path;
+        }
+        public int GetAttributeInt(string tag, int defaultValue)
+        {
+            try
+            {
+                using (var img = SD.Image.FromFile(path))
+                {
+                    if (Array.IndexOf(img.PropertyIdList, 0x0112) < 0) return defaultValue;
+                    return BitConverter.ToUInt16(img.GetPropertyItem(0x0112).Value, 0);
+                }
+            }
+            catch (Exception) { return defaultValue; }
+        }
+    }
+}
+
+namespace Java.Lang
+{
+    public class OutOfMemoryError : System.Exception { }
+}
