@@ -313,6 +313,84 @@ namespace BririVio
 			// aapt resource value: 0x7f02004b
 			public const int WXBY = 2130837579;
 			
+			public const int Approval = 2130837580;
+			
+			public const int Left = 2130837581;
+			
+			public const int PeiSongGongdan = 2130837582;
+			
+			public const int Right = 2130837583;
+			
+			public const int TableBackground = 2130837584;
+			
+			public const int TuihuangongdanIcon = 2130837585;
+			
+			public const int WeiXiuGongdan = 2130837586;
+			
+			public const int advance = 2130837587;
+			
+			public const int back_1 = 2130837588;
+			
+			public const int bgd = 2130837589;
+			
+			public const int changtu_aq = 2130837590;
+			
+			public const int circle_noraml = 2130837591;
+			
+			public const int downloadA = 2130837592;
+			
+			public const int downloadE = 2130837593;
+			
+			public const int downloadF = 2130837594;
+			
+			public const int downloadP = 2130837595;
+			
+			public const int greyline = 2130837596;
+			
+			public const int ic_menu_goto = 2130837597;
+			
+			public const int icon_delivery_wo = 2130837598;
+			
+			public const int icon_install_wo = 2130837599;
+			
+			public const int icon_maintenance_wo = 2130837600;
+			
+			public const int icon_return_wo = 2130837601;
+			
+			public const int icon_right = 2130837602;
+			
+			public const int icon_right_click = 2130837603;
+			
+			public const int installWork = 2130837604;
+			
+			public const int installation = 2130837605;
+			
+			public const int jiantou = 2130837606;
+			
+			public const int maintenance = 2130837607;
+			
+			public const int rdo_all_working = 2130837608;
+			
+			public const int rdo_working = 2130837609;
+			
+			public const int repair6 = 2130837610;
+			
+			public const int watermark_icon = 2130837611;
+			
+			public const int white_liner = 2130837612;
+			
+			public const int white_newshot = 2130837613;
+			
+			public const int white_norecon = 2130837614;
+			
+			public const int guijitiaoma = 2130837615;
+			
+			public const int fahuoshinian = 2130837616;
+			
+			public const int waijitiaoma = 2130837617;
+			
+			public const int caddioDoor0 = 2130837618;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1636,6 +1714,316 @@ namespace BririVio
 			
 			public const int imageButton_back = 2131296910;
 			
+			public const int Attendance_back = 2131296911;
+			
+			public const int BtQuding = 2131296912;
+			
+			public const int BtWancheng = 2131296913;
+			
+			public const int DCLGDXX_New_Buttons = 2131296914;
+			
+			public const int DCLGD_dcl = 2131296915;
+			
+			public const int DataResource_table = 2131296916;
+			
+			public const int FinishPart = 2131296917;
+			
+			public const int ImgEcode = 2131296918;
+			
+			public const int Img_pgd_return = 2131296919;
+			
+			public const int L_Log = 2131296920;
+			
+			public const int Lin_WJGD = 2131296921;
+			
+			public const int Lin_pgd_dcl = 2131296922;
+			
+			public const int Menu = 2131296923;
+			
+			public const int MessageList = 2131296924;
+			
+			public const int PGWebView = 2131296925;
+			
+			public const int PG_OPERATION_STORE_t = 2131296926;
+			
+			public const int PG_OPERATION_TIME_t = 2131296927;
+			
+			public const int PG_OPERATION_USERNAME_t = 2131296928;
+			
+			public const int PG_chongzhi = 2131296929;
+			
+			public const int PG_dcl_gdtj = 2131296930;
+			
+			public const int PG_dxgtpgd = 2131296931;
+			
+			public const int PG_qbgd = 2131296932;
+			
+			public const int PG_return = 2131296933;
+			
+			public const int PG_yjwcgd = 2131296934;
+			
+			public const int PW_Button = 2131296935;
+			
+			public const int PW_TextView = 2131296936;
+			
+			public const int PW_TextView1 = 2131296937;
+			
+			public const int PW_Tiaoma = 2131296938;
+			
+			public const int PW_TiaomaScan = 2131296939;
+			
+			public const int QT = 2131296940;
+			
+			public const int ReturnLogin = 2131296941;
+			
+			public const int SFRG_SFGRTX = 2131296942;
+			
+			public const int SFRG_SFZFM = 2131296943;
+			
+			public const int SFRG_SFZZM = 2131296944;
+			
+			public const int SFRG_TextView = 2131296945;
+			
+			public const int SFRG_btn = 2131296946;
+			
+			public const int SFRG_byz = 2131296947;
+			
+			public const int SFRG_rg = 2131296948;
+			
+			public const int SFRG_yz = 2131296949;
+			
+			public const int ShangBanQianDao = 2131296950;
+			
+			public const int TH_Text1 = 2131296951;
+			
+			public const int TV_djsgd = 2131296952;
+			
+			public const int Top_Back = 2131296953;
+			
+			public const int TuiHuanLayout_Master = 2131296954;
+			
+			public const int TuiHuan_GoBack = 2131296955;
+			
+			public const int TuiHuan_ProductCode_Tv = 2131296956;
+			
+			public const int TuiHuan_SYtUV = 2131296957;
+			
+			public const int WXCD_btnSN = 2131296958;
+			
+			public const int WXCD_et_SN = 2131296959;
+			
+			public const int WXC_EInsert = 2131296960;
+			
+			public const int WXC_Normal = 2131296961;
+			
+			public const int WXM_BACK = 2131296962;
+			
+			public const int WXM_BZ = 2131296963;
+			
+			public const int WXM_BZ_LY = 2131296964;
+			
+			public const int WXM_HasImg = 2131296965;
+			
+			public const int WXM_HasnotImg = 2131296966;
+			
+			public const int WXM_LY_NJTM = 2131296967;
+			
+			public const int WXM_LY_WJTM = 2131296968;
+			
+			public const int WXM_Message = 2131296969;
+			
+			public const int WXM_NEW_YSJ = 2131296970;
+			
+			public const int WXM_NJTM = 2131296971;
+			
+			public const int WXM_NJTM_Photo = 2131296972;
+			
+			public const int WXM_NewPhoto = 2131296973;
+			
+			public const int WXM_New_XPJ = 2131296974;
+			
+			public const int WXM_OLD_YPJ = 2131296975;
+			
+			public const int WXM_OLD_YSJ = 2131296976;
+			
+			public const int WXM_Othen = 2131296977;
+			
+			public const int WXM_OthenPhoto_FiveToSix = 2131296978;
+			
+			public const int WXM_OthenPhoto_ThreeToFour = 2131296979;
+			
+			public const int WXM_PJTM = 2131296980;
+			
+			public const int WXM_PJTM_LY = 2131296981;
+			
+			public const int WXM_Photo_LY_MESSAGE = 2131296982;
+			
+			public const int WXM_RL_TIAOMA = 2131296983;
+			
+			public const int WXM_Repair_Type = 2131296984;
+			
+			public const int WXM_SSWM = 2131296985;
+			
+			public const int WXM_SSWM_Message = 2131296986;
+			
+			public const int WXM_Spinner_gzxx = 2131296987;
+			
+			public const int WXM_TP_five_text = 2131296988;
+			
+			public const int WXM_TP_four = 2131296989;
+			
+			public const int WXM_TP_four_text = 2131296990;
+			
+			public const int WXM_TP_one = 2131296991;
+			
+			public const int WXM_TP_three_text = 2131296992;
+			
+			public const int WXM_TP_tow = 2131296993;
+			
+			public const int WXM_WJTM = 2131296994;
+			
+			public const int WXM_WJTM_Photo = 2131296995;
+			
+			public const int WXM_WXQK = 2131296996;
+			
+			public const int WXM_XPJBH = 2131296997;
+			
+			public const int WXM_YPJBH = 2131296998;
+			
+			public const int WXM_YSJ = 2131296999;
+			
+			public const int WXM_YSJ_NEW = 2131297000;
+			
+			public const int WXM_YSJ_NEW_Photo = 2131297001;
+			
+			public const int WXM_YSJ_Photo = 2131297002;
+			
+			public const int WXM_hasphoto = 2131297003;
+			
+			public const int WXM_othenphoto = 2131297004;
+			
+			public const int WXM_productLittleType_Spinner = 2131297005;
+			
+			public const int WXM_productLittleType_ly = 2131297006;
+			
+			public const int WXM_productType_ly = 2131297007;
+			
+			public const int WXM_productType_text = 2131297008;
+			
+			public const int WXM_recordandplay = 2131297009;
+			
+			public const int Wxm_Othen_six = 2131297010;
+			
+			public const int Wxm_Spinner_gzxx_three = 2131297011;
+			
+			public const int Wxm_Spinner_gzxx_tow = 2131297012;
+			
+			public const int Wxm_Spinner_wxxm = 2131297013;
+			
+			public const int Wxm_Spinner_wxxm_tow = 2131297014;
+			
+			public const int XiaBanQianDao = 2131297015;
+			
+			public const int btGaiyue = 2131297016;
+			
+			public const int btQvxiao = 2131297017;
+			
+			public const int btn_WXM_SSWM = 2131297018;
+			
+			public const int btn_WXM_record = 2131297019;
+			
+			public const int btn_WXM_record_play = 2131297020;
+			
+			public const int btn_fei_yong = 2131297021;
+			
+			public const int btn_pg_refresh = 2131297022;
+			
+			public const int chronometer_WXM = 2131297023;
+			
+			public const int datePicker = 2131297024;
+			
+			public const int dizhi_text = 2131297025;
+			
+			public const int dk_dy = 2131297026;
+			
+			public const int etYYYGaiyue = 2131297027;
+			
+			public const int image = 2131297028;
+			
+			public const int imageButton1 = 2131297029;
+			
+			public const int imageButton2 = 2131297030;
+			
+			public const int imageView3 = 2131297031;
+			
+			public const int img_back = 2131297032;
+			
+			public const int ivGaiyue = 2131297033;
+			
+			public const int ivIntercalate = 2131297034;
+			
+			public const int ivJJYY = 2131297035;
+			
+			public const int ivMessage = 2131297036;
+			
+			public const int listViewzdj = 2131297037;
+			
+			public const int ll_checkduty = 2131297038;
+			
+			public const int ll_offduty = 2131297039;
+			
+			public const int ll_onduty = 2131297040;
+			
+			public const int manage_account_iv_back = 2131297041;
+			
+			public const int picbtn = 2131297042;
+			
+			public const int radiogroup = 2131297043;
+			
+			public const int rdoDebug = 2131297044;
+			
+			public const int rdoInstallDoor = 2131297045;
+			
+			public const int rdo_shangban = 2131297046;
+			
+			public const int rdo_xiaban = 2131297047;
+			
+			public const int rel_WXM_TP_four = 2131297048;
+			
+			public const int repair_Three = 2131297049;
+			
+			public const int repair_one = 2131297050;
+			
+			public const int repair_tows = 2131297051;
+			
+			public const int returnToView = 2131297052;
+			
+			public const int savebtn = 2131297053;
+			
+			public const int tvBanben = 2131297054;
+			
+			public const int tv_WJGD_Dh = 2131297055;
+			
+			public const int tv_WJGD_Hw = 2131297056;
+			
+			public const int tv_WJGD_Time = 2131297057;
+			
+			public const int txt_Offduty = 2131297058;
+			
+			public const int txt_Onduty = 2131297059;
+			
+			public const int txt_WXM_WJTM = 2131297060;
+			
+			public const int txt_WXM_machineType = 2131297061;
+			
+			public const int txt_WXM_repairPhoto = 2131297062;
+			
+			public const int typeSp = 2131297063;
+			
+			public const int rdoDebugY = 2131297064;
+			
+			public const int rdoInstallDoorY = 2131297065;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1814,6 +2202,42 @@ namespace BririVio
 			public const int login = 2130903094;
 			
 			public const int Main_Confirmation = 2130903095;
+			
+			public const int BeforeConnect = 2130903096;
+			
+			public const int Bit = 2130903097;
+			
+			public const int Camera = 2130903098;
+			
+			public const int DateTime = 2130903099;
+			
+			public const int DateTimeDialog = 2130903100;
+			
+			public const int Dialog_JQGZLXCheck = 2130903101;
+			
+			public const int Gaiyue = 2130903102;
+			
+			public const int Grab_List_WJGD = 2130903103;
+			
+			public const int Main_caijixinxi = 2130903104;
+			
+			public const int QRActivity = 2130903105;
+			
+			public const int WuLiu = 2130903106;
+			
+			public const int YWGGD_WJGD_page = 2130903107;
+			
+			public const int dirsecond = 2130903108;
+			
+			public const int intercalate = 2130903109;
+			
+			public const int time_dialog = 2130903110;
+			
+			public const int weixiu = 2130903111;
+			
+			public const int weixiucheck = 2130903112;
+			
+			public const int weixiutable = 2130903113;
 			
 			static Layout()
 			{

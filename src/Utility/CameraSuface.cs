@@ -16,10 +16,10 @@ using Camera = Android.Hardware.Camera;
 
 namespace BririVio.Class
 {
-    class CameraSuface : Activity, Camera.IPreviewCallback, ISurfaceHolderCallback
+    class CameraSuface : Activity, Android.Hardware.Camera.IPreviewCallback, ISurfaceHolderCallback
     {
 
-        public void OnPreviewFrame(byte[] data, Camera camera)
+        public void OnPreviewFrame(byte[] data, Android.Hardware.Camera camera)
         {
         }
 

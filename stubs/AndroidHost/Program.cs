@@ -49,13 +49,19 @@ namespace AndroidHost
             string[] Words(int n) => rest.Split(new[] { ' ' }, n, StringSplitOptions.RemoveEmptyEntries);
             switch (cmd)
             {
-                case "click": Ui(() => Find(rest).PerformClick()); break;
+                case "click": Ui(() => Clickable(Find(rest)).PerformClick()); break;
                 case "longclick": Ui(() => Find(rest).PerformLongClick()); break;
                 case "check": Ui(() => Find(rest).PerformClick()); break;
                 case "type":
                     {
                         var w = Words(2);
-                        Ui(() => ((TextView)Find(w[0])).Text = w.Length > 1 ? w[1] : "");
+                        var text = w.Length > 1 ? w[1] : "";
+                        Ui(() =>
+                        {
+                            var v = Find(w[0]);
+                            if (v is DatePicker d) d.DateTime = DateTime.Parse(text);
+                            else ((TextView)v).Text = text;
+                        });
                         break;
                     }
                 case "select":
@@ -102,6 +108,14 @@ namespace AndroidHost
         }
 
         static void Ui(Action a) => Host.Invoke(a);
+
+        /// <summary>A tap on a view with no click handler of its own reaches the parent that has one, as on a phone.</summary>
+        static View Clickable(View v)
+        {
+            for (var x = v; x != null; x = x.Parent)
+                if (x.HasClickHandler || x is CompoundButton) return x;
+            return v;
+        }
 
         /// <summary>A view by #n of the last screen, by its id name, or by its text.</summary>
         static View Find(string name)

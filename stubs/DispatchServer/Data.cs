@@ -1,5 +1,6 @@
 // Stands in for the company back-end's database: the state the replacement server answers from,
-// loaded from data.json. One list per kind of record; add new kinds as new lists.
+// loaded from data.json and the data.*.json beside it (one file per area of the back-end, each
+// adding its own lists). One list per kind of record.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace DispatchServer
 {
-    public class Data
+    public partial class Data
     {
         public AppVersion Version = new AppVersion();
         public string MachineWord = "1";     // HasMachineWord's answer
@@ -18,7 +19,11 @@ namespace DispatchServer
 
         public static Data Load(string file)
         {
-            return JsonConvert.DeserializeObject<Data>(File.ReadAllText(file));
+            var data = JsonConvert.DeserializeObject<Data>(File.ReadAllText(file));
+            var area = Path.GetFileNameWithoutExtension(file) + ".*.json";
+            foreach (var f in Directory.GetFiles(Path.GetDirectoryName(Path.GetFullPath(file)), area).OrderBy(f => f))
+                JsonConvert.PopulateObject(File.ReadAllText(f), data);
+            return data;
         }
 
         public User FindUser(string userID)

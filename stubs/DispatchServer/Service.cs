@@ -6,7 +6,7 @@ using BririVio.Dispatch;
 
 namespace DispatchServer
 {
-    public class Service
+    public partial class Service
     {
         public Data Data;
         public CredentialSoapHeader Header;   // the request's header, set by the server around each call

@@ -25,6 +25,11 @@ namespace Android.App
         public bool NoHistory { get; set; }
         public LaunchMode LaunchMode { get; set; }
     }
+    public class Application : ContextWrapper
+    {
+        public static Context Context => Host.Current ?? (Context)new Activity();
+    }
+
     public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
     public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
 
@@ -43,6 +48,9 @@ namespace Android.App
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
         public string Title { get; set; }
         public View ContentView => content;
+        public Application Application { get; } = new Application();
+        public IWindowManager WindowManager { get; } = new WindowManagerImpl();
+        sealed class WindowManagerImpl : Java.Lang.Object, IWindowManager { public Display DefaultDisplay { get; } = new Display(); }
 
         public Activity()
         {
@@ -67,6 +75,8 @@ namespace Android.App
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
         public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
+        public virtual bool OnTouchEvent(MotionEvent e) => false;
+        public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
         public virtual void OnBackPressed() => Finish();
         public override Context ApplicationContext => this;
 

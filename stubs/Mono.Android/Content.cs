@@ -29,6 +29,7 @@ namespace Android.Content
         public ContentResolver ContentResolver { get; } = new ContentResolver();
         public Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources();
         public string PackageName => "com.bririvio.dispatch";
+        public Android.Content.PM.PackageManager PackageManager { get; } = new Android.Content.PM.PackageManager();
 
         public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
 
@@ -45,11 +46,14 @@ namespace Android.Content
             {
                 case TelephonyService: return new Android.Telephony.TelephonyManager();
                 case LayoutInflaterService: return new Android.Views.LayoutInflater(this);
+                case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
                 default: return null;
             }
         }
 
         public virtual void StartActivity(Intent intent) => Host.StartActivity(this as Activity ?? Host.Current, intent, -1);
+        public Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => null;
+        public void UnregisterReceiver(BroadcastReceiver receiver) { }
         public string GetString(int resId) => Resources.GetString(resId);
     }
 
@@ -85,6 +89,7 @@ namespace Android.Content
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetClass(Context context, Type type) { ComponentType = type; return this; }
+        public Intent SetClassName(string packageName, string className) { Action = Action ?? className; return this; }
 
         public Intent PutExtra(string key, string value) { Extras.Put(key, value); return this; }
         public Intent PutExtra(string key, int value) { Extras.Put(key, value); return this; }
@@ -98,6 +103,7 @@ namespace Android.Content
         public Intent PutStringArrayListExtra(string key, IList<string> value) { Extras.Put(key, value); return this; }
 
         public string GetStringExtra(string key) => Extras.GetString(key);
+        public Java.Lang.Object GetParcelableExtra(string key) => Extras.Get(key) as Java.Lang.Object;
         public int GetIntExtra(string key, int defaultValue) => Extras.GetInt(key, defaultValue);
         public long GetLongExtra(string key, long defaultValue) => Extras.Get(key) is long l ? l : defaultValue;
         public bool GetBooleanExtra(string key, bool defaultValue) => Extras.GetBoolean(key, defaultValue);
@@ -195,15 +201,26 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
+    /// <summary>No other app is installed on the stand-in phone.</summary>
+    public class PackageManager : Java.Lang.Object
+    {
+        public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) => new List<ResolveInfo>();
+    }
+    public class ResolveInfo : Java.Lang.Object { public ActivityInfo ActivityInfo { get; set; } }
+    public class ActivityInfo : Java.Lang.Object { public string Name; public string PackageName; }
+    [Flags] public enum PackageInfoFlags { MatchDefaultOnly = 65536 }
     public enum Permission { Granted = 0, Denied = -1 }
     public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4, Nosensor = 5 }
-    [Flags] public enum ConfigChanges { Orientation = 0x80, ScreenSize = 0x400, KeyboardHidden = 0x20, Keyboard = 0x10 }
+    [Flags] public enum ConfigChanges { Orientation = 0x80, ScreenSize = 0x400, KeyboardHidden = 0x20, Keyboard = 0x10, ScreenLayout = 0x100 }
 }
 
 namespace Android.Content.Res
 {
     public class Resources : Java.Lang.Object
     {
+        public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics();
+        public System.IO.Stream OpenRawResource(int id) => File.OpenRead(Host.DrawablePath(id));
+        public System.IO.Stream OpenRawResource(int id, Android.Util.TypedValue value) => OpenRawResource(id);
         public class NotFoundException : Java.Lang.RuntimeException { public NotFoundException(string m) : base(m) { } }
 
         public string GetString(int id)
@@ -312,6 +329,7 @@ namespace Android.OS
     public static class Environment
     {
         public static string DirectoryPictures => "Pictures";
+        public static string DirectoryMusic => "Music";
         public static string DirectoryDcim => "DCIM";
         public static string DirectoryDownloads => "Download";
         public static string MediaMounted => "mounted";

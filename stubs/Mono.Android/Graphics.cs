@@ -23,6 +23,8 @@ namespace Android.Graphics
         public static Color Yellow => new Color(unchecked((int)0xFFFFFF00));
         public static Color Gray => new Color(unchecked((int)0xFF888888));
         public static Color Transparent => new Color(0);
+        public static Color OrangeRed => new Color(unchecked((int)0xFFFF4500));
+        public static Color Rgb(int r, int g, int b) => new Color(r, g, b);
         public static Color ParseColor(string s) => new Color(unchecked((int)Convert.ToUInt32(s.TrimStart('#').Length == 6 ? "FF" + s.TrimStart('#') : s.TrimStart('#'), 16)));
         public static implicit operator int(Color c) => c.Argb;
         internal SD.Color ToDrawing() => SD.Color.FromArgb(Argb);
@@ -51,6 +53,7 @@ namespace Android.Graphics
         internal readonly SD2.Matrix M = new SD2.Matrix();
         public void SetScale(float sx, float sy) { M.Reset(); M.Scale(sx, sy); }
         public bool PostScale(float sx, float sy) { M.Scale(sx, sy, SD2.MatrixOrder.Append); return true; }
+        public bool PostScale(float sx, float sy, float px, float py) { M.Translate(-px, -py, SD2.MatrixOrder.Append); M.Scale(sx, sy, SD2.MatrixOrder.Append); M.Translate(px, py, SD2.MatrixOrder.Append); return true; }
         public bool PostRotate(float degrees) { M.Rotate(degrees, SD2.MatrixOrder.Append); return true; }
         public bool PostTranslate(float dx, float dy) { M.Translate(dx, dy, SD2.MatrixOrder.Append); return true; }
         public void SetRotate(float degrees) { M.Reset(); M.Rotate(degrees); }
@@ -140,13 +143,21 @@ namespace Android.Graphics
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeByteArray(data, offset, length, null);
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options o) => Decode(() => new MemoryStream(data, offset, length), o);
         public static Bitmap DecodeStream(Stream s) => Decode(() => s, null);
+        public static Bitmap DecodeStream(Stream s, Rect outPadding, Options o) => Decode(() => s, o);
         public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => DecodeFile(Android.App.Host.DrawablePath(id));
     }
 
     public class Paint : Java.Lang.Object
     {
         public Paint() { }
-        public Paint(PaintFlags flags) { }
+        public Paint(PaintFlags flags) { Flags = flags; }
+        public PaintFlags Flags { get; set; }
+        public int Alpha { get; set; } = 255;
+        public Align TextAlign { get; set; }
+        public Typeface Typeface { get; set; }
+        public Typeface SetTypeface(Typeface t) => Typeface = t;
+        public Xfermode SetXfermode(Xfermode mode) => mode;
+        public enum Align { Left = 0, Center = 1, Right = 2 }
         public Color Color { get; set; } = Color.Black;
         public float TextSize { get; set; } = 12;
         public float StrokeWidth { get; set; } = 1;
@@ -163,7 +174,20 @@ namespace Android.Graphics
         public bool Dither { get; set; }
         internal SD.Font Font() => new SD.Font(SD.FontFamily.GenericSansSerif, Math.Max(1, TextSize), SD.GraphicsUnit.Pixel);
     }
-    [Flags] public enum PaintFlags { AntiAlias = 1, Dither = 4 }
+    [Flags] public enum PaintFlags { AntiAlias = 1, Dither = 4, UnderlineText = 8 }
+    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+    public class Typeface : Java.Lang.Object
+    {
+        public static Typeface Create(string familyName, TypefaceStyle style) => new Typeface();
+        public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface();
+        public static Typeface Default => new Typeface();
+    }
+    public class Xfermode : Java.Lang.Object { }
+    public class PorterDuffXfermode : Xfermode { public PorterDuffXfermode(PorterDuff.Mode mode) { } }
+    public class PorterDuff : Java.Lang.Object { public enum Mode { Clear = 0, Src = 1, SrcOver = 3, Xor = 11 } }
+    public class Region : Java.Lang.Object { public enum Op { Difference = 0, Intersect = 1, Union = 2, Xor = 3, ReverseDifference = 4, Replace = 5 } }
+    [Flags] public enum SaveFlags { All = 31 }
+    public class Point : Java.Lang.Object { public int X, Y; public Point() { } public Point(int x, int y) { X = x; Y = y; } }
 
     public class Path : Java.Lang.Object
     {
@@ -173,6 +197,8 @@ namespace Android.Graphics
         public void LineTo(float x, float y) { var p = new SD.PointF(x, y); P.AddLine(last, p); last = p; }
         public void QuadTo(float x1, float y1, float x2, float y2) => LineTo(x2, y2);
         public void Reset() => P.Reset();
+        public void AddCircle(float x, float y, float radius, Direction dir) => P.AddEllipse(x - radius, y - radius, 2 * radius, 2 * radius);
+        public enum Direction { Cw = 0, Ccw = 1 }
     }
 
     public class Canvas : Java.Lang.Object
@@ -198,6 +224,9 @@ namespace Android.Graphics
         public void DrawRect(Rect r, Paint paint) => DrawRect(r.Left, r.Top, r.Right, r.Bottom, paint);
         public void DrawCircle(float cx, float cy, float radius, Paint paint) { using (var br = new SD.SolidBrush(paint.Color.ToDrawing())) g?.FillEllipse(br, cx - radius, cy - radius, 2 * radius, 2 * radius); }
         public int Save() { return 0; }
+        public int Save(SaveFlags flags) { return 0; }
+        public bool ClipPath(Path path, Region.Op op) => true;
+        public void DrawPaint(Paint paint) { }
         public void Restore() { }
         public void Rotate(float degrees) => g?.RotateTransform(degrees);
         public void Translate(float dx, float dy) => g?.TranslateTransform(dx, dy);
@@ -236,4 +265,105 @@ namespace Android.Media
 namespace Java.Lang
 {
     public class OutOfMemoryError : System.Exception { }
+}
+
+namespace Android.Graphics
+{
+    /// <summary>The 3D transform helper; identity here (no drawing happens).</summary>
+    public class Camera : Java.Lang.Object
+    {
+        public void Save() { }
+        public void Restore() { }
+        public void RotateX(float deg) { }
+        public void RotateY(float deg) { }
+        public void Translate(float x, float y, float z) { }
+        public void GetMatrix(Matrix matrix) { }
+    }
+}
+
+namespace Android.Media
+{
+    public enum AudioSource { Mic = 1 }
+    public enum OutputFormat { Default = 0, ThreeGpp = 1, Mpeg4 = 2, AmrNb = 3 }
+    public enum AudioEncoder { Default = 0, AmrNb = 1, Aac = 3, AacAdts = 6 }
+
+    /// <summary>The player: plays nothing, records what it was given.</summary>
+    public class MediaPlayer : Java.Lang.Object
+    {
+        public string Source { get; private set; }
+        public void SetDataSource(string path) => Source = path;
+        public void SetDataSource(Android.Content.Context context, Android.Net.Uri uri) => Source = uri.ToString();
+        public void Prepare() { if (!File.Exists(Source.Replace("file://", ""))) throw new IOException(Source); }
+        public void Start() { }
+        public void Stop() { }
+        public void Release() { }
+        public bool IsPlaying => false;
+    }
+
+    /// <summary>The microphone: on Stop it writes a short stand-in recording to the output file.</summary>
+    public class MediaRecorder : Java.Lang.Object
+    {
+        string file;
+        DateTime started;
+        public void SetAudioSource(AudioSource source) { }
+        public void SetOutputFormat(OutputFormat format) { }
+        public void SetOutputFile(string path) => file = path;
+        public void SetAudioEncoder(AudioEncoder encoder) { }
+        public void SetAudioChannels(int n) { }
+        public void SetAudioSamplingRate(int rate) { }
+        public void SetAudioEncodingBitRate(int rate) { }
+        public void SetMaxDuration(int ms) { }
+        public void Prepare() { }
+        public void Start() => started = DateTime.Now;
+        public void Stop() => File.WriteAllText(file, "stand-in recording of " + (DateTime.Now - started).TotalSeconds.ToString("0.0") + " s");
+        public void Reset() { }
+        public void Release() { }
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public class BitmapDrawable : Drawable
+    {
+        public BitmapDrawable(Android.Graphics.Bitmap bitmap) { Bitmap = bitmap; }
+        public Android.Graphics.Bitmap Bitmap { get; }
+    }
+}
+
+namespace Android.Text
+{
+    public class TextPaint : Android.Graphics.Paint { }
+    public class Layout : Java.Lang.Object
+    {
+        public enum Alignment { AlignNormal = 0, AlignOpposite = 1, AlignCenter = 2 }
+    }
+    /// <summary>Lays text out in lines of the given width and draws it.</summary>
+    public class StaticLayout : Layout
+    {
+        readonly string text;
+        readonly TextPaint paint;
+        readonly int width;
+        public StaticLayout(string source, TextPaint paint, int width, Alignment align, float spacingMult, float spacingAdd, bool includePad)
+        { text = source ?? ""; this.paint = paint; this.width = width; }
+        public StaticLayout(Java.Lang.ICharSequence source, TextPaint paint, int width, Alignment align, float spacingMult, float spacingAdd, bool includePad)
+            : this(source?.ToString(), paint, width, align, spacingMult, spacingAdd, includePad) { }
+        public int Height => (int)(paint.TextSize * 1.2f) * Lines().Count;
+        System.Collections.Generic.List<string> Lines()
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            int perLine = System.Math.Max(1, (int)(width / System.Math.Max(1, paint.TextSize)));
+            foreach (var part in text.Split('\n'))
+                for (int i = 0; i < System.Math.Max(1, part.Length); i += perLine) lines.Add(part.Length == 0 ? "" : part.Substring(i, System.Math.Min(perLine, part.Length - i)));
+            return lines;
+        }
+        public void Draw(Android.Graphics.Canvas canvas)
+        {
+            float y = paint.TextSize;
+            foreach (var line in Lines()) { canvas.DrawText(line, 0, y, paint); y += paint.TextSize * 1.2f; }
+        }
+    }
+}
+namespace Android.Text.Style
+{
+    public class StyleSpan : Java.Lang.Object { public StyleSpan(Android.Graphics.TypefaceStyle style) { } }
 }

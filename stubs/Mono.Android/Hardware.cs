@@ -45,6 +45,8 @@ namespace Android.Hardware
         public interface IFaceDetectionListener { void OnFaceDetection(Face[] faces, Camera camera); }
         public interface IPictureCallback { void OnPictureTaken(byte[] data, Camera camera); }
         public interface IShutterCallback { void OnShutter(); }
+        public interface IPreviewCallback { void OnPreviewFrame(byte[] data, Camera camera); }
+        public void SetPreviewCallback(IPreviewCallback cb) { }
 
         public class Face : Java.Lang.Object
         {

@@ -41,6 +41,9 @@ namespace Android.App
         public static string ScanText;
         public static double[] LocationLatLng;
         public static string[] LocationAddress;
+        public static bool UsbAttached = true;
+        public static byte[] Eeprom = new byte[2048];
+        public static int EepromPointer;
 
         public static Activity Current { get { lock (gate) return Stack.LastOrDefault(); } }
         public static Dialog CurrentDialog { get { lock (gate) return Dialogs.LastOrDefault(); } }
@@ -259,6 +262,7 @@ namespace Android.App
         /// <summary>Throws as Android does when the drawable has no file.</summary>
         public static string DrawablePath(int id)
         {
+            if (id < 0x7f000000) return null;   // Android's own drawables
             var name = ResourceName("Drawable", id);
             var path = name == null ? null : ResourcePath("drawable", name + ".png");
             if (path == null || !File.Exists(path)) throw new Android.Content.Res.Resources.NotFoundException("drawable " + (name ?? id.ToString()));

@@ -21,6 +21,8 @@ namespace Java.Lang
         public static implicit operator Object(string s) => s == null ? null : new String(s);
         public static implicit operator Object(int i) => new Boxed(i);
         public static implicit operator Object(bool b) => new Boxed(b);
+        public static implicit operator Object(string[] a) => a == null ? null : new Boxed(a);
+        public static explicit operator string[](Object o) => (string[])ToValue(o);
         public static explicit operator string(Object o) => o?.ToString();
         public static explicit operator int(Object o) => Convert.ToInt32(ToValue(o));
 
@@ -46,6 +48,24 @@ namespace Java.Lang
 
     public class String : Object, ICharSequence
     {
+        /// <summary>Java's format: %[0][width]X|x|d|s.</summary>
+        public static string Format(string format, params object[] args)
+        {
+            int n = 0;
+            return System.Text.RegularExpressions.Regex.Replace(format, @"%(0?)(\d*)([Xxds])", m =>
+            {
+                var a = args[n++];
+                if (a is sbyte sb) a = (byte)sb;
+                var width = m.Groups[2].Value;
+                switch (m.Groups[3].Value)
+                {
+                    case "X": return string.Format("{0:X" + width + "}", a);
+                    case "x": return string.Format("{0:x" + width + "}", a);
+                    case "d": return string.Format("{0:D" + width + "}", a);
+                    default: return a?.ToString();
+                }
+            });
+        }
         readonly string value;
         public String(string value) { this.value = value; }
         public override string ToString() => value;
@@ -54,6 +74,12 @@ namespace Java.Lang
     }
 
     public interface IRunnable { void Run(); }
+
+    public static class JavaSystem
+    {
+        public static long CurrentTimeMillis() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        public static void Gc() { }
+    }
 
     public class Runnable : Object, IRunnable
     {
@@ -71,11 +97,28 @@ namespace Java.Lang
         public void PrintStackTrace() => Console.Error.WriteLine(this);
     }
     public class RuntimeException : Exception { public RuntimeException() { } public RuntimeException(string m) : base(m) { } }
+    public class InterruptedException : Exception { }
+
+    /// <summary>A real thread running the runnable.</summary>
+    public class Thread : Object
+    {
+        readonly System.Threading.Thread thread;
+        public Thread(IRunnable runnable) { thread = new System.Threading.Thread(runnable.Run) { IsBackground = true }; }
+        public Thread(Action action) { thread = new System.Threading.Thread(() => action()) { IsBackground = true }; }
+        public void Start() => thread.Start();
+        public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
+    }
+
     public class IllegalStateException : RuntimeException { public IllegalStateException() { } public IllegalStateException(string m) : base(m) { } }
 }
 
 namespace Java.IO
 {
+    public class FileOutputStream : System.IO.FileStream
+    {
+        public FileOutputStream(File file) : base(file.Path, System.IO.FileMode.Create) { }
+        public FileOutputStream(string path) : base(path, System.IO.FileMode.Create) { }
+    }
     public class IOException : Java.Lang.Exception { public IOException() { } public IOException(string m) : base(m) { } }
 
     /// <summary>Java's File over the stand-in's folders (paths are real paths under ANDROID_DATA).</summary>

@@ -15,6 +15,15 @@ namespace Android.Util
         public static int Verbose(string tag, string msg) => 0;
     }
     public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
+    public class DisplayMetrics : Java.Lang.Object
+    {
+        public int WidthPixels = 1080;
+        public int HeightPixels = 1920;
+        public float Density = 3;
+        public int DensityDpi = 480;
+    }
+    public class TypedValue : Java.Lang.Object { }
+    public class AndroidException : System.Exception { public string GetStackTrace() => StackTrace; }
 }
 
 namespace Android.Telephony
@@ -99,7 +108,41 @@ namespace Android.Webkit
         public WebView(Context context) : base(context) { }
         public WebView(Context context, Android.Views.IAttributeSet attrs) : base(context) { }
         public string Url { get; private set; }
-        public void LoadUrl(string url) => Url = url;
+        WebViewClient client;
+        WebChromeClient chrome;
+        public WebSettings Settings { get; } = new WebSettings();
+        public void LoadUrl(string url)
+        {
+            Url = url;
+            Host.Post(() => { chrome?.OnProgressChanged(this, 100); chrome?.OnReceivedTitle(this, url); client?.OnPageFinished(this, url); });
+        }
+        public void SetWebViewClient(WebViewClient c) => client = c;
+        public void SetWebChromeClient(WebChromeClient c) => chrome = c;
+        public bool CanGoBack() => false;
+        public void GoBack() { }
         public override string Describe() => Url;
+    }
+    public enum CacheModes { Default = -1, CacheElseNetwork = 1, NoCache = 2 }
+    public class WebSettings : Java.Lang.Object
+    {
+        public CacheModes CacheMode { get; set; }
+        public bool AllowFileAccess { get; set; }
+        public bool DisplayZoomControls { get; set; }
+        public void SetSupportZoom(bool support) { }
+        public bool JavaScriptEnabled { get; set; }
+        public bool BuiltInZoomControls { get; set; }
+        public bool UseWideViewPort { get; set; }
+        public bool LoadWithOverviewMode { get; set; }
+        public bool DomStorageEnabled { get; set; }
+    }
+    public class WebViewClient : Java.Lang.Object
+    {
+        public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
+        public virtual void OnPageFinished(WebView view, string url) { }
+    }
+    public class WebChromeClient : Java.Lang.Object
+    {
+        public virtual void OnProgressChanged(WebView view, int newProgress) { }
+        public virtual void OnReceivedTitle(WebView view, string title) { }
     }
 }

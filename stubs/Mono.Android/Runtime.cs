@@ -37,6 +37,11 @@ namespace Android
     /// <summary>Android's own resources (framework layouts used by adapters).</summary>
     public static class Resource
     {
+        public static class Drawable
+        {
+            public const int IcDialogInfo = 17301659;
+            public const int IcDialogAlert = 17301543;
+        }
         public static class Layout
         {
             public const int SimpleListItem1 = 17367043;

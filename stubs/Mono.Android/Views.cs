@@ -58,6 +58,11 @@ namespace Android.Views
     public class View : Java.Lang.Object
     {
         public View(Context context) { Context = context; }
+        protected View(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { Context = Host.Current; }
+        public static View Inflate(Context context, int resource, ViewGroup root) => new LayoutInflater(context).Inflate(resource, root);
+        public Android.OS.IBinder WindowToken => null;
+        public void SetLayerType(LayerType type, Android.Graphics.Paint paint) { }
+        public Android.Content.Res.Resources Resources => Context.Resources;
         public View(Context context, IAttributeSet attrs) : this(context) { }
         public View(Context context, IAttributeSet attrs, int defStyle) : this(context) { }
 
@@ -75,7 +80,7 @@ namespace Android.Views
         public float Alpha { get; set; } = 1;
         public int MeasuredWidth => Width;
         public int MeasuredHeight => Height;
-        public void Draw(Android.Graphics.Canvas canvas) => OnDraw(canvas);
+        public virtual void Draw(Android.Graphics.Canvas canvas) => OnDraw(canvas);
         /// <summary>The layout name the view was inflated under, for the runner's screen print.</summary>
         public string IdName => Id > 0 && Host.App != null ? Host.ResourceName("Id", Id) : null;
 
@@ -87,9 +92,9 @@ namespace Android.Views
         public virtual bool PerformClick()
         {
             if (!Enabled) return false;
-            Click?.Invoke(this, EventArgs.Empty);
-            return Click != null;
+            return RaiseClick();
         }
+        protected bool RaiseClick() { Click?.Invoke(this, EventArgs.Empty); return Click != null; }
         public bool PerformLongClick() { var e = new LongClickEventArgs(true); LongClick?.Invoke(this, e); return LongClick != null; }
         /// <summary>Delivers a touch: the Touch handlers first, then OnTouchEvent if none handled it.</summary>
         public bool DispatchTouchEvent(MotionEvent e)
@@ -141,6 +146,7 @@ namespace Android.Views
         readonly List<View> children = new List<View>();
         public ViewGroup(Context context) : base(context) { }
         public ViewGroup(Context context, IAttributeSet attrs) : base(context) { }
+        protected ViewGroup(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int ChildCount => children.Count;
         public View GetChildAt(int index) => children[index];
@@ -244,6 +250,7 @@ namespace Android.Views
     {
         public SurfaceView(Context context) : base(context) { Holder = new SurfaceHolder(this); }
         public SurfaceView(Context context, IAttributeSet attrs) : this(context) { }
+        protected SurfaceView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { Holder = new SurfaceHolder(this); }
         public ISurfaceHolder Holder { get; }
 
         sealed class SurfaceHolder : Java.Lang.Object, ISurfaceHolder
@@ -264,3 +271,23 @@ namespace Android.Views
         }
     }
 }
+
+namespace Android.Views
+{
+    public enum LayerType { None = 0, Software = 1, Hardware = 2 }
+    public enum MeasureSpecMode { Unspecified = 0, Exactly = 1073741824, AtMost = -2147483648 }
+    public static class MeasureSpec
+    {
+        public static int GetSize(int spec) => spec & 0x3FFFFFFF;
+        public static MeasureSpecMode GetMode(int spec) => (MeasureSpecMode)(spec & unchecked((int)0xC0000000));
+        public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3FFFFFFF) | (int)mode;
+    }
+    public interface IWindowManager { Display DefaultDisplay { get; } }
+    public class Display : Java.Lang.Object
+    {
+        public void GetSize(Android.Graphics.Point size) { size.X = 1080; size.Y = 1920; }
+        public int Width => 1080;
+        public int Height => 1920;
+    }
+}
+namespace Android.OS { public interface IBinder { } }

@@ -26,7 +26,7 @@ namespace Android.Text
         public int BeforeCount { get; }
         public int AfterCount { get; }
     }
-    [Flags] public enum InputTypes { ClassText = 1, ClassNumber = 2, ClassPhone = 3, TextVariationPassword = 128, NumberVariationPassword = 16 }
+    [Flags] public enum InputTypes { Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, TextVariationPassword = 128, NumberVariationPassword = 16 }
 }
 
 namespace Android.Widget
@@ -88,6 +88,10 @@ namespace Android.Widget
         public void SetSingleLine(bool singleLine) { }
         public GravityFlags Gravity { get; set; }
         public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
+        public void Append(Java.Lang.ICharSequence s) => Text += s?.ToString();
+        public void SetRawInputType(InputTypes type) => InputType = type;
+        public Android.Graphics.Paint Paint { get; } = new Android.Graphics.Paint();
+        public Android.Graphics.PaintFlags PaintFlags { get => Paint.Flags; set => Paint.Flags = value; }
         public void RemoveTextChangedListener(ITextWatcher watcher) => watchers.Remove(watcher);
         public override string Describe() => text;
         public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
@@ -119,7 +123,7 @@ namespace Android.Widget
             set { if (isChecked == value) return; isChecked = value; CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value)); }
         }
         public void Toggle() => Checked = !Checked;
-        public override bool PerformClick() { if (!Enabled) return false; Toggle(); base.PerformClick(); return true; }
+        public override bool PerformClick() { if (!Enabled) return false; Toggle(); RaiseClick(); return true; }
         public override string Describe() => (Checked ? "[x] " : "[ ] ") + Text;
         public class CheckedChangeEventArgs : EventArgs { public CheckedChangeEventArgs(bool c) { IsChecked = c; } public bool IsChecked { get; } }
     }
@@ -130,11 +134,49 @@ namespace Android.Widget
         public CheckBox(Context context, IAttributeSet attrs) : base(context) { }
     }
 
+    public class RadioButton : CompoundButton
+    {
+        public RadioButton(Context context) : base(context) { }
+        public RadioButton(Context context, IAttributeSet attrs) : base(context) { }
+        public void SetButtonDrawable(int resId) => Host.DrawablePath(resId);
+        public override bool PerformClick()
+        {
+            if (!Enabled) return false;
+            if (Parent is RadioGroup g) g.Check(Id); else Checked = true;
+            RaiseClick();
+            return true;
+        }
+    }
+
+    /// <summary>Checks one of its RadioButtons at a time.</summary>
+    public class RadioGroup : LinearLayout
+    {
+        public RadioGroup(Context context) : base(context) { }
+        public RadioGroup(Context context, IAttributeSet attrs) : base(context) { }
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+        public int CheckedRadioButtonId => Children.OfType<RadioButton>().FirstOrDefault(b => b.Checked)?.Id ?? -1;
+        public void Check(int id)
+        {
+            if (id == CheckedRadioButtonId) return;
+            foreach (var b in Children.OfType<RadioButton>()) b.Checked = b.Id == id;
+            CheckedChange?.Invoke(this, new CheckedChangeEventArgs(this, id));
+        }
+        public void ClearCheck() => Check(-1);
+        public class CheckedChangeEventArgs : EventArgs
+        {
+            public CheckedChangeEventArgs(RadioGroup group, int checkedId) { Group = group; CheckedId = checkedId; }
+            public RadioGroup Group { get; }
+            public int CheckedId { get; }
+        }
+    }
+
     public class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
         public ImageView(Context context, IAttributeSet attrs) : base(context) { }
         public int ImageResource { get; private set; }
+        public Android.Graphics.Matrix ImageMatrix { get; set; } = new Android.Graphics.Matrix();
+        public Android.Graphics.Drawables.Drawable Drawable => Bitmap == null ? null : new Android.Graphics.Drawables.BitmapDrawable(Bitmap);
         public Android.Graphics.Bitmap Bitmap { get; private set; }
         public void SetImageResource(int resId) { Host.DrawablePath(resId); ImageResource = resId; Bitmap = null; }
         public void SetImageBitmap(Android.Graphics.Bitmap bm) { Bitmap = bm; ImageResource = 0; }
@@ -166,19 +208,29 @@ namespace Android.Widget
             public LayoutParams(int w, int h) : base(w, h) { }
             public LayoutParams(int w, int h, float weight) : base(w, h) { Weight = weight; }
             public float Weight;
+            public GravityFlags Gravity;
         }
     }
+
+    public enum LayoutRules { LeftOf = 0, RightOf = 1, Above = 2, Below = 3, AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15 }
 
     public class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context) { }
+        public new class LayoutParams : ViewGroup.MarginLayoutParams
+        {
+            public LayoutParams(int w, int h) : base(w, h) { }
+            public void AddRule(LayoutRules verb) { }
+            public void AddRule(LayoutRules verb, int anchor) { }
+        }
     }
 
     public class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
         public FrameLayout(Context context, IAttributeSet attrs) : base(context) { }
+        protected FrameLayout(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public new class LayoutParams : ViewGroup.MarginLayoutParams { public LayoutParams(int w, int h) : base(w, h) { } }
     }
 
@@ -216,35 +268,34 @@ namespace Android.Widget
         public override Java.Lang.Object GetItem(int position) => Java.Lang.Object.FromValue(this[position]);
     }
 
-    public class ArrayAdapter<T> : BaseAdapter<T>
+    /// <summary>Rows are TextViews with each item's text, as Android's simple item layouts.</summary>
+    public class ArrayAdapter : BaseAdapter
     {
         readonly Context context;
-        readonly List<T> items;
-        public ArrayAdapter(Context context, int resource) : this(context, resource, new List<T>()) { }
-        public ArrayAdapter(Context context, int resource, IList<T> objects) { this.context = context; items = objects.ToList(); }
-        public ArrayAdapter(Context context, int resource, T[] objects) : this(context, resource, (IList<T>)objects) { }
-        public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects) : this(context, resource, objects) { }
+        internal readonly List<object> items;
+        public ArrayAdapter(Context context, int resource) : this(context, resource, new List<object>()) { }
+        public ArrayAdapter(Context context, int resource, System.Collections.IList objects) { this.context = context; items = objects.Cast<object>().ToList(); }
         public override int Count => items.Count;
-        public override T this[int position] => items[position];
+        public override Java.Lang.Object GetItem(int position) => Java.Lang.Object.FromValue(items[position]);
         public override long GetItemId(int position) => position;
-        public void Add(T item) { items.Add(item); NotifyDataSetChanged(); }
-        public void AddAll(IEnumerable<T> collection) { items.AddRange(collection); NotifyDataSetChanged(); }
         public void Clear() { items.Clear(); NotifyDataSetChanged(); }
-        public void Remove(T item) { items.Remove(item); NotifyDataSetChanged(); }
-        public int GetPosition(T item) => items.IndexOf(item);
         public void SetDropDownViewResource(int resource) { }
         public override View GetView(int position, View convertView, ViewGroup parent) => new TextView(context) { Text = items[position]?.ToString() };
+        public static ArrayAdapter CreateFromResource(Context context, int textArrayResId, int textViewResId) =>
+            new ArrayAdapter(context, textViewResId, context.Resources.GetStringArray(textArrayResId));
     }
 
-    public class ArrayAdapter : ArrayAdapter<Java.Lang.Object>
+    public class ArrayAdapter<T> : ArrayAdapter
     {
         public ArrayAdapter(Context context, int resource) : base(context, resource) { }
-        public static ArrayAdapter CreateFromResource(Context context, int textArrayResId, int textViewResId)
-        {
-            var a = new ArrayAdapter(context, textViewResId);
-            foreach (var s in context.Resources.GetStringArray(textArrayResId)) a.Add(s);
-            return a;
-        }
+        public ArrayAdapter(Context context, int resource, IList<T> objects) : base(context, resource, objects.ToList()) { }
+        public ArrayAdapter(Context context, int resource, T[] objects) : base(context, resource, objects.ToList()) { }
+        public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects) : base(context, resource, objects.ToList()) { }
+        public T this[int position] => (T)items[position];
+        public void Add(T item) { items.Add(item); NotifyDataSetChanged(); }
+        public void AddAll(IEnumerable<T> collection) { items.AddRange(collection.Cast<object>()); NotifyDataSetChanged(); }
+        public void Remove(T item) { items.Remove(item); NotifyDataSetChanged(); }
+        public int GetPosition(T item) => items.IndexOf(item);
     }
 
     public class AdapterView : ViewGroup
@@ -307,6 +358,7 @@ namespace Android.Widget
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context) { }
         public IListAdapter Adapter { get => (IListAdapter)RawAdapter; set => RawAdapter = value; }
+        public void SetAdapter(IListAdapter adapter) => Adapter = adapter;
     }
 
     public class GridView : ListView
@@ -327,6 +379,7 @@ namespace Android.Widget
             if (RawAdapter is BaseAdapter b) b.Changed += (s, e) => { if (SelectedItemPosition < 0 && Count > 0) SetSelection(0); };
             if (Count > 0) SetSelection(0);
         }
+        public void SetSelection(int position, bool animate) => SetSelection(position);
         public void SetSelection(int position)
         {
             if (position == SelectedItemPosition) return;
@@ -334,5 +387,23 @@ namespace Android.Widget
             Host.Post(() => RaiseItemSelected(position));
         }
         public override string Describe() => SelectedItem?.ToString();
+    }
+}
+
+namespace Android.Widget
+{
+    public class DatePicker : Android.Views.View
+    {
+        public DatePicker(Context context) : base(context) { }
+        public DatePicker(Context context, IAttributeSet attrs) : base(context) { }
+        public System.DateTime DateTime { get; set; } = System.DateTime.Today;
+        public int Year => DateTime.Year;
+        public int Month => DateTime.Month - 1;
+        public int DayOfMonth => DateTime.Day;
+        public long MinDate { get; set; }
+        public void Init(int year, int monthOfYear, int dayOfMonth, IOnDateChangedListener listener) => DateTime = new System.DateTime(year, monthOfYear + 1, dayOfMonth);
+        public void UpdateDate(int year, int month, int dayOfMonth) => Init(year, month, dayOfMonth, null);
+        public override string Describe() => DateTime.ToString("yyyy-MM-dd");
+        public interface IOnDateChangedListener { }
     }
 }

@@ -32,7 +32,7 @@ using Newtonsoft.Json;
 namespace BririVio.Actity
 {
     [Activity(Label = "InsertE", MainLauncher = false)]
-    public class InsertE : Activity, IRunnable
+    public class InsertE : Activity, Java.Lang.IRunnable
     {
         #region 变量
         private string userID = null;
@@ -84,9 +84,9 @@ namespace BririVio.Actity
         public class MyHandler : Handler
         {
             public MyHandler() { }
-            public MyHandler(Action<Message> handler) : base(handler) { }
+            public MyHandler(Action<Android.OS.Message> handler) : base(handler) { }
             protected MyHandler(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-            public override void HandleMessage(Message msg)
+            public override void HandleMessage(Android.OS.Message msg)
             {
                 base.HandleMessage(msg);
                 switch (msg.What)

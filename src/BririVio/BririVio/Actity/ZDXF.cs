@@ -51,7 +51,7 @@ namespace BririVio.Actity
 
             fuwu.GetRepairItemForPwdCompleted += new BririVio.Dispatch.GetRepairItemForPwdCompletedEventHandler(fuwu_GetRepairItemForPwdCompletedCompleted);
             fuwu.GetRepairItemForPwdAsync();
-            zdtm_image.Click +=(c,e)=>{ Class.ZxingScan.scan.Init(this,zdtm); } ;
+            zdtm_image.Click +=(c,e)=>{ BririVio.Class.ZxingScan.scan.Init(this,zdtm); } ;
             zdbtn = FindViewById<Button>(2131296894);
             zdbtn.Click += (c, e) =>
             {

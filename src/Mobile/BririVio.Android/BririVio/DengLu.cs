@@ -517,7 +517,7 @@ namespace BririVio
                             editor.PutString("U_N", v1);
                             editor.PutString("U_T", v2);
                             editor.PutString("U_M", v3);
-                            editor.PutString("U_S_N", v4);
+                            editor.PutString("U_N_M", v4);
                             editor.PutString("U_S_M", v6);
                             editor.PutString("U_N_T", v7);
                             editor.PutString("P_W_T", v8);

@@ -1,6 +1,7 @@
 using Android.App;
 using Android.OS;
 using Android.Views;
+using Android.Widget;
 
 namespace BririVio
 {
@@ -15,6 +16,10 @@ namespace BririVio
             RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.FindPS);
+            FindViewById<ImageView>(Resource.Id.FPS_Back).Click += delegate
+            {
+                Finish();
+            };
         }
     }
 }

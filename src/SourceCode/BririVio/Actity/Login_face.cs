@@ -143,14 +143,14 @@ namespace BririVio.Actity
         {
             public MyHandler()
             { }
-            public MyHandler(Action<Message> handler)
+            public MyHandler(Action<Android.OS.Message> handler)
                 : base(handler)
             { }
             protected MyHandler(IntPtr javaReference, JniHandleOwnership transfer)
                 : base(javaReference, transfer)
             { }
 
-            public override void HandleMessage(Message msg)
+            public override void HandleMessage(Android.OS.Message msg)
             {
                 base.HandleMessage(msg);
                 switch (msg.What)

@@ -80,7 +80,7 @@ namespace BririVio.Actity
 
         private void BXTiaomaScan_Click(object sender, EventArgs e)
         {
-            Class.ZxingScan.scan.Init(this, BXTiaoma);
+            BririVio.Class.ZxingScan.scan.Init(this, BXTiaoma);
         }
 
         void fuwu_GetProductWarrantyByCodeCompleted(object sender, GetProductWarrantyByCodeCompletedEventArgs e)

@@ -43,7 +43,7 @@ namespace BririVio
 
                         Intent intent = new Intent(this, typeof(DengLu));
                         intent.SetFlags(ActivityFlags.ClearTop);
-                        intent.PutExtra("Zhanghao", PhoneNO);
+                        intent.PutExtra("phone", PhoneNO);
                         StartActivity(intent);
 
 
