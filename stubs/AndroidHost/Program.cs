@@ -49,7 +49,7 @@ namespace AndroidHost
             string[] Words(int n) => rest.Split(new[] { ' ' }, n, StringSplitOptions.RemoveEmptyEntries);
             switch (cmd)
             {
-                case "click": Ui(() => Clickable(Find(rest)).PerformClick()); break;
+                case "click": Ui(() => Host.Tap(Find(rest))); break;
                 case "longclick": Ui(() => Find(rest).PerformLongClick()); break;
                 case "check": Ui(() => Find(rest).PerformClick()); break;
                 case "type":
@@ -109,23 +109,13 @@ namespace AndroidHost
 
         static void Ui(Action a) => Host.Invoke(a);
 
-        /// <summary>A tap on a view with no click handler of its own reaches the parent that has one, as on a phone.</summary>
-        static View Clickable(View v)
-        {
-            for (var x = v; x != null; x = x.Parent)
-                if (x.HasClickHandler || x is CompoundButton) return x;
-            return v;
-        }
 
         /// <summary>A view by #n of the last screen, by its id name, or by its text.</summary>
         static View Find(string name)
         {
             name = name.Trim();
             if (name.StartsWith("#")) return shown[int.Parse(name.Substring(1)) - 1];
-            var views = Host.Invoke(Host.ShownViews);
-            return views.FirstOrDefault(v => v.IdName == name)
-                ?? views.FirstOrDefault(v => (v as TextView)?.Text == name)
-                ?? throw new InvalidOperationException("no view " + name);
+            return Host.Invoke(() => Host.FindView(name));
         }
 
         static void Print()

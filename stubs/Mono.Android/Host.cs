@@ -235,6 +235,23 @@ namespace Android.App
             return list;
         }
 
+        /// <summary>A shown view by its id name, else by its text.</summary>
+        public static Android.Views.View FindView(string name)
+        {
+            var views = ShownViews();
+            return views.FirstOrDefault(v => v.IdName == name)
+                ?? views.FirstOrDefault(v => (v as Android.Widget.TextView)?.Text == name)
+                ?? throw new InvalidOperationException("no view " + name);
+        }
+
+        /// <summary>A tap: a view with no click handler of its own passes it to the parent that has one, as on a phone.</summary>
+        public static void Tap(Android.Views.View v)
+        {
+            var x = v;
+            while (x != null && !x.HasClickHandler && !(x is Android.Widget.CompoundButton)) x = x.Parent;
+            (x ?? v).PerformClick();
+        }
+
         // ---- the app's resources ----
 
         static Type ResourceClass(string kind)

@@ -12,7 +12,8 @@ using Xunit;
 
 namespace BririVio.Tests
 {
-    /// <summary>The app on the Android stand-in against an in-process replacement server, with a fresh data folder.</summary>
+    /// <summary>The app on the Android stand-in against an in-process replacement server, with a
+    /// fresh data folder; acts on it as the runner does.</summary>
     public class AppFixture : IDisposable
     {
         public const string Key = "'?O?X\x000fZ\x0017";
@@ -24,6 +25,7 @@ namespace BririVio.Tests
             Environment.SetEnvironmentVariable("DISPATCH_URL", url);
             Environment.SetEnvironmentVariable("APK_URL", url.Replace(server::DispatchServer.Server.ServicePath, server::DispatchServer.Server.ApkPath));
             Host.DataDir = Path.Combine(Path.GetTempPath(), "bririvio-" + Guid.NewGuid().ToString("N"));
+            Host.Picture = null; Host.ScanText = null; Host.LocationLatLng = null; Host.LocationAddress = null;
         }
 
         /// <summary>Writes encrypted values to the "DengLu" prefs, as a login would.</summary>
@@ -42,12 +44,33 @@ namespace BririVio.Tests
             Idle();
         }
 
+        /// <summary>From the launcher, logs in on the login screen and lands on the main menu.</summary>
+        public void LoginAs(string account, string password)
+        {
+            Launch();
+            Type("dl_telphone_number", account);
+            Type("dl_tel_password", password);
+            Click("button1");
+            Assert.IsType<GDGL>(Host.Current);
+        }
+
+        /// <summary>Opens a screen with string extras, as the runner's `start` does.</summary>
+        public void Start(string activity, params string[] keyValues)
+        {
+            var intent = new Android.Content.Intent(Host.Current, Host.FindActivity(activity));
+            for (int i = 0; i < keyValues.Length; i += 2) intent.PutExtra(keyValues[i], keyValues[i + 1]);
+            Ui(() => Host.Current.StartActivity(intent));
+        }
+
         public void Idle() => Assert.True(Host.RunUntilIdle(15000), "the app did not settle");
-
-        public T View<T>(string idName) where T : View =>
-            (T)Host.Invoke(() => Host.ShownViews().FirstOrDefault(v => v.IdName == idName)) ?? throw new Xunit.Sdk.XunitException("no shown view " + idName);
-
         public void Ui(Action a) { Host.Invoke(a); Idle(); }
+
+        public T View<T>(string idOrText) where T : View => (T)Host.Invoke(() => Host.FindView(idOrText));
+        public string Text(string idOrText) => View<TextView>(idOrText).Text;
+        public void Click(string idOrText) => Ui(() => Host.Tap(Host.FindView(idOrText)));
+        public void Type(string idOrText, string text) => Ui(() => ((TextView)Host.FindView(idOrText)).Text = text);
+        public void Dialog(string choice) => Ui(() => (Host.CurrentDialog ?? throw new InvalidOperationException("no dialog")).Choose(choice));
+        public void Back() => Ui(Host.Back);
 
         public void Dispose()
         {
