@@ -74,6 +74,15 @@ namespace DispatchServer
 
         public string HasMachineWord() { return Data.MachineWord; }
 
+        /// <summary>"error…" when the old password is wrong, as the app tests for.</summary>
+        public string ChangePassword(string oldPassword, string newPassword)
+        {
+            var u = RequireUser();
+            if (u.Password != oldPassword) return "error:原密码错误";
+            u.Password = newPassword;
+            return "修改成功";
+        }
+
         // ---- login
 
         public int ForcedFaceLogin(string userID)

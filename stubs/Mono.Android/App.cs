@@ -62,7 +62,11 @@ namespace Android.App
         internal void Create() => OnCreate(null);
         internal void Show() { OnStart(); OnResume(); }
         internal void Pause() { OnPause(); OnStop(); }
-        internal void Destroy() { OnPause(); OnStop(); OnDestroy(); }
+        internal void Destroy()
+        {
+            OnPause(); OnStop(); OnDestroy();
+            foreach (var s in Host.ShownViewsOf(content).OfType<SurfaceView>()) s.DestroySurface();
+        }
         internal void DeliverResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }

@@ -220,7 +220,9 @@ namespace Android.App
 
         /// <summary>The views a person sees, in layout order: the activity's shown views (a list's
         /// rows built through its adapter), then the open dialog's own views.</summary>
-        public static List<Android.Views.View> ShownViews()
+        public static List<Android.Views.View> ShownViews() => ShownViewsOf(Current?.ContentView, CurrentDialog?.ContentView);
+
+        internal static List<Android.Views.View> ShownViewsOf(params Android.Views.View[] roots)
         {
             var list = new List<Android.Views.View>();
             void Walk(Android.Views.View v)
@@ -230,8 +232,7 @@ namespace Android.App
                 if (v is Android.Views.ViewGroup g) foreach (var c in g.Children) Walk(c);
                 if (v is Android.Widget.AdapterView a && !(v is Android.Widget.Spinner)) foreach (var row in a.Rows()) Walk(row);
             }
-            Walk(Current?.ContentView);
-            Walk(CurrentDialog?.ContentView);
+            foreach (var root in roots) Walk(root);
             return list;
         }
 

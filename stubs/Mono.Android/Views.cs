@@ -252,14 +252,18 @@ namespace Android.Views
         public SurfaceView(Context context, IAttributeSet attrs) : this(context) { }
         protected SurfaceView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { Holder = new SurfaceHolder(this); }
         public ISurfaceHolder Holder { get; }
+        internal void DestroySurface() => ((SurfaceHolder)Holder).Destroy();
 
         sealed class SurfaceHolder : Java.Lang.Object, ISurfaceHolder
         {
             readonly SurfaceView view;
+            readonly List<ISurfaceHolderCallback> callbacks = new List<ISurfaceHolderCallback>();
+            public void Destroy() { foreach (var c in callbacks.ToArray()) c.SurfaceDestroyed(this); callbacks.Clear(); }
             public SurfaceHolder(SurfaceView view) { this.view = view; }
             public Surface Surface { get; } = new Surface();
             public void AddCallback(ISurfaceHolderCallback callback) => Host.Post(() =>
             {
+                callbacks.Add(callback);
                 callback.SurfaceCreated(this);
                 callback.SurfaceChanged(this, Android.Graphics.Format.Rgb565, view.Width, view.Height);
             });

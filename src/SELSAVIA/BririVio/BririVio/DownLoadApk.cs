@@ -91,7 +91,7 @@ namespace BririVio
                         {
                             using (FileStream fs = new FileStream(fileName, FileMode.CreateNew, FileAccess.Write))
                             {
-                                long totalLength = response.GetResponseStream().Length;
+                                long totalLength = response.ContentLength;
                                 dlg.Max = (int)totalLength;
                                 byte[] buffer = new byte[1024 * 1024];//缓存文件
                                 int readLength = 0;
