@@ -81,6 +81,15 @@ namespace AndroidHost
                         });
                         break;
                     }
+                case "touch":
+                    {
+                        var w = Words(int.MaxValue);
+                        var action = (MotionEventActions)Enum.Parse(typeof(MotionEventActions), w[1], true);
+                        var xy = w.Skip(2).Select(float.Parse).ToArray();
+                        var e = new MotionEvent(action, xy.Where((_, i) => i % 2 == 0).ToArray(), xy.Where((_, i) => i % 2 == 1).ToArray());
+                        Ui(() => Host.Touch(Find(w[0]), e));
+                        break;
+                    }
                 case "dialog": Ui(() => (Host.CurrentDialog ?? throw new InvalidOperationException("no dialog")).Choose(rest)); break;
                 case "back": Ui(Host.Back); break;
                 case "start":

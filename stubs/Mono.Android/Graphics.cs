@@ -58,6 +58,8 @@ namespace Android.Graphics
         public bool PostTranslate(float dx, float dy) { M.Translate(dx, dy, SD2.MatrixOrder.Append); return true; }
         public void SetRotate(float degrees) { M.Reset(); M.Rotate(degrees); }
         public void Set(Matrix src) { M.Reset(); M.Multiply(src.M); }
+        /// <summary>The runner's view of a zoom and drag: the scale and the move.</summary>
+        public override string ToString() { var e = M.Elements; return $"(zoom {e[0]:0.##}x{e[3]:0.##} move {e[4]:0.#},{e[5]:0.#})"; }
     }
 
     public class Bitmap : Java.Lang.Object

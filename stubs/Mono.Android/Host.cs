@@ -252,6 +252,14 @@ namespace Android.App
             (x ?? v).PerformClick();
         }
 
+        /// <summary>A touch on a view, as the window dispatches it: the view and then its parents
+        /// (touch listener, then OnTouchEvent); none handling it, the activity's OnTouchEvent.</summary>
+        public static bool Touch(Android.Views.View v, Android.Views.MotionEvent e)
+        {
+            for (var x = v; x != null; x = x.Parent) if (x.DispatchTouchEvent(e)) return true;
+            return Current?.OnTouchEvent(e) ?? false;
+        }
+
         // ---- the app's resources ----
 
         static Type ResourceClass(string kind)

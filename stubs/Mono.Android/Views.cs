@@ -205,11 +205,13 @@ namespace Android.Views
             string Attr(string n) => (string)e.Attribute(android + n);
             var id = Attr("id");
             if (id != null) view.Id = Host.ResourceId("Id", id.Substring(id.IndexOf('/') + 1));
+            view.LayoutParameters = new ViewGroup.LayoutParams(Size(Attr("layout_width")), Size(Attr("layout_height")));
             var visibility = Attr("visibility");
             if (visibility != null) view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
             if (Attr("enabled") == "false") view.Enabled = false;
             foreach (var drawable in new[] { Attr("src"), Attr("background") }.Where(d => d != null && d.StartsWith("@drawable/")))
                 Host.DrawablePath(Host.ResourceId("Drawable", drawable.Substring(10)));
+            if (view is ImageView iv && Attr("src") is string src && src.StartsWith("@drawable/")) iv.SetImageResource(Host.ResourceId("Drawable", src.Substring(10)));
             var text = Attr("text");
             if (text != null && view is TextView tv) tv.Text = text.StartsWith("@string/") ? context.GetString(Host.ResourceId("String", text.Substring(8))) : text;
             var hint = Attr("hint");
@@ -223,6 +225,11 @@ namespace Android.Views
                 foreach (var child in e.Elements()) group.AddView(Build(child));
             return view;
         }
+
+        /// <summary>A layout_width/height: match_parent, wrap_content or a number of dp/px.</summary>
+        static int Size(string s) =>
+            s == "match_parent" || s == "fill_parent" ? ViewGroup.LayoutParams.MatchParent
+            : s != null && int.TryParse(s.TrimEnd('d', 'i', 'p', 'x', 's'), out var n) ? n : ViewGroup.LayoutParams.WrapContent;
     }
 
     public interface ISurfaceHolder

@@ -180,7 +180,11 @@ namespace Android.Widget
         public Android.Graphics.Bitmap Bitmap { get; private set; }
         public void SetImageResource(int resId) { Host.DrawablePath(resId); ImageResource = resId; Bitmap = null; }
         public void SetImageBitmap(Android.Graphics.Bitmap bm) { Bitmap = bm; ImageResource = 0; }
-        public override string Describe() => Bitmap != null ? $"<image {Bitmap.Width}x{Bitmap.Height}>" : ImageResource != 0 ? "<" + Host.ResourceName("Drawable", ImageResource) + ">" : null;
+        public override string Describe()
+        {
+            var image = Bitmap != null ? $"<image {Bitmap.Width}x{Bitmap.Height}>" : ImageResource != 0 ? "<" + Host.ResourceName("Drawable", ImageResource) + ">" : null;
+            return image != null && !ImageMatrix.M.IsIdentity ? image + " " + ImageMatrix : image;   // zoomed or dragged
+        }
     }
 
     public class ImageButton : ImageView
