@@ -148,7 +148,7 @@ namespace BririVio
                 blackLine.SetBackgroundColor(Color.Black);
                 infoLayout.AddView(timeText);
                 infoLayout.AddView(addressText);
-                int days = (ItemDate - log.SignTime.Value).Days;
+                int days = (ItemDate.Date - log.SignTime.Value.Date).Days;
                 if (!Tiaojian)
                 {
                     if (days != 0)
@@ -169,7 +169,7 @@ namespace BririVio
                 }
                 else
                 {
-                    days = (DateTime.Now - log.SignTime.Value).Days;
+                    days = (DateTime.Now.Date - log.SignTime.Value.Date).Days;
                     if (days == i)
                     {
                         DateTime signDate = log.SignTime.Value;

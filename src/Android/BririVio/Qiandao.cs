@@ -167,7 +167,7 @@ namespace BririVio
                                     {
                                         try
                                         {
-                                            String result = fuwu.OnDuty(Address);
+                                            String result = fuwu.OnDuty(BaiDuAddress.baiDuAddress.Address);
 
                                             if (result.IndexOf("error") < 0)
                                             {
@@ -238,7 +238,7 @@ namespace BririVio
                                     {
                                         try
                                         {
-                                            String result = fuwu.OffDuty(Address);
+                                            String result = fuwu.OffDuty(BaiDuAddress.baiDuAddress.Address);
 
                                             if (result.IndexOf("error") < 0)
                                             {
