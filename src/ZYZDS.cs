@@ -36,7 +36,7 @@ namespace BririVio
 
         float startDis = 0; //定义双指间距变量
         PointF midPoint;    //屏幕的中间点
-        String key = "KEY_HERE";  //解密密钥
+        String key = "'?O?X\u000FZ\u0017";  //解密密钥
 
         ImageView img, ZYZ_Back;
         Bitmap bitmap = null;
