@@ -139,6 +139,12 @@ namespace Android.Widget
         public RadioButton(Context context) : base(context) { }
         public RadioButton(Context context, IAttributeSet attrs) : base(context) { }
         public void SetButtonDrawable(int resId) => Host.DrawablePath(resId);
+        /// <summary>Checking a button of a group unchecks the others, as the group does on Android.</summary>
+        public override bool Checked
+        {
+            get => base.Checked;
+            set { base.Checked = value; if (value && Parent is RadioGroup g) g.Check(Id); }
+        }
         public override bool PerformClick()
         {
             if (!Enabled) return false;

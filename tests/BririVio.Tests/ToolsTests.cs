@@ -186,6 +186,9 @@ namespace BririVio.Tests
                 Assert.Equal("身份信息认证失败", Host.Toasts.Last());
                 Assert.IsType<Actity.SFXXQR>(Host.Current);
                 Assert.Equal("手工不一致", app.Server.Data.FindUser("zhangsan").IdentityMatchStatus);
+                app.LoginAs("zhangsan", "abc12345");
+                app.Click("身份认证");
+                Assert.Equal(new[] { false, true }, new[] { "SFRG_yz", "SFRG_byz" }.Select(id => app.View<RadioButton>(id).Checked));
             }
         }
 
