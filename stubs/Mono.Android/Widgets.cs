@@ -139,6 +139,12 @@ namespace Android.Widget
         public RadioButton(Context context) : base(context) { }
         public RadioButton(Context context, IAttributeSet attrs) : base(context) { }
         public void SetButtonDrawable(int resId) => Host.DrawablePath(resId);
+        /// <summary>Checking a button of a group unchecks the others, as the group does on Android.</summary>
+        public override bool Checked
+        {
+            get => base.Checked;
+            set { base.Checked = value; if (value && Parent is RadioGroup g) g.Check(Id); }
+        }
         public override bool PerformClick()
         {
             if (!Enabled) return false;
@@ -180,7 +186,11 @@ namespace Android.Widget
         public Android.Graphics.Bitmap Bitmap { get; private set; }
         public void SetImageResource(int resId) { Host.DrawablePath(resId); ImageResource = resId; Bitmap = null; }
         public void SetImageBitmap(Android.Graphics.Bitmap bm) { Bitmap = bm; ImageResource = 0; }
-        public override string Describe() => Bitmap != null ? $"<image {Bitmap.Width}x{Bitmap.Height}>" : ImageResource != 0 ? "<" + Host.ResourceName("Drawable", ImageResource) + ">" : null;
+        public override string Describe()
+        {
+            var image = Bitmap != null ? $"<image {Bitmap.Width}x{Bitmap.Height}>" : ImageResource != 0 ? "<" + Host.ResourceName("Drawable", ImageResource) + ">" : null;
+            return image != null && !ImageMatrix.M.IsIdentity ? image + " " + ImageMatrix : image;   // zoomed or dragged
+        }
     }
 
     public class ImageButton : ImageView
