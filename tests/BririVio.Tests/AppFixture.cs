@@ -26,6 +26,7 @@ namespace BririVio.Tests
             Environment.SetEnvironmentVariable("APK_URL", url.Replace(server::DispatchServer.Server.ServicePath, server::DispatchServer.Server.ApkPath));
             Host.DataDir = Path.Combine(Path.GetTempPath(), "bririvio-" + Guid.NewGuid().ToString("N"));
             Host.Picture = null; Host.ScanText = null; Host.LocationLatLng = null; Host.LocationAddress = null;
+            Host.UsbAttached = true; Host.Eeprom = new byte[2048];
         }
 
         /// <summary>Writes encrypted values to the "DengLu" prefs, as a login would.</summary>
