@@ -107,6 +107,7 @@ namespace BririVio
                     AssignItem[] item = arg.Result;       
                     try
                     {
+                        list.Clear();
                         foreach (AssignItem subitem in item)
                         {
                             list.Add(subitem.ItemFullDisplay);                            
@@ -449,11 +450,11 @@ namespace BririVio
                                    else
                                    {
                                        string str = arg.Result;
-                                       if (str.IndexOf("error") < 0 && item.Length > 1)
+                                       if (str.IndexOf("error") < 0 && dic.Remove(subitem.ItemFullDisplay) && dic.Count > 0)
                                        {
                                            Lin_dcl.RemoveView(Lin_del_Child);
                                        }
-                                       if (str.IndexOf("error") < 0 && item.Length == 1)
+                                       if (str.IndexOf("error") < 0 && dic.Count == 0)
                                        {
                                            toast.SetText("待接收工单已处理完毕");
                                            toast.Show();
