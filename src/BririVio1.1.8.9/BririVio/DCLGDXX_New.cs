@@ -328,7 +328,7 @@ namespace BririVio
                                     #region 20150210 海外项目新增运转密码
                                     DispatchService fuwuUMP = new DispatchService();
                                     fuwuUMP.CredentialSoapHeaderValue = header;
-                                    fuwuUMP.UpdateMachinePasswordCompleted += (senderx, argx) =>
+                                    fuwuUMP.UpdateMachinePasswordWithAddressCompleted += (senderx, argx) =>
                                     {
                                         if (argx.Error != null)
                                         {
