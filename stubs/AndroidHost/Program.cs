@@ -60,6 +60,7 @@ namespace AndroidHost
                         {
                             var v = Find(w[0]);
                             if (v is DatePicker d) d.DateTime = DateTime.Parse(text);
+                            else if (v is TimePicker t) { var hm = TimeSpan.Parse(text); t.Hour = hm.Hours; t.Minute = hm.Minutes; }
                             else ((TextView)v).Text = text;
                         });
                         break;

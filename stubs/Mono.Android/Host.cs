@@ -244,13 +244,21 @@ namespace Android.App
                 ?? throw new InvalidOperationException("no view " + name);
         }
 
-        /// <summary>A tap: a view with no click handler of its own passes it to the parent that has one, as on a phone.</summary>
+        /// <summary>A tap: a view with no click handler of its own passes it to the parent that has one, as on a phone.
+        /// A view's touch listener gets the finger first; one that takes the touch gets no click.</summary>
         public static void Tap(Android.Views.View v)
         {
+            if (v.HasTouchHandler && v.DispatchTouchEvent(Finger(Android.Views.MotionEventActions.Down)))
+            {
+                v.DispatchTouchEvent(Finger(Android.Views.MotionEventActions.Up));
+                return;
+            }
             var x = v;
             while (x != null && !x.HasClickHandler && !(x is Android.Widget.CompoundButton)) x = x.Parent;
             (x ?? v).PerformClick();
         }
+
+        static Android.Views.MotionEvent Finger(Android.Views.MotionEventActions action) => new Android.Views.MotionEvent(action, new[] { 1f }, new[] { 1f });
 
         // ---- the app's resources ----
 

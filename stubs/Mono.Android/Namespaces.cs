@@ -202,6 +202,7 @@ namespace Android.App
         {
             this.listener = listener;
             Picker = new Android.Widget.TimePicker(context) { Hour = hourOfDay, Minute = minute };
+            SetContentView(Picker);
             buttons.Add(new KeyValuePair<string, Action>("确定", () => listener.OnTimeSet(Picker, Picker.Hour, Picker.Minute)));
             buttons.Add(new KeyValuePair<string, Action>("取消", null));
         }
@@ -218,6 +219,7 @@ namespace Android.Widget
         public TimePicker(Context context, Android.Views.IAttributeSet attrs) : base(context) { }
         public int Hour { get; set; }
         public int Minute { get; set; }
+        public override string Describe() => $"{Hour:D2}:{Minute:D2}";
     }
 }
 
@@ -234,10 +236,16 @@ namespace Android.OS
         public AsyncTask Execute(params Java.Lang.Object[] @params)
         {
             OnPreExecute();
+            var ui = SynchronizationContext.Current;   // the host's: pending work until the result is posted
+            ui?.OperationStarted();
             new Thread(() =>
             {
-                var result = DoInBackground(@params);
-                Host.Post(() => OnPostExecute(result));
+                try
+                {
+                    var result = DoInBackground(@params);
+                    Host.Post(() => OnPostExecute(result));
+                }
+                finally { ui?.OperationCompleted(); }
             }) { IsBackground = true }.Start();
             return this;
         }

@@ -104,6 +104,7 @@ namespace Android.Views
         }
         public virtual bool OnTouchEvent(MotionEvent e) => false;
         public bool HasClickHandler => Click != null;
+        public bool HasTouchHandler => Touch != null;
 
         public T FindViewById<T>(int id) where T : View => (T)Find(id);
         public View FindViewById(int id) => Find(id);
