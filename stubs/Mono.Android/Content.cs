@@ -201,10 +201,11 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-    /// <summary>No other app is installed on the stand-in phone.</summary>
+    /// <summary>No other app is installed on the stand-in phone; the camera stand-in answers the capture intent.</summary>
     public class PackageManager : Java.Lang.Object
     {
-        public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) => new List<ResolveInfo>();
+        public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) =>
+            intent.Action == Android.Provider.MediaStore.ActionImageCapture ? new List<ResolveInfo> { new ResolveInfo() } : new List<ResolveInfo>();
     }
     public class ResolveInfo : Java.Lang.Object { public ActivityInfo ActivityInfo { get; set; } }
     public class ActivityInfo : Java.Lang.Object { public string Name; public string PackageName; }

@@ -158,7 +158,8 @@ namespace Android.Graphics
         public Align TextAlign { get; set; }
         public Typeface Typeface { get; set; }
         public Typeface SetTypeface(Typeface t) => Typeface = t;
-        public Xfermode SetXfermode(Xfermode mode) => mode;
+        public Xfermode Xfermode { get; private set; }
+        public Xfermode SetXfermode(Xfermode mode) => Xfermode = mode;
         public enum Align { Left = 0, Center = 1, Right = 2 }
         public Color Color { get; set; } = Color.Black;
         public float TextSize { get; set; } = 12;
@@ -185,7 +186,7 @@ namespace Android.Graphics
         public static Typeface Default => new Typeface();
     }
     public class Xfermode : Java.Lang.Object { }
-    public class PorterDuffXfermode : Xfermode { public PorterDuffXfermode(PorterDuff.Mode mode) { } }
+    public class PorterDuffXfermode : Xfermode { public PorterDuffXfermode(PorterDuff.Mode mode) { Mode = mode; } public PorterDuff.Mode Mode { get; } }
     public class PorterDuff : Java.Lang.Object { public enum Mode { Clear = 0, Src = 1, SrcOver = 3, Xor = 11 } }
     public class Region : Java.Lang.Object { public enum Op { Difference = 0, Intersect = 1, Union = 2, Xor = 3, ReverseDifference = 4, Replace = 5 } }
     [Flags] public enum SaveFlags { All = 31 }
@@ -228,7 +229,8 @@ namespace Android.Graphics
         public int Save() { return 0; }
         public int Save(SaveFlags flags) { return 0; }
         public bool ClipPath(Path path, Region.Op op) => true;
-        public void DrawPaint(Paint paint) { }
+        /// <summary>Fills the whole canvas with the paint; the Clear mode erases it to transparent.</summary>
+        public void DrawPaint(Paint paint) => g?.Clear((paint.Xfermode as PorterDuffXfermode)?.Mode == PorterDuff.Mode.Clear ? SD.Color.Transparent : paint.Color.ToDrawing());
         public void Restore() { }
         public void Rotate(float degrees) => g?.RotateTransform(degrees);
         public void Translate(float dx, float dy) => g?.TranslateTransform(dx, dy);

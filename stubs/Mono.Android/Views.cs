@@ -112,7 +112,14 @@ namespace Android.Views
 
         public bool Post(Action action) { Host.Post(action); return true; }
         public bool PostDelayed(Action action, long delay) { Host.PostDelayed(action, delay); return true; }
-        public void Invalidate() { }
+        bool drawPending;
+        /// <summary>Draws the view again on the UI queue (once for several calls), as the next frame does.</summary>
+        public void Invalidate()
+        {
+            if (drawPending) return;
+            drawPending = true;
+            Host.Post(() => { drawPending = false; Draw(new Android.Graphics.Canvas(Android.Graphics.Bitmap.CreateBitmap(Width, Height, Android.Graphics.Bitmap.Config.Argb8888))); });
+        }
         public void PostInvalidate() { }
         public void RequestFocus() { }
         public void ClearFocus() { }
