@@ -107,7 +107,7 @@ namespace BririVio.CustomViews
 
                     Bitmap watermark = decodeResouce(Resources, Resource.Drawable.watermark_icon);
                     Bitmap targetmap = getViewBitmap();
-                    Bitmap waterimg = addWatermark(watermark, targetmap);
+                    Bitmap waterimg = addWatermark(targetmap, watermark);
                     watermark = null;
                     targetmap = null;
                     waterimg = GetWaterBitmap(waterimg, GPSpath);
