@@ -184,7 +184,7 @@ namespace BririVio
 		//--------------------2013-04-09-------------------
 
 		//------重要参数保护机制------
-		private string key="KEY_PLACEHOLDER";
+		private string key="'?O?X\u000FZ\u0017";
 		private string machinepasswordtype=null;
 		//是否再来一次，执行清除SharePreferences类型是bool默认是false
 		private  bool Isagain=false;
