@@ -124,11 +124,12 @@ namespace Android.Graphics
             public Bitmap.Config InPreferredConfig;
             public bool InPurgeable, InInputShareable;
         }
-        static Bitmap Decode(Func<Stream> open, Options o)
+        /// <summary>A stream the caller hands in stays open, as on Android.</summary>
+        static Bitmap Decode(Func<Stream> open, Options o, bool own = true)
         {
+            var s = open();
             try
             {
-                using (var s = open())
                 using (var img = SD.Image.FromStream(s))
                 {
                     if (o != null) { o.OutWidth = img.Width; o.OutHeight = img.Height; }
@@ -139,13 +140,14 @@ namespace Android.Graphics
             }
             catch (ArgumentException) { return null; }
             catch (IOException) { return null; }
+            finally { if (own) s.Dispose(); }
         }
         public static Bitmap DecodeFile(string path) => DecodeFile(path, null);
         public static Bitmap DecodeFile(string path, Options o) => File.Exists(path) ? Decode(() => File.OpenRead(path), o) : null;
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeByteArray(data, offset, length, null);
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options o) => Decode(() => new MemoryStream(data, offset, length), o);
-        public static Bitmap DecodeStream(Stream s) => Decode(() => s, null);
-        public static Bitmap DecodeStream(Stream s, Rect outPadding, Options o) => Decode(() => s, o);
+        public static Bitmap DecodeStream(Stream s) => Decode(() => s, null, false);
+        public static Bitmap DecodeStream(Stream s, Rect outPadding, Options o) => Decode(() => s, o, false);
         public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => DecodeFile(Android.App.Host.DrawablePath(id));
     }
 
