@@ -163,8 +163,10 @@ namespace Android.Widget
         public int CheckedRadioButtonId => Children.OfType<RadioButton>().FirstOrDefault(b => b.Checked)?.Id ?? -1;
         public void Check(int id)
         {
-            if (id == CheckedRadioButtonId) return;
-            foreach (var b in Children.OfType<RadioButton>()) b.Checked = b.Id == id;
+            var buttons = Children.OfType<RadioButton>().ToList();
+            if (buttons.All(b => b.Checked == (b.Id == id))) return;
+            foreach (var b in buttons.Where(b => b.Id != id)) b.Checked = false;
+            foreach (var b in buttons.Where(b => b.Id == id)) b.Checked = true;
             CheckedChange?.Invoke(this, new CheckedChangeEventArgs(this, id));
         }
         public void ClearCheck() => Check(-1);
