@@ -1760,7 +1760,7 @@ namespace BririVio
 		{
 
 			if(isTiaoma(InnerBarcode.Text,ProductName))
-					fuwu.JudgeDataCollectAsync(InnerBarcode.Text,OutterBarcode.Text);
+					fuwu.JudgeDataCollectAsync(InnerBarcode.Text,OutterBarcode.Text,OutterBarcode);
 		}
 
 		private void Fuwu_JudgeDataCollectCompleted(object sender,JudgeDataCollectCompletedEventArgs e)
@@ -2105,7 +2105,7 @@ namespace BririVio
 			{
 				fuwu.GetAirSwitchFeeAsync(InnerBarcode.Text);
 				if(isTiaoma(OutterBarcode.Text,ProductName))
-					fuwu.JudgeDataCollectAsync(InnerBarcode.Text,OutterBarcode.Text);
+					fuwu.JudgeDataCollectAsync(InnerBarcode.Text,OutterBarcode.Text,OutterBarcode);
 			}
 		}
 		private FileItem[] GetFiles(DataDetail d)

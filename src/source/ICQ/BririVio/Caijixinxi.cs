@@ -368,7 +368,7 @@ namespace BririVio
         {
             base.OnResume();
             fuwu.queryUserAsync();
-            fuwu.GetItemInfoAsync(dh);
+            fuwu.GetItemInfoAsync(dh, dh);
         }
 
 
