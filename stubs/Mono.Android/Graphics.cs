@@ -359,7 +359,17 @@ namespace Android.Text
             var lines = new System.Collections.Generic.List<string>();
             int perLine = System.Math.Max(1, (int)(width / System.Math.Max(1, paint.TextSize)));
             foreach (var part in text.Split('\n'))
-                for (int i = 0; i < System.Math.Max(1, part.Length); i += perLine) lines.Add(part.Length == 0 ? "" : part.Substring(i, System.Math.Min(perLine, part.Length - i)));
+            {
+                // as Android's StaticLayout, spaces past the end of a full line hang there instead of wrapping
+                string line = "";
+                foreach (char c in part)
+                {
+                    if (c == ' ' && line.Length >= perLine) continue;
+                    if (line.Length >= perLine) { lines.Add(line.TrimEnd()); line = ""; }
+                    line += c;
+                }
+                lines.Add(line.TrimEnd());
+            }
             return lines;
         }
         public void Draw(Android.Graphics.Canvas canvas)
