@@ -242,6 +242,9 @@ namespace BririVio.Tests
                 app.Dialog("确定");
                 Assert.Equal("1", app.Text("FinishPart"));
                 app.Click("查看");
+                app.Click("开机\n密码");
+                app.Dialog("是");
+                Assert.Equal("http://aftersales.example:7002/app/download.jsp", Host.ExternalIntents.Last().Data.ToString());
                 Tap(app, "外机条码1：SYW3120000001\n开机密码1：" + outer.MachinePassword);
                 Assert.Equal("SYN3120000002", Host.Invoke(() => Host.ShownViews().OfType<EditText>().Where(e => e.Id < 0).Last().Text));
             }

@@ -268,6 +268,7 @@ namespace BririVio
 
             Layout.AddView(tx);
             Layout.AddView(im);
+            Layout.AddView(btn);
             list.AddView(Layout);
             list.AddView(line);
         }
