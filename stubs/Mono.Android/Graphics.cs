@@ -124,11 +124,12 @@ namespace Android.Graphics
             public Bitmap.Config InPreferredConfig;
             public bool InPurgeable, InInputShareable;
         }
-        static Bitmap Decode(Func<Stream> open, Options o)
+        /// <summary>A stream the caller hands in stays open, as on Android.</summary>
+        static Bitmap Decode(Func<Stream> open, Options o, bool own = true)
         {
+            var s = open();
             try
             {
-                using (var s = open())
                 using (var img = SD.Image.FromStream(s))
                 {
                     if (o != null) { o.OutWidth = img.Width; o.OutHeight = img.Height; }
@@ -139,13 +140,14 @@ namespace Android.Graphics
             }
             catch (ArgumentException) { return null; }
             catch (IOException) { return null; }
+            finally { if (own) s.Dispose(); }
         }
         public static Bitmap DecodeFile(string path) => DecodeFile(path, null);
         public static Bitmap DecodeFile(string path, Options o) => File.Exists(path) ? Decode(() => File.OpenRead(path), o) : null;
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeByteArray(data, offset, length, null);
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options o) => Decode(() => new MemoryStream(data, offset, length), o);
-        public static Bitmap DecodeStream(Stream s) => Decode(() => s, null);
-        public static Bitmap DecodeStream(Stream s, Rect outPadding, Options o) => Decode(() => s, o);
+        public static Bitmap DecodeStream(Stream s) => Decode(() => s, null, false);
+        public static Bitmap DecodeStream(Stream s, Rect outPadding, Options o) => Decode(() => s, o, false);
         public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => DecodeFile(Android.App.Host.DrawablePath(id));
     }
 
@@ -158,7 +160,8 @@ namespace Android.Graphics
         public Align TextAlign { get; set; }
         public Typeface Typeface { get; set; }
         public Typeface SetTypeface(Typeface t) => Typeface = t;
-        public Xfermode SetXfermode(Xfermode mode) => mode;
+        public Xfermode Xfermode { get; private set; }
+        public Xfermode SetXfermode(Xfermode mode) => Xfermode = mode;
         public enum Align { Left = 0, Center = 1, Right = 2 }
         public Color Color { get; set; } = Color.Black;
         public float TextSize { get; set; } = 12;
@@ -185,7 +188,7 @@ namespace Android.Graphics
         public static Typeface Default => new Typeface();
     }
     public class Xfermode : Java.Lang.Object { }
-    public class PorterDuffXfermode : Xfermode { public PorterDuffXfermode(PorterDuff.Mode mode) { } }
+    public class PorterDuffXfermode : Xfermode { public PorterDuffXfermode(PorterDuff.Mode mode) { Mode = mode; } public PorterDuff.Mode Mode { get; } }
     public class PorterDuff : Java.Lang.Object { public enum Mode { Clear = 0, Src = 1, SrcOver = 3, Xor = 11 } }
     public class Region : Java.Lang.Object { public enum Op { Difference = 0, Intersect = 1, Union = 2, Xor = 3, ReverseDifference = 4, Replace = 5 } }
     [Flags] public enum SaveFlags { All = 31 }
@@ -228,7 +231,8 @@ namespace Android.Graphics
         public int Save() { return 0; }
         public int Save(SaveFlags flags) { return 0; }
         public bool ClipPath(Path path, Region.Op op) => true;
-        public void DrawPaint(Paint paint) { }
+        /// <summary>Fills the whole canvas with the paint; the Clear mode erases it to transparent.</summary>
+        public void DrawPaint(Paint paint) => g?.Clear((paint.Xfermode as PorterDuffXfermode)?.Mode == PorterDuff.Mode.Clear ? SD.Color.Transparent : paint.Color.ToDrawing());
         public void Restore() { }
         public void Rotate(float degrees) => g?.RotateTransform(degrees);
         public void Translate(float dx, float dy) => g?.TranslateTransform(dx, dy);
@@ -355,7 +359,17 @@ namespace Android.Text
             var lines = new System.Collections.Generic.List<string>();
             int perLine = System.Math.Max(1, (int)(width / System.Math.Max(1, paint.TextSize)));
             foreach (var part in text.Split('\n'))
-                for (int i = 0; i < System.Math.Max(1, part.Length); i += perLine) lines.Add(part.Length == 0 ? "" : part.Substring(i, System.Math.Min(perLine, part.Length - i)));
+            {
+                // as Android's StaticLayout, spaces past the end of a full line hang there instead of wrapping
+                string line = "";
+                foreach (char c in part)
+                {
+                    if (c == ' ' && line.Length >= perLine) continue;
+                    if (line.Length >= perLine) { lines.Add(line.TrimEnd()); line = ""; }
+                    line += c;
+                }
+                lines.Add(line.TrimEnd());
+            }
             return lines;
         }
         public void Draw(Android.Graphics.Canvas canvas)
