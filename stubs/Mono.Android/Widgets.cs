@@ -377,15 +377,19 @@ namespace Android.Widget
         public GridView(Context context, IAttributeSet attrs) : base(context) { }
     }
 
-    /// <summary>Selects the first item when an adapter with items is set, as Android's first layout does.</summary>
+    /// <summary>Selects the first item when an adapter with items is set, as Android's first layout does.
+    /// As on Android, the selection is reported on the next pass of the UI loop, once, if it differs
+    /// from the last one reported (a new adapter forgets that).</summary>
     public class Spinner : AdapterView
     {
+        int reported = -1;
         public Spinner(Context context) : base(context) { }
         public Spinner(Context context, IAttributeSet attrs) : base(context) { }
         public ISpinnerAdapter Adapter { get => (ISpinnerAdapter)RawAdapter; set => RawAdapter = value; }
         protected override void OnAdapterSet()
         {
             SelectedItemPosition = -1;
+            reported = -1;
             if (RawAdapter is BaseAdapter b) b.Changed += (s, e) => { if (SelectedItemPosition < 0 && Count > 0) SetSelection(0); };
             if (Count > 0) SetSelection(0);
         }
@@ -394,7 +398,7 @@ namespace Android.Widget
         {
             if (position == SelectedItemPosition) return;
             SelectedItemPosition = position;
-            Host.Post(() => RaiseItemSelected(position));
+            Host.Post(() => { if (SelectedItemPosition != reported) RaiseItemSelected(reported = SelectedItemPosition); });
         }
         public override string Describe() => SelectedItem?.ToString();
     }
