@@ -1185,7 +1185,6 @@ namespace BririVio
                         addColumns(dt_WXXM_One_spinner, dt_Master_WXXM, "DEPTH=1");
                         addColumns(dt_WXXM_Tow_spinner, dt_Master_WXXM, "DEPTH=2");
                         this.WXXM_One.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_WXXM_One_ItemSelected);
-                        this.WXXM_Tow.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_WXXM_Tow_ItemSelected);
                         GetSpinnerData(dt_WXXM_One_spinner, WXXM_One, GZXX_adapter, null);
                     }
                     catch (Exception)
@@ -1199,8 +1198,6 @@ namespace BririVio
                 {
                     addColumns(dt_Tow_spinner, dt_Master_GZXX, "DEPTH=1");
                     addColumns(dt_Three_spinner, dt_Master_GZXX, "DEPTH=2");
-                    this.GZXX_Tow.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_Tow_ItemSelected);
-                    this.GZXX_Three.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_Three_ItemSelected);
                     GetSpinnerData(dt_Tow_spinner, GZXX_Tow, GZXX_adapter, null);
                 }
                 else
@@ -1209,8 +1206,6 @@ namespace BririVio
                     addColumns(dt_Tow_spinner, dt_Master_GZXX, "DEPTH=2");
                     addColumns(dt_Three_spinner, dt_Master_GZXX, "DEPTH=3");
                     this.GZXX_One.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_One_ItemSelected);
-                    this.GZXX_Tow.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_Tow_ItemSelected);
-                    this.GZXX_Three.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_Three_ItemSelected);
                     GetSpinnerData(dt_One_spinner, GZXX_One, GZXX_adapter, null);
                 }
                 IsChangeMessage(DetailID);
@@ -1296,7 +1291,7 @@ namespace BririVio
             {
                 childProductTypeName = str;
                 fuwu.GetRepairTroubleForXJDAsync(str);
-                fuwu.GetRepairItemForXJDAsync(str);
+                fuwu.GetRepairItemForXJDAsync(str, str);
             }
         }
         /// <summary>
