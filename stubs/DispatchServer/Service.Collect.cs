@@ -67,6 +67,7 @@ namespace DispatchServer
             data.StoreNo = u.StoreNo;
             data.FilePath1 = data.FilePath1 ?? ""; data.FilePath2 = data.FilePath2 ?? ""; data.FilePath3 = data.FilePath3 ?? "";
             data.FilePath4 = data.FilePath4 ?? ""; data.FilePath5 = data.FilePath5 ?? ""; data.FilePath6 = data.FilePath6 ?? "";
+            data.AudioLocalPath = data.AudioLocalPath ?? "";   // a repair record without a voice note: the edit reads it as the others
             data.MachineInfoDetail = data.MachineInfoDetail ?? new MachineInfo[0];
             if (files != null && files.Length > 0)
                 data.AttachFileInfoList = files.Select(f => new AttachFileInfo { AttachFileIndex = f.Index, AttachFileData = f }).ToArray();
