@@ -49,6 +49,9 @@ namespace BririVio.Tests
                 Assert.Equal("噪音", app.Text("txt_WXM_repairPhoto"));
                 app.Click("录音");
                 Assert.Equal("已录音，点击重录", app.Text("btn_WXM_record"));
+                app.Click("播放");
+                Assert.Empty(Host.Errors);
+                Assert.DoesNotContain("还未录音完毕", Host.Toasts);
                 Photo(app, "WXM_Othen");
                 app.Click("保存");
                 Assert.Equal("数据上传完成", Host.Toasts.Last());
@@ -128,6 +131,8 @@ namespace BririVio.Tests
                 app.Click("内机");
                 Select(app, "WXM_Spinner_gzxx", 1);
                 Select(app, "Wxm_Spinner_wxxm_tow", 2);
+                app.Click("播放");
+                Assert.Equal("还未录音完毕", Host.Toasts.Last());
                 app.Click("保存");
                 Assert.Equal("温馨提示", Host.CurrentDialog.Title);
                 Assert.Equal("请扫描或录入内机条码\n请拍摄内机条码照片\n请录音\n请拍摄故障位置图片", Host.CurrentDialog.Message);
