@@ -58,7 +58,8 @@ namespace DispatchServer
             if (data.DetailID != null && old == null) { error = "error:没有该采集记录"; return null; }
             var line = o.Item.Detail.FirstOrDefault(d => d.DetailID == data.RefDetailID);
             var done = line == null ? list.Count : list.Count(d => d.RefDetailID == line.DetailID);
-            if (old == null && done >= (line == null ? o.Item.Detail.Sum(d => d.Quantity) : line.Quantity)) { error = "error:该工单数据已采集完整"; return null; }
+            bool repair = o.Item.ItemType.IndexOf("维修") >= 0;   // a repair order takes as many repair records as the work needs
+            if (old == null && !repair && done >= (line == null ? o.Item.Detail.Sum(d => d.Quantity) : line.Quantity)) { error = "error:该工单数据已采集完整"; return null; }
 
             data.ProductTypeName = o.Item.ProductTypeName;
             data.ProductTypeSuffix = o.Item.ProductTypeSuffix;
