@@ -150,7 +150,6 @@ namespace Android.Content
     sealed class SharedPreferences : ISharedPreferences, ISharedPreferencesEditor
     {
         readonly string file;
-        Dictionary<string, object> values;
         Dictionary<string, object> edits;
 
         SharedPreferences(string name) { file = Path.Combine(Host.DataDir, "shared_prefs", name + ".xml"); }
