@@ -109,6 +109,7 @@ namespace AndroidHost
                         var w = Words(6);
                         Host.LocationLatLng = new[] { double.Parse(w[0]), double.Parse(w[1]) };
                         Host.LocationAddress = w.Skip(2).ToArray();
+                        Com.Baidu.Location.LocationClient.NextFix();
                         break;
                     }
                 case "wait": Host.Wait(int.Parse(rest)); break;

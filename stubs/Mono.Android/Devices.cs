@@ -1,6 +1,7 @@
 // Stand-in for device SDKs the app names: Baidu's location SDK (Com.Baidu.Location), which
 // delivers the location the runner or a test gives the host (or, with none, the SDK's
-// "no location basis" answer).
+// "no location basis" answer) at Start, and again at each of the runner's `location` to a
+// client started with a ScanSpan, until Stop.
 using System;
 using Android.App;
 using Android.Content;
@@ -44,12 +45,16 @@ namespace Com.Baidu.Location
         public bool IsStarted { get; private set; }
         public void RegisterLocationListener(IBDLocationListener l) => listener = l;
         public void UnRegisterLocationListener(IBDLocationListener l) { if (listener == l) listener = null; }
+        static readonly System.Collections.Generic.List<LocationClient> periodic = new System.Collections.Generic.List<LocationClient>();
         public void Start()
         {
             IsStarted = true;
+            lock (periodic) if (LocOption?.ScanSpan > 0 && !periodic.Contains(this)) periodic.Add(this);
             Host.Post(() => listener?.OnReceiveLocation(Current()));
         }
-        public void Stop() => IsStarted = false;
+        public void Stop() { IsStarted = false; lock (periodic) periodic.Remove(this); }
+        /// <summary>The next periodic fix (ScanSpan above 0) of each started client: the runner's `location`.</summary>
+        public static void NextFix() { lock (periodic) foreach (var c in periodic) Host.Post(() => c.listener?.OnReceiveLocation(Current())); }
         public int RequestLocation() { Start(); return 0; }
 
         static BDLocation Current()

@@ -108,7 +108,7 @@ namespace Android.Views
 
         public T FindViewById<T>(int id) where T : View => (T)Find(id);
         public View FindViewById(int id) => Find(id);
-        internal virtual View Find(int id) => Id == id ? this : null;
+        internal virtual View Find(int id) => id != -1 && Id == id ? this : null; // -1 is View.NoId: no view has it
         public View RootView => Parent?.RootView ?? this;
 
         public bool Post(Action action) { Host.Post(action); return true; }

@@ -412,7 +412,10 @@ namespace Android.Widget
     {
         public DatePicker(Context context) : base(context) { }
         public DatePicker(Context context, IAttributeSet attrs) : base(context) { }
-        public System.DateTime DateTime { get; set; } = System.DateTime.Today;
+        System.DateTime date = System.DateTime.Today;
+        /// <summary>Setting the date clamps it to MinDate (milliseconds, 0 for none), as Android's updateDate does.</summary>
+        public System.DateTime DateTime { get => date; set => date = MinDate > 0 && value < Min ? Min : value; }
+        System.DateTime Min => System.DateTimeOffset.FromUnixTimeMilliseconds(MinDate).LocalDateTime.Date;
         public int Year => DateTime.Year;
         public int Month => DateTime.Month - 1;
         public int DayOfMonth => DateTime.Day;

@@ -40,7 +40,7 @@ namespace BririVio.Tests
 
         static bool Shown(string idOrText) => Host.Invoke(() => Host.ShownViews().Any(v => v.IdName == idOrText || (v as TextView)?.Text == idOrText));
 
-        static void PickDate(AppFixture app, string date) => app.Ui(() => ((DatePicker)Host.FindView("datePicker")).DateTime = DateTime.Parse(date));
+        static void PickDate(AppFixture app, DateTime date) => app.Ui(() => ((DatePicker)Host.FindView("datePicker")).DateTime = date);
 
         /// <summary>完结 checks on a background task; waits for the dialog it shows.</summary>
         static string Complete(AppFixture app)
@@ -80,6 +80,8 @@ namespace BririVio.Tests
                 Assert.True(Shown("客户：刘先生"));
                 Assert.False(Shown("客户：陈小姐"));
                 app.Click("拒绝");
+                app.Click("确定");
+                Assert.StartsWith("Object reference not set", Host.Toasts.Last());   // no reason chosen: no button found
                 app.Click("其他原因");
                 app.Click("确定");
                 Assert.Equal("请输入拒绝原因", Host.Toasts.Last());
@@ -141,7 +143,7 @@ namespace BririVio.Tests
         {
             using (var app = Open("工单统计"))
             {
-                void Pick(string field, string date) { app.Click(field); PickDate(app, date); app.Dialog("确定"); }
+                void Pick(string field, string date) { app.Click(field); PickDate(app, DateTime.Parse(date)); app.Dialog("确定"); }
                 Pick("YFKS", "2026-11-01");
                 Assert.Equal("请选择结束时间", Host.Toasts.Last());
                 Pick("YFJS", "2026-10-31");
@@ -240,7 +242,11 @@ namespace BririVio.Tests
             using (var app = Open("待处理工单", "李女士   13912340006", "改约"))
             {
                 app.Click("check");
-                PickDate(app, "2026-12-20");
+                PickDate(app, DateTime.Today.AddDays(-9));
+                app.Dialog("确定");
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), app.Text("check"));   // no day before today
+                app.Click("check");
+                PickDate(app, DateTime.Today.AddDays(9));
                 app.Dialog("确定");
                 foreach (var (field, hour) in new[] { ("YYStartTime", 14), ("YYEndTime", 16) })
                 {
@@ -254,7 +260,7 @@ namespace BririVio.Tests
                 app.Type("etYYYGaiyue", "客户临时外出");
                 app.Click("改约");
                 Assert.Equal("改约成功", Host.Toasts.Last());
-                Assert.Equal(new DateTime(2026, 12, 20, 16, 0, 20), O(app, Install).Item.ChangeAppointEndTime);
+                Assert.Equal(DateTime.Today.AddDays(9).AddHours(16).AddSeconds(20), O(app, Install).Item.ChangeAppointEndTime);
                 app.Back();
                 app.Click("只显示改约工单");
                 Assert.True(Shown("李女士   13912340006"));
