@@ -5,12 +5,13 @@ namespace BririVio.Tests
 {
     public class EDiskTests
     {
-        static void Query(AppFixture app, string code)
+        static void Query(AppFixture app, string code, string mode = "普通")
         {
             app.LoginAs("zhangsan", "abc12345");
             app.Start("WeixiuCheck", "dh", "GD0001");
             app.Click("E盘");
-            app.Type("EdtCode", code);
+            app.Click(mode);
+            app.Type(mode == "普通" ? "EdtCode" : "EdtDaima", code);
             app.Click("查询");
         }
 
@@ -24,6 +25,19 @@ namespace BririVio.Tests
                 app.Click("写入");
                 Assert.Equal("烧录成功\n", app.Text("txtWarning"));
                 Assert.Equal(app.Server.Data.EDisks[0].Data, Host.Eeprom);
+            }
+        }
+
+        [Fact]
+        public void SpecialQueryTakesTheBurnCodeOnly()
+        {
+            using (var app = new AppFixture())
+            {
+                Query(app, "E08-KFR26W-02", "特殊");
+                Assert.Null(Host.CurrentDialog);
+                Assert.Contains("E盘编码：EP08-0026", app.Text("txtMessage"));
+                app.Click("写入");
+                Assert.Contains("8K  E盘", app.Text("txtWarning"));
             }
         }
 

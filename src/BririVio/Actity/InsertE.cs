@@ -358,6 +358,7 @@ namespace BririVio.Actity
             int GB = GrowSL.CheckedRadioButtonId;
             if (GB == Resource.Id.SLSpecial)
                 fuwu.GetEDiskWriteDataByEWriteCodeAsync(dh, EdtDaima.Text.Trim());
+            else
             switch (a)
             {
                 case "外机条码":
