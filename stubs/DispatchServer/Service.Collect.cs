@@ -145,12 +145,12 @@ namespace DispatchServer
             return string.Join(",", boot.Select(m => m.Barcode + ":" + m.MachinePassword));
         }
 
-        /// <summary>The start-up password of a barcode collected on the order, else of the password records.</summary>
+        /// <summary>The start-up password of a barcode collected on the order, else of the password records; none for a blank barcode.</summary>
         public string AcquireMachinePassword(string itemFullDisplay, string barcode)
         {
             var o = UserOrder(itemFullDisplay);
             var records = o == null ? new DataDetail[0] : o.Item.DAQDetail;
-            var password = records.Where(d => d.InnerBarcode == barcode || d.InnerBarcode2 == barcode || d.OutterBarcode == barcode).Select(d => d.MachinePassword)
+            var password = string.IsNullOrWhiteSpace(barcode) ? null : records.Where(d => d.InnerBarcode == barcode || d.InnerBarcode2 == barcode || d.OutterBarcode == barcode).Select(d => d.MachinePassword)
                 .Concat(records.SelectMany(d => d.MachineInfoDetail ?? new MachineInfo[0]).Where(m => m.Barcode == barcode).Select(m => m.MachinePassword))
                 .Concat(Data.MachinePasswords.Where(m => m.Barcode == barcode).Select(m => m.MachinePassword))
                 .FirstOrDefault(p => !string.IsNullOrEmpty(p));

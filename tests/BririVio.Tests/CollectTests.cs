@@ -185,13 +185,16 @@ namespace BririVio.Tests
         {
             using (var app = Open("zhangsan", "abc12345"))
             {
-                var d = Seed(app, Install, new DataDetail { DetailID = "AZ2026120501-D1", InnerBarcode = "3120100000001", OutterBarcode = "3120100000002" });
+                var d = Seed(app, Install, new DataDetail { DetailID = "AZ2026120501-D1", InnerBarcode = "3120100000001", InnerBarcode2 = "", OutterBarcode = "3120100000002" });
                 app.Start("Caijixinxi", "dh", Install, "innerBarcode", "3120100000001", "machinePassword", "654321");
                 Assert.Equal("开机密码上传成功", Host.Toasts.Last());
                 Assert.Equal("654321", d.MachinePassword);
                 app.Type("SSWMEdit", "3120100000001");
                 app.Click("获取");
                 Assert.Equal("开机密码：654321", app.Text("powerPassWord"));
+                app.Type("SSWMEdit", "");
+                app.Click("获取");
+                Assert.Equal("开机密码：没有该条码的开机密码", app.Text("powerPassWord"));
             }
         }
 

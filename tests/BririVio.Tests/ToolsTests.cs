@@ -193,6 +193,21 @@ namespace BririVio.Tests
         }
 
         [Fact]
+        public void IdentityCheckRefusesAnAccountFoundUnmatched()
+        {
+            using (var app = new AppFixture())
+            {
+                app.LoginAs("zhaoliu", "zhao12345");
+                app.Click("身份认证");
+                Assert.True(app.View<RadioButton>("SFRG_byz").Checked);
+                Assert.False(app.View<RadioGroup>("SFRG_rg").Enabled);
+                app.Click("验证");
+                Assert.Equal("身份信息认证失败", Host.Toasts.Last());
+                Assert.Equal("不一致", app.Server.Data.FindUser("zhaoliu").IdentityMatchStatus);
+            }
+        }
+
+        [Fact]
         public void FeeGuideOpensItsPictureWhichDragsAndZoomsUpToTwice()
         {
             using (var app = new AppFixture())
