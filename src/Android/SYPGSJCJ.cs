@@ -24,6 +24,7 @@ namespace BririVio
         List<EditText> OutBarcodes = new List<EditText>();
         List<EditText> InBarcodes = new List<EditText>();
         List<string> photos = new List<string>();
+        DataDetail[] Collected = new DataDetail[0];
         LinearLayout PhotoList;
         EditText SY_Bracket, SY_ExtensionTube, SY_AirSwitch, SY_AirWork, SY_WallHole, SY_Remark;
         CredentialSoapHeader header = new CredentialSoapHeader();
@@ -87,31 +88,30 @@ namespace BririVio
 
             fuwu.DataAcquisitionSYWithCodeCompleted += (s, e) => Saved(e.Error, e.Error == null ? e.Result : null, true);
             fuwu.DataAcquisitionSYCompleted += (s, e) => Saved(e.Error, e.Error == null ? e.Result : null, false);
-            if (DetailID != null)
+            //工单的已采集记录：检查重复条码，编辑时填入本条记录
+            fuwu.GetItemInfoCompleted += (s, e) =>
             {
-                fuwu.GetItemInfoCompleted += (s, e) =>
+                if (e.Error != null)
                 {
-                    if (e.Error != null)
-                    {
-                        Toast.MakeText(this, "网络异常，请检查您的设备网络", ToastLength.Short).Show();
-                        return;
-                    }
-                    DataDetail item = e.Result.DAQDetail.FirstOrDefault(d => d.DetailID == DetailID);
-                    if (item == null)
-                        return;
-                    var outer = item.MachineInfoDetail.Where(m => m.BarcodeType == 1).ToList();
-                    var inner = item.MachineInfoDetail.Where(m => m.BarcodeType == 2).ToList();
-                    for (int i = 0; i < OutBarcodes.Count && i < outer.Count; i++) OutBarcodes[i].Text = outer[i].Barcode;
-                    for (int i = 0; i < InBarcodes.Count && i < inner.Count; i++) InBarcodes[i].Text = inner[i].Barcode;
-                    SY_Bracket.Text = item.Bracket;
-                    SY_ExtensionTube.Text = item.ExtensionTube;
-                    SY_AirSwitch.Text = item.AirSwitch;
-                    SY_AirWork.Text = item.AirWork;
-                    SY_WallHole.Text = item.WallHole;
-                    SY_Remark.Text = item.Remark;
-                };
-                fuwu.GetItemInfoAsync(dh);
-            }
+                    Toast.MakeText(this, "网络异常，请检查您的设备网络", ToastLength.Short).Show();
+                    return;
+                }
+                Collected = e.Result.DAQDetail.Where(d => d.DetailID != DetailID).ToArray();
+                DataDetail item = e.Result.DAQDetail.FirstOrDefault(d => DetailID != null && d.DetailID == DetailID);
+                if (item == null)
+                    return;
+                var outer = item.MachineInfoDetail.Where(m => m.BarcodeType == 1).ToList();
+                var inner = item.MachineInfoDetail.Where(m => m.BarcodeType == 2).ToList();
+                for (int i = 0; i < OutBarcodes.Count && i < outer.Count; i++) OutBarcodes[i].Text = outer[i].Barcode;
+                for (int i = 0; i < InBarcodes.Count && i < inner.Count; i++) InBarcodes[i].Text = inner[i].Barcode;
+                SY_Bracket.Text = item.Bracket;
+                SY_ExtensionTube.Text = item.ExtensionTube;
+                SY_AirSwitch.Text = item.AirSwitch;
+                SY_AirWork.Text = item.AirWork;
+                SY_WallHole.Text = item.WallHole;
+                SY_Remark.Text = item.Remark;
+            };
+            fuwu.GetItemInfoAsync(dh);
         }
 
         void AddBarcodes(LinearLayout list, List<EditText> barcodes, string name, string amount)
@@ -144,6 +144,14 @@ namespace BririVio
                     Alert("警报", "请输入或扫描内机条码" + (i + 1));
                     return;
                 }
+            var repeated = OutBarcodes.Concat(InBarcodes).Select(e => e.Text)
+                .Concat(Collected.SelectMany(d => (d.MachineInfoDetail ?? new MachineInfo[0]).Select(m => m.Barcode).Concat(new[] { d.InnerBarcode, d.InnerBarcode2, d.OutterBarcode })))
+                .Where(b => !string.IsNullOrWhiteSpace(b)).GroupBy(b => b).FirstOrDefault(g => g.Count() > 1);
+            if (repeated != null)
+            {
+                Alert("警报", "您采集的条码" + repeated.Key + "已采集过多次，请勿重复采集");
+                return;
+            }
             DataDetail t = new DataDetail();
             t.DetailID = DetailID;
             t.RefDetailID = RefDetailID;

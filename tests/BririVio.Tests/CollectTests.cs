@@ -254,6 +254,36 @@ namespace BririVio.Tests
         }
 
         [Fact]
+        public void CommercialBarcodeCollectedTwiceIsRefused()
+        {
+            using (var app = Open("wangwu", "wang12345", "工单管理", "待处理工单", "广州某某酒店有限公司   13912340030", "采集"))
+            {
+                void Enter(params string[] codes)
+                {
+                    var fields = Host.Invoke(() => Host.ShownViews().OfType<EditText>().Where(e => e.Id < 0).ToList());
+                    app.Ui(() => { for (int i = 0; i < codes.Length; i++) fields[i].Text = codes[i]; });
+                    app.Click("保存(无密码)");
+                }
+                Tap(app, "单个产品内机数量：2");
+                app.Click("录入");
+                Enter("SYW3120000001", "SYN3120000001", "SYN3120000001");
+                Assert.Equal("警报|您采集的条码SYN3120000001已采集过多次，请勿重复采集", Dialog());
+                app.Dialog("确定");
+                Enter("SYW3120000001", "SYN3120000001", "SYN3120000002");
+                Assert.Equal("数据上传完毕", Host.Toasts.Last());
+                app.Click("录入");
+                Enter("SYW3120000002", "SYN3120000003", "SYN3120000002");
+                Assert.Equal("警报|您采集的条码SYN3120000002已采集过多次，请勿重复采集", Dialog());
+                app.Dialog("确定");
+                app.Back();
+                app.Click("查看");
+                Tap(app, "外机条码1：SYW3120000001");
+                Enter();   // the record edited keeps its own barcodes
+                Assert.Equal("数据上传完毕", Host.Toasts.Last());
+            }
+        }
+
+        [Fact]
         public void DefectiveMachineIsCollectedWithFaultTypesAndCompleted()
         {
             using (var app = Open("zhangsan", "abc12345", "工单管理", "待处理工单", "钱女士   13912340012", "采集"))
