@@ -50,11 +50,12 @@ namespace Com.Baidu.Location
         {
             IsStarted = true;
             lock (periodic) if (LocOption?.ScanSpan > 0 && !periodic.Contains(this)) periodic.Add(this);
-            Host.Post(() => listener?.OnReceiveLocation(Current()));
+            Fix();
         }
+        void Fix() => Host.Post(() => listener?.OnReceiveLocation(Current()));
         public void Stop() { IsStarted = false; lock (periodic) periodic.Remove(this); }
         /// <summary>The next periodic fix (ScanSpan above 0) of each started client: the runner's `location`.</summary>
-        public static void NextFix() { lock (periodic) foreach (var c in periodic) Host.Post(() => c.listener?.OnReceiveLocation(Current())); }
+        public static void NextFix() { lock (periodic) foreach (var c in periodic) c.Fix(); }
         public int RequestLocation() { Start(); return 0; }
 
         static BDLocation Current()
