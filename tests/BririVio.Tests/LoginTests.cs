@@ -31,6 +31,10 @@ namespace BririVio.Tests
                 app.Launch();
                 Assert.Equal("zhangsan", app.Text("dl_telphone_number"));
                 Assert.Equal("abc12345", app.Text("dl_tel_password"));
+                app.Click("记住密码");
+                app.Click("登录");
+                Assert.IsType<GDGL>(Host.Current);
+                Assert.Equal("", new Activity().GetSharedPreferences("DengLu", Android.Content.FileCreationMode.Private).GetString("P_W_T", null));
             }
         }
 
@@ -138,6 +142,11 @@ namespace BririVio.Tests
                 var install = Host.ExternalIntents.Single();
                 Assert.Equal("application/vnd.android.package-archive", install.Type);
                 Assert.True(File.Exists(install.Data.Path));
+                System.Environment.SetEnvironmentVariable("APK_URL", System.Environment.GetEnvironmentVariable("APK_URL") + ".missing");
+                app.Launch();
+                app.Dialog("确定");
+                Assert.Null(Host.CurrentDialog);
+                Assert.StartsWith("下载失败", Host.Toasts.Last());
             }
         }
 
@@ -168,6 +177,7 @@ namespace BririVio.Tests
                 app.Click("登录");
                 Assert.IsType<GDGL>(Host.Current);
                 Assert.Equal("吴九，欢迎登录", app.Text("GDGL__Text1"));
+                Assert.Empty(Directory.GetFiles(Host.DataDir, "*.jpg", SearchOption.AllDirectories));
             }
         }
 

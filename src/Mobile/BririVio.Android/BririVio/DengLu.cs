@@ -66,7 +66,6 @@ namespace BririVio
                 {
                     RequestPermissions(new string[] { Android.Manifest.Permission.ReadPhoneState }, 1);
                     Log.Debug("需要授权", "未授权,去授权");
-                    return;
                 }
                 else
                 {
@@ -134,6 +133,12 @@ namespace BririVio
                     {
                         toast.SetText("网络异常，请检查您的设备网络");
                         toast.Show();
+                        if (_judgeText.Equals("True") || _judgeText.Equals("False"))
+                        {
+                            check.Checked = _judgeText.Equals("True");
+                            editText1.Text = _userNameText;
+                            editText2.Text = check.Checked ? _passwordText : "";
+                        }
                     }
                     else
                     {
@@ -307,7 +312,7 @@ namespace BririVio
                             string userName = jm.MD5Encrypt(user.UserName, key);
                             string storeName = jm.MD5Encrypt(user.StoreName, key);
                             string username_text = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                            string password_text = jm.MD5Encrypt(((TextView)editText2).Text, key);
+                            string password_text = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
                             string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                             string mobilephone = jm.MD5Encrypt(user.Mobile, key);
@@ -412,7 +417,7 @@ namespace BririVio
                                 string v6 = jm.MD5Encrypt(item.StoreName, key);
 
                                 string v7 = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                                string v8 = jm.MD5Encrypt(((TextView)editText2).Text, key);
+                                string v8 = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
                                 string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                                 string v10 = jm.MD5Encrypt(item.Mobile, key);
@@ -492,7 +497,7 @@ namespace BririVio
                             string v6 = jm.MD5Encrypt(item.StoreName, key);
 
                             string v7 = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                            string v8 = jm.MD5Encrypt(((TextView)editText2).Text, key);
+                            string v8 = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
                             string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                             string v10 = jm.MD5Encrypt(item.Mobile, key);

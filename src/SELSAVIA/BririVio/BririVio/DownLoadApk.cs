@@ -56,6 +56,14 @@ namespace BririVio
                     {
                         data.Item2(result.Item2 as Java.IO.File);
                     }
+                    else
+                    {
+                        new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
+                        {
+                            data.Item1.Dismiss();
+                            Android.Widget.Toast.MakeText(context, "下载失败：" + result.Item2, Android.Widget.ToastLength.Long).Show();
+                        });
+                    }
                 });
 
 

@@ -272,6 +272,7 @@ namespace BririVio.Actity
             Matrix matrix = new Matrix();
 
             Android.Hardware.Camera.CameraInfo info = new Android.Hardware.Camera.CameraInfo();
+            Android.Hardware.Camera.GetCameraInfo(1, info);
 
             //设置是否前置
             bool mirror = (info.Facing == CameraFacing.Front);
@@ -377,6 +378,7 @@ namespace BririVio.Actity
             try
             {
                 data = CreatPhoto.CompressImage(data, pictureFile.Path);
+                pictureFile.Delete();
                 if (registerorvalidate == "FaceRegiter" && ischecking)
                 {
                     Toast.MakeText(this, "人脸注册中", 0).Show();
@@ -482,7 +484,10 @@ namespace BririVio.Actity
         {
             byte[] buff = null;
             if (!System.IO.File.Exists(filePath))
+            {
                 Toast.MakeText(this, "not found file", ToastLength.Long).Show();
+                return buff;
+            }
             using (System.IO.FileStream fs_sdcard = new System.IO.FileStream(filePath, System.IO.FileMode.Open))
             {
                 buff = new byte[fs_sdcard.Length];
@@ -499,7 +504,7 @@ namespace BririVio.Actity
         private string CreateDirectoryForPictures()
         {
             //获取存储空间
-            File dir = global::Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures);
+            File dir = GetExternalFilesDir(Android.OS.Environment.DirectoryPictures);
             File picturedir = new File(dir, "JalsatoFace");
             if (!picturedir.Exists())
             {
