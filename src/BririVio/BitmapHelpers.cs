@@ -31,7 +31,7 @@ namespace BririVio
             int inSampleSize = 1;
             if(outHeight > height || outWidth > width)
             {
-                inSampleSize = outWidth > outHeight ? outHeight / height : outWidth / width;
+                inSampleSize = Math.Max(1, outWidth > outHeight && height > 0 ? outHeight / height : outWidth / width);
             }
             option.InSampleSize = inSampleSize;
             option.InJustDecodeBounds = false;

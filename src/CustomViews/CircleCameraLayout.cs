@@ -54,7 +54,7 @@ namespace BririVio.CustomViews
             Log.Info("ClipView", "onDraw()--circleCenterPX : " + circleCenterPX + ", circleCenterPY : " + circleCenterPY + ", radius : " + radius);
             Log.Info("ClipView", "onDraw()--width : " + screenWidth + ", height : " + screenHeight);
             //这里对canvas进行取反，也就是取的正方形内不在圆形区域内的部分
-            canvas.ClipPath(outerPath, Region.Op.Xor);
+            canvas.ClipPath(outerPath, Region.Op.Difference);
 
             paint.Alpha = 102;
             paint.SetStyle(Paint.Style.Stroke);

@@ -33,7 +33,7 @@ namespace BririVio.CustomViews
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
             base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
-            widthSize = MeasureSpec.GetSize(heightMeasureSpec);
+            widthSize = MeasureSpec.GetSize(widthMeasureSpec);
             var dm = this.context.Resources.DisplayMetrics;
             int screenWidth = dm.WidthPixels;
             int screenHeight = dm.HeightPixels;
@@ -52,7 +52,7 @@ namespace BririVio.CustomViews
             Log.Error("onDraw", "draw: test");
             Path path = new Path();
             path.AddCircle(widthSize / 2, widthSize / 2, widthSize / 2, Path.Direction.Ccw);
-            canvas.ClipPath(path, Region.Op.Replace);
+            canvas.ClipPath(path, Region.Op.Intersect);
             base.Draw(canvas);
         }
 

@@ -40,6 +40,11 @@ namespace BririVio.Class
                 lastClick = JavaSystem.CurrentTimeMillis();
                 if (baiDuAddress == null)
                     baiDuAddress = new BaiDuAddress();
+                if (mLocationClient != null)
+                {
+                    mLocationClient.UnRegisterLocationListener(this);
+                    mLocationClient.Stop();
+                }
                 mLocationClient = new LocationClient(Android.App.Application.Context);
                 //声明LocationClient类     
                 mLocationClient.RegisterLocationListener(this);//注册监听函数     

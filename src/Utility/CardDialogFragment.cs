@@ -51,6 +51,8 @@ namespace BririVio.Class
         public override void OnDismiss(IDialogInterface dialog)
         {
              base.OnDismiss(dialog); 
+             mDimissAction?.Invoke();
+             mDimissAction = null;
         }
         public override void OnAttach(Activity activity)
         {
