@@ -657,23 +657,34 @@ namespace BririVio
                                 {
                                     try
                                     {
+                                        RunOnUiThread(() =>
+                                        {
                                         toast.SetText("正在完结工单");
                                         toast.Show();
+                                        });
                                         aitem = fuwu.GetItemInfo(dh);
                                         if (aitem == null)
                                         {
+                                            RunOnUiThread(() =>
+                                            {
                                             Toast.MakeText(this, "网络出现故障，请返回重试", ToastLength.Short).Show();
                                             DCLGDXX_New_wanjie.Enabled = true;
+                                            });
                                         return;
                                     }
                                     }
                                     catch (Exception)
                                     {
+                                        RunOnUiThread(() =>
+                                        {
                                         Toast.MakeText(this, "网络出现故障，请返回重试", ToastLength.Short).Show();
                                         DCLGDXX_New_wanjie.Enabled = true;
+                                        });
                                         return;
                                     }
 
+                                    RunOnUiThread(() =>
+                                    {
                                     if (!(isQiandao))
                                     {
                                         AlertDialog.Builder builder = new AlertDialog.Builder(this).
@@ -761,6 +772,7 @@ namespace BririVio
                                         }
                                         DCLGDXX_New_wanjie.Enabled = true;
                                     }
+                                    });
                                 });
                         };
 
