@@ -215,7 +215,14 @@ namespace BririVio.Tests
                 app.Dialog("确定");
                 app.Click("签到");
                 Assert.Equal("中国广东省广州市天河区天河路385号", app.Text("dizhi_text"));
-                app.Click("保存");
+                lock (app.Server.Service)   // a slow network: the server answers once the lock is let go
+                {
+                    Host.Post(() => Host.Tap(Host.FindView("保存")));
+                    var answered = new System.Threading.ManualResetEventSlim();
+                    Host.Post(answered.Set);
+                    Assert.True(answered.Wait(3000), "the screen froze while the sign-in was sent");
+                }
+                app.Idle();
                 Assert.Equal("已签到", app.Text("DCLGDXX_New_qiandao"));
                 Assert.Equal("中国广东省广州市天河区天河路385号", O(app, Install).Item.GpsAddress);
                 Assert.Equal("警告|此工单数据还未采集完整，请采集完毕", Complete(app));

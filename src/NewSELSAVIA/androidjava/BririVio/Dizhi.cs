@@ -82,7 +82,14 @@ namespace BririVio
                     position.Province = BaiDuAddress.baiDuAddress.Province;
                     position.Latitude = BaiDuAddress.baiDuAddress.Latitude;
                     position.Longitude = BaiDuAddress.baiDuAddress.Longitude;
-                    string info = fuwu.SignUpItemDetal(dh, position);
+                    fuwu.SignUpItemDetalCompleted += (object o, SignUpItemDetalCompletedEventArgs arg) =>
+                    {
+                    if (arg.Error != null)
+                    {
+                        Toast.MakeText(this, arg.Error.Message, ToastLength.Short).Show();
+                        return;
+                    }
+                    string info = arg.Result;
 
                     if (info.IndexOf("error") < 0)
                     {
@@ -106,6 +113,8 @@ namespace BririVio
                     {
                         Toast.MakeText(this, "签到失败", ToastLength.Short).Show();
                     }
+                    };
+                    fuwu.SignUpItemDetalAsync(dh, position);
 
                 }
                 catch (Exception ex)
