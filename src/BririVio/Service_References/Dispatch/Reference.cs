@@ -2945,6 +2945,58 @@ namespace BririVio.Dispatch {
     
     /// <remarks/>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void CancelItemCompletedEventHandler(object sender, CancelItemCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CancelItemCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CancelItemCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    public delegate void CompleteItemBySMSCompletedEventHandler(object sender, CompleteItemBySMSCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CompleteItemBySMSCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CompleteItemBySMSCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
     public delegate void GetChangeItemInfoCompletedEventHandler(object sender, GetChangeItemInfoCompletedEventArgs e);
     
     /// <remarks/>

@@ -62,6 +62,10 @@ namespace BririVio.Dispatch {
         
         private System.Threading.SendOrPostCallback RefuseItemOperationCompleted;
         
+        private System.Threading.SendOrPostCallback CancelItemOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CompleteItemBySMSOperationCompleted;
+        
         private System.Threading.SendOrPostCallback GetChangeItemInfoOperationCompleted;
         
         private System.Threading.SendOrPostCallback ChangeAppointItemDateOperationCompleted;
@@ -203,6 +207,12 @@ namespace BririVio.Dispatch {
         
         /// <remarks/>
         public event RefuseItemCompletedEventHandler RefuseItemCompleted;
+        
+        /// <remarks/>
+        public event CancelItemCompletedEventHandler CancelItemCompleted;
+        
+        /// <remarks/>
+        public event CompleteItemBySMSCompletedEventHandler CompleteItemBySMSCompleted;
         
         /// <remarks/>
         public event GetChangeItemInfoCompletedEventHandler GetChangeItemInfoCompleted;
@@ -1116,6 +1126,27 @@ namespace BririVio.Dispatch {
         }
         
         /// <remarks/>
+        public void CancelItemAsync(string itemFullDisplay) {
+            this.CancelItemAsync(itemFullDisplay, null);
+        }
+        
+        /// <remarks/>
+        public void CancelItemAsync(string itemFullDisplay, object userState) {
+            if ((this.CancelItemOperationCompleted == null)) {
+                this.CancelItemOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCancelItemOperationCompleted);
+            }
+            this.InvokeAsync("CancelItem", new object[] {
+                        itemFullDisplay}, this.CancelItemOperationCompleted, userState);
+        }
+        
+        private void OnCancelItemOperationCompleted(object arg) {
+            if ((this.CancelItemCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.CancelItemCompleted(this, new CancelItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapHeaderAttribute("CredentialSoapHeaderValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RefuseItem", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string RefuseItem(string itemFullDisplay, string remark) {
@@ -1155,6 +1186,28 @@ namespace BririVio.Dispatch {
                         itemFullDisplay,
                         smsCode});
             return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void CompleteItemBySMSAsync(string itemFullDisplay, string smsCode) {
+            this.CompleteItemBySMSAsync(itemFullDisplay, smsCode, null);
+        }
+        
+        /// <remarks/>
+        public void CompleteItemBySMSAsync(string itemFullDisplay, string smsCode, object userState) {
+            if ((this.CompleteItemBySMSOperationCompleted == null)) {
+                this.CompleteItemBySMSOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCompleteItemBySMSOperationCompleted);
+            }
+            this.InvokeAsync("CompleteItemBySMS", new object[] {
+                        itemFullDisplay,
+                        smsCode}, this.CompleteItemBySMSOperationCompleted, userState);
+        }
+        
+        private void OnCompleteItemBySMSOperationCompleted(object arg) {
+            if ((this.CompleteItemBySMSCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.CompleteItemBySMSCompleted(this, new CompleteItemBySMSCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
         }
         
         /// <remarks/>
