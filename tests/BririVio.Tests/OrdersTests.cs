@@ -331,7 +331,14 @@ namespace BririVio.Tests
             {
                 app.Start("Message", "dh", "(退换工单)TH2026120705[S001]");
                 app.Type("EvComplete", "1234");
-                app.Click("完成");
+                lock (app.Server.Service)   // a slow network: the server answers once the lock is let go
+                {
+                    Host.Post(() => Host.Tap(Host.FindView("完成")));
+                    var answered = new System.Threading.ManualResetEventSlim();
+                    Host.Post(answered.Set);
+                    Assert.True(answered.Wait(3000), "the screen froze while the code was checked");
+                }
+                app.Idle();
                 Assert.Equal("error:短信验证码错误", Host.CurrentDialog.Message);
                 app.Dialog("确定");
                 app.Type("EvComplete", "6688");

@@ -60,7 +60,12 @@ namespace BririVio
 					string checkInService=EvSatisfying.Text.Trim();
 					string suggest=EvArbitrary.Text.Trim();
 
-					string results = fuwu.CompleteItemBySMS(dh,checkIn);
+					fuwu.CompleteItemBySMSCompleted += (object sender, CompleteItemBySMSCompletedEventArgs arg) => {
+						if (arg.Error != null) {
+							Toast.MakeText (this, "网络异常，请检查您的设备网络", ToastLength.Short).Show ();
+							return;
+						}
+					string results = arg.Result;
 					if (results.IndexOf ("error") < 0) {
 						new Android.App.AlertDialog.Builder (this).SetMessage ("验证完成").SetPositiveButton ("确定", delegate(object obj, DialogClickEventArgs e) {
 							SetResult((Result)(-1));
@@ -71,11 +76,13 @@ namespace BririVio
 						}).Show ();
 
 					}
+					};
+					fuwu.CompleteItemBySMSAsync(dh,checkIn);
 
 
 
 				}catch(System.Exception e){
-					Toast.MakeText (this, "网络异常，请检查您的设备网络", ToastLength.Short).Show ();
+					Toast.MakeText (this, e.Message, ToastLength.Short).Show ();
 				}
 			};
 
