@@ -229,7 +229,11 @@ namespace BririVio
 
                 DCLGDXX_New_bohui.Click += (c, d) =>
                 {
-                    string m = fuwu.CancelItem(dh);
+                    DispatchService fuwuCI = new DispatchService();
+                    fuwuCI.CredentialSoapHeaderValue = header;
+                    fuwuCI.CancelItemCompleted += (senderx, argx) =>
+                    {
+                    string m = argx.Result;
                     if (m.IndexOf("error") < 0)
                     {
                         toast.SetText("工单已驳回");
@@ -240,6 +244,8 @@ namespace BririVio
                     {
                         Toast.MakeText(this, m, ToastLength.Short).Show();
                     }
+                    };
+                    fuwuCI.CancelItemAsync(dh);
                 };
                 DCLGDXX_New_customerPhone.Click += (c, d) =>
                 {
