@@ -301,6 +301,12 @@ namespace BririVio.Tests
                     app.Back();
                     app.Back();
                 }
+                app.Click("李女士   13912340006");
+                app.Click("采集");
+                app.Dialog("是");
+                app.Click("保存");
+                app.Click("采集");
+                Assert.IsType<Caijixinxi>(Host.Current);
             }
         }
 

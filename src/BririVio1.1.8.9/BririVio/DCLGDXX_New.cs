@@ -645,7 +645,7 @@ namespace BririVio
                                     {
                                         Intent intent = new Intent(this, typeof(Dizhi));
                                         intent.PutExtra("dh", dh);
-                                        StartActivity(intent);
+                                        StartActivityForResult(intent, 100);
                                     })
                                     .SetNegativeButton("否", delegate
                                     {
