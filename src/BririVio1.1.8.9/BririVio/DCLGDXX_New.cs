@@ -801,7 +801,9 @@ namespace BririVio
                                 SetMessage("是否接收此工单？").
                                 SetPositiveButton("确定", delegate
                                 {
-                                    fuwu.AcceptItemCompleted += (sendder, argg) =>
+                                    DispatchService fuwuAI = new DispatchService();
+                                    fuwuAI.CredentialSoapHeaderValue = header;
+                                    fuwuAI.AcceptItemCompleted += (sendder, argg) =>
                                     {
                                         string str;
                                         if (argg.Error != null)
@@ -825,7 +827,7 @@ namespace BririVio
                                         }
                                     };
 
-                                    fuwu.AcceptItemAsync(dh);
+                                    fuwuAI.AcceptItemAsync(dh);
                                 })
                                 .SetNegativeButton("取消", delegate
                                 {
