@@ -265,6 +265,12 @@ namespace BririVio.Tests
                 Assert.Equal("改约原因不能为空", Host.CurrentDialog.Message);
                 app.Dialog("确定");
                 app.Type("etYYYGaiyue", "客户临时外出");
+                var port = new Uri(app.Server.Url).Port;
+                app.Server.Stop();
+                app.Click("改约");
+                Assert.Equal("网络异常，请检查您的设备网络", Host.CurrentDialog.Message);
+                app.Dialog("确定");
+                app.Server.Start(port);
                 app.Click("改约");
                 Assert.Equal("改约成功", Host.Toasts.Last());
                 Assert.Equal(DateTime.Today.AddDays(9).AddHours(16).AddSeconds(20), O(app, Install).Item.ChangeAppointEndTime);

@@ -125,6 +125,7 @@ namespace BririVio
                 catch (System.Exception)
                 {
                     Toast.MakeText(this, "网络异常，请检查您的设备网络", ToastLength.Short).Show();
+                    BtGaiyue.Enabled = true;
                     return;
                 }
 			};
@@ -168,6 +169,7 @@ namespace BririVio
                 Android.App.AlertDialog.Builder dialog = new AlertDialog.Builder(this).SetTitle("警报").SetMessage("网络异常，请检查您的设备网络").SetPositiveButton("确定", delegate (object obj, DialogClickEventArgs ex) {
                 });
                 dialog.Show();
+                BtGaiyue.Enabled = true;
                 return;
             }
             string result = e.Result;
