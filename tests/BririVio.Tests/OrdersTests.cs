@@ -327,7 +327,12 @@ namespace BririVio.Tests
                 Android.Graphics.Bitmap.CreateBitmap(64, 48, Android.Graphics.Bitmap.Config.Argb8888).Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, jpeg);
                 Host.Picture = jpeg.ToArray();
                 app.Click("XG_FilePath1");
+                foreach (var f in System.IO.Directory.GetFiles(Host.DataDir, "*new.jpg", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(f);
                 app.Click("XG_FilePath6");
+                app.Click("保存");
+                Assert.Equal("not found file", Host.Toasts.Last());
+                Assert.Null(Host.CurrentDialog);   // the upload's progress dialog is closed
+                app.Click("XG_FilePath1");
                 app.Click("保存");
                 Assert.Equal("数据上传完成", Host.Toasts.Last());
                 Assert.False(Shown("用户姓名：何先生\n电话：13912340015"));

@@ -263,6 +263,11 @@ namespace BririVio.Actity
             m.FilePath6 = s2;
             m.FilePath3 = s3;
             FileItem[] fileItems = GetFiles(m);
+            if (Array.Exists(fileItems, f => f.Data == null))
+            {
+                mag.Dismiss();
+                return;
+            }
             m.ImageFiles = fileItems;
             fuwu.ModifyImageAsync(m);
             }
@@ -413,7 +418,10 @@ namespace BririVio.Actity
             byte[] b = null;
 
             if (!System.IO.File.Exists(filePath))
+            {
                 Toast.MakeText(this, "not found file", ToastLength.Long).Show();
+                return b;
+            }
 
 
             using (System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open))
