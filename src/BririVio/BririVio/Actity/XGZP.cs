@@ -335,7 +335,7 @@ namespace BririVio.Actity
                     if (Uri_Path == null)
                     {
                         new AlertDialog.Builder(this).
-                            SetMessage("无法找到照片\n\n" + _file.Path)
+                            SetMessage("无法找到照片\n\n" + _file?.Path)
                             .SetPositiveButton("确定", (c, d) => { })
                             .SetCancelable(false)
                             .Show();
@@ -360,9 +360,9 @@ namespace BririVio.Actity
                         s3 = Uri_Path + "new.jpg";
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
                 }
             }
         }
