@@ -91,6 +91,9 @@ namespace BririVio
 							Toast.MakeText (this, result, ToastLength.Short).Show ();
 							SetResult ((Result)(-1));
 							Finish ();
+						} else {
+							toast.SetText(result);
+							toast.Show();
 						}
 					};
 					fuwu.RefuseItemAsync (dh,remark);
