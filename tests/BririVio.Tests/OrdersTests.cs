@@ -215,7 +215,14 @@ namespace BririVio.Tests
                 app.Dialog("确定");
                 app.Click("签到");
                 Assert.Equal("中国广东省广州市天河区天河路385号", app.Text("dizhi_text"));
-                app.Click("保存");
+                lock (app.Server.Service)   // a slow network: the server answers once the lock is let go
+                {
+                    Host.Post(() => Host.Tap(Host.FindView("保存")));
+                    var answered = new System.Threading.ManualResetEventSlim();
+                    Host.Post(answered.Set);
+                    Assert.True(answered.Wait(3000), "the screen froze while the sign-in was sent");
+                }
+                app.Idle();
                 Assert.Equal("已签到", app.Text("DCLGDXX_New_qiandao"));
                 Assert.Equal("中国广东省广州市天河区天河路385号", O(app, Install).Item.GpsAddress);
                 Assert.Equal("警告|此工单数据还未采集完整，请采集完毕", Complete(app));
@@ -258,6 +265,12 @@ namespace BririVio.Tests
                 Assert.Equal("改约原因不能为空", Host.CurrentDialog.Message);
                 app.Dialog("确定");
                 app.Type("etYYYGaiyue", "客户临时外出");
+                var port = new Uri(app.Server.Url).Port;
+                app.Server.Stop();
+                app.Click("改约");
+                Assert.Equal("网络异常，请检查您的设备网络", Host.CurrentDialog.Message);
+                app.Dialog("确定");
+                app.Server.Start(port);
                 app.Click("改约");
                 Assert.Equal("改约成功", Host.Toasts.Last());
                 Assert.Equal(DateTime.Today.AddDays(9).AddHours(16).AddSeconds(20), O(app, Install).Item.ChangeAppointEndTime);
@@ -294,6 +307,12 @@ namespace BririVio.Tests
                     app.Back();
                     app.Back();
                 }
+                app.Click("李女士   13912340006");
+                app.Click("采集");
+                app.Dialog("是");
+                app.Click("保存");
+                app.Click("采集");
+                Assert.IsType<Caijixinxi>(Host.Current);
             }
         }
 
@@ -308,7 +327,12 @@ namespace BririVio.Tests
                 Android.Graphics.Bitmap.CreateBitmap(64, 48, Android.Graphics.Bitmap.Config.Argb8888).Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, jpeg);
                 Host.Picture = jpeg.ToArray();
                 app.Click("XG_FilePath1");
+                foreach (var f in System.IO.Directory.GetFiles(Host.DataDir, "*new.jpg", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(f);
                 app.Click("XG_FilePath6");
+                app.Click("保存");
+                Assert.Equal("not found file", Host.Toasts.Last());
+                Assert.Null(Host.CurrentDialog);   // the upload's progress dialog is closed
+                app.Click("XG_FilePath1");
                 app.Click("保存");
                 Assert.Equal("数据上传完成", Host.Toasts.Last());
                 Assert.False(Shown("用户姓名：何先生\n电话：13912340015"));
@@ -324,7 +348,14 @@ namespace BririVio.Tests
             {
                 app.Start("Message", "dh", "(退换工单)TH2026120705[S001]");
                 app.Type("EvComplete", "1234");
-                app.Click("完成");
+                lock (app.Server.Service)   // a slow network: the server answers once the lock is let go
+                {
+                    Host.Post(() => Host.Tap(Host.FindView("完成")));
+                    var answered = new System.Threading.ManualResetEventSlim();
+                    Host.Post(answered.Set);
+                    Assert.True(answered.Wait(3000), "the screen froze while the code was checked");
+                }
+                app.Idle();
                 Assert.Equal("error:短信验证码错误", Host.CurrentDialog.Message);
                 app.Dialog("确定");
                 app.Type("EvComplete", "6688");

@@ -229,7 +229,11 @@ namespace BririVio
 
                 DCLGDXX_New_bohui.Click += (c, d) =>
                 {
-                    string m = fuwu.CancelItem(dh);
+                    DispatchService fuwuCI = new DispatchService();
+                    fuwuCI.CredentialSoapHeaderValue = header;
+                    fuwuCI.CancelItemCompleted += (senderx, argx) =>
+                    {
+                    string m = argx.Result;
                     if (m.IndexOf("error") < 0)
                     {
                         toast.SetText("工单已驳回");
@@ -240,6 +244,8 @@ namespace BririVio
                     {
                         Toast.MakeText(this, m, ToastLength.Short).Show();
                     }
+                    };
+                    fuwuCI.CancelItemAsync(dh);
                 };
                 DCLGDXX_New_customerPhone.Click += (c, d) =>
                 {
@@ -639,7 +645,7 @@ namespace BririVio
                                     {
                                         Intent intent = new Intent(this, typeof(Dizhi));
                                         intent.PutExtra("dh", dh);
-                                        StartActivity(intent);
+                                        StartActivityForResult(intent, 100);
                                     })
                                     .SetNegativeButton("否", delegate
                                     {
@@ -657,23 +663,34 @@ namespace BririVio
                                 {
                                     try
                                     {
+                                        RunOnUiThread(() =>
+                                        {
                                         toast.SetText("正在完结工单");
                                         toast.Show();
+                                        });
                                         aitem = fuwu.GetItemInfo(dh);
                                         if (aitem == null)
                                         {
+                                            RunOnUiThread(() =>
+                                            {
                                             Toast.MakeText(this, "网络出现故障，请返回重试", ToastLength.Short).Show();
                                             DCLGDXX_New_wanjie.Enabled = true;
+                                            });
                                         return;
                                     }
                                     }
                                     catch (Exception)
                                     {
+                                        RunOnUiThread(() =>
+                                        {
                                         Toast.MakeText(this, "网络出现故障，请返回重试", ToastLength.Short).Show();
                                         DCLGDXX_New_wanjie.Enabled = true;
+                                        });
                                         return;
                                     }
 
+                                    RunOnUiThread(() =>
+                                    {
                                     if (!(isQiandao))
                                     {
                                         AlertDialog.Builder builder = new AlertDialog.Builder(this).
@@ -761,6 +778,7 @@ namespace BririVio
                                         }
                                         DCLGDXX_New_wanjie.Enabled = true;
                                     }
+                                    });
                                 });
                         };
 
@@ -783,7 +801,9 @@ namespace BririVio
                                 SetMessage("是否接收此工单？").
                                 SetPositiveButton("确定", delegate
                                 {
-                                    fuwu.AcceptItemCompleted += (sendder, argg) =>
+                                    DispatchService fuwuAI = new DispatchService();
+                                    fuwuAI.CredentialSoapHeaderValue = header;
+                                    fuwuAI.AcceptItemCompleted += (sendder, argg) =>
                                     {
                                         string str;
                                         if (argg.Error != null)
@@ -807,7 +827,7 @@ namespace BririVio
                                         }
                                     };
 
-                                    fuwu.AcceptItemAsync(dh);
+                                    fuwuAI.AcceptItemAsync(dh);
                                 })
                                 .SetNegativeButton("取消", delegate
                                 {

@@ -263,6 +263,11 @@ namespace BririVio.Actity
             m.FilePath6 = s2;
             m.FilePath3 = s3;
             FileItem[] fileItems = GetFiles(m);
+            if (Array.Exists(fileItems, f => f.Data == null))
+            {
+                mag.Dismiss();
+                return;
+            }
             m.ImageFiles = fileItems;
             fuwu.ModifyImageAsync(m);
             }
@@ -330,7 +335,7 @@ namespace BririVio.Actity
                     if (Uri_Path == null)
                     {
                         new AlertDialog.Builder(this).
-                            SetMessage("无法找到照片\n\n" + _file.Path)
+                            SetMessage("无法找到照片\n\n" + _file?.Path)
                             .SetPositiveButton("确定", (c, d) => { })
                             .SetCancelable(false)
                             .Show();
@@ -355,9 +360,9 @@ namespace BririVio.Actity
                         s3 = Uri_Path + "new.jpg";
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
                 }
             }
         }
@@ -413,7 +418,10 @@ namespace BririVio.Actity
             byte[] b = null;
 
             if (!System.IO.File.Exists(filePath))
+            {
                 Toast.MakeText(this, "not found file", ToastLength.Long).Show();
+                return b;
+            }
 
 
             using (System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open))
