@@ -440,8 +440,12 @@ namespace BririVio
 
                                #region 接收工单
 
-                               fuwu.AcceptItemCompleted += delegate(object sender, AcceptItemCompletedEventArgs arg)
+                               AcceptItemCompletedEventHandler accepted = null;
+                               fuwu.AcceptItemCompleted += accepted = delegate(object sender, AcceptItemCompletedEventArgs arg)
                                {
+                                   if (arg.UserState != (object)accepted)
+                                       return;
+                                   fuwu.AcceptItemCompleted -= accepted;
                                    if (arg.Error != null)
                                    {
                                        toast.SetText("网络不给力");
@@ -462,7 +466,7 @@ namespace BririVio
                                        }
                                    }
                                };
-                               fuwu.AcceptItemAsync(subitem.ItemFullDisplay);
+                               fuwu.AcceptItemAsync(subitem.ItemFullDisplay, accepted);
                                #endregion
                            }).
                            SetNegativeButton("取消", (obj, e) =>

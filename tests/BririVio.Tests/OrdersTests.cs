@@ -74,11 +74,18 @@ namespace BririVio.Tests
         {
             using (var app = Open("待接收工单"))
             {
+                int port = new Uri(app.Server.Url).Port;
+                app.Server.Stop();   // no network while the last order is accepted
+                app.Ui(() => Host.Tap(Host.ShownViews().Last(v => (v as Button)?.Text == "接收")));
+                app.Dialog("确定");
+                Assert.Equal("网络不给力", Host.Toasts.Last());
+                app.Server.Start(port);
                 app.Click("接收");
                 app.Dialog("确定");
                 Assert.Equal(Order.Received, O(app, "(安装工单)AZ2026120901[S001]").State);
                 Assert.True(Shown("客户：刘先生"));
                 Assert.False(Shown("客户：陈小姐"));
+                Assert.True(Shown("客户：吴先生"));   // its failed accept took no answer of another order
                 app.Click("拒绝");
                 app.Click("确定");
                 Assert.StartsWith("Object reference not set", Host.Toasts.Last());   // no reason chosen: no button found
