@@ -112,7 +112,7 @@ namespace BririVio
                         {
                             list.Add(subitem.ItemFullDisplay);                            
                         }
-                        if (list.Count > dic.Keys.Count)
+                        if (list.Count != dic.Keys.Count || list.Except(dic.Keys).Any())
                             ItemInformation(item, Lin_dcl);
                         if (list.Count < dic.Keys.Count)
                         {

@@ -108,6 +108,12 @@ namespace BririVio.Tests
         {
             using (var app = Open("待接收工单"))
             {
+                O(app, "(安装工单)AZ2026120901[S001]").UserID = "lisi";   // one order dispatched away, another to zhangsan
+                O(app, "(安装工单)AZ2026120920[S001]").UserID = "zhangsan";
+                app.Click("拒绝");
+                app.Back();
+                Assert.False(Shown("客户：陈小姐"));
+                Assert.True(Shown("客户：蔡女士"));
                 for (int i = 0; i < 4; i++) { app.Click("接收"); app.Dialog("确定"); }
                 app.Back();
                 app.Click("待接收工单");
