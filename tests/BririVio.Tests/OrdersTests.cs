@@ -130,6 +130,17 @@ namespace BririVio.Tests
             using (var app = Open("待处理工单"))
             {
                 Assert.True(Shown("李女士   13912340006"));
+                O(app, Deliver).State = Order.Completed;   // one order done elsewhere, one accepted elsewhere
+                O(app, "(安装工单)AZ2026120901[S001]").State = Order.Received;
+                app.Start("WJGD", "dh", Install);
+                app.Back();
+                Assert.False(Shown("王先生   13912340008"));
+                Assert.True(Shown("陈小姐   13912340001"));
+                O(app, "(退换工单)TH2026120705[S001]").State = Order.Completed;   // two orders done elsewhere
+                O(app, "(退换线上残次机工单)CC2026120806[S001]").State = Order.Completed;
+                app.Start("WJGD", "dh", Install);
+                app.Back();
+                Assert.False(Shown("孙先生   13912340010") || Shown("钱女士   13912340012"));
                 app.Click("只显示改约工单");
                 Assert.Equal("显示全部工单", app.Text("DCLGD_Reflash"));
                 Assert.False(Shown("李女士   13912340006"));

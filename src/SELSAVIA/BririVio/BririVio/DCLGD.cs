@@ -120,7 +120,7 @@ namespace BririVio
                             list.Add(a.ItemFullDisplay);
                         }
 
-                        if (list.Count > dic.Keys.Count)
+                        if (list.Count != dic.Keys.Count || list.Except(dic.Keys).Any())
                         {
                             if(DCLGD_Reflash.Text=="只显示改约工单")
                             ItemTest(Lin_dcl, item, "00");
