@@ -218,7 +218,7 @@ namespace BririVio
                     AlertDialog.Builder builder = new AlertDialog.Builder(this).SetTitle("开机密码").SetMessage("密码:" + info.MachinePassword + "\n备用密码:" + info.MachinePassword2).SetPositiveButton("确定", delegate { });
                     mFragTransaction = FragmentManager.BeginTransaction();
                     fragment = CardDialogFragment.newInstance(this, builder);
-                    fragment.Show(mFragTransaction, "温馨提示");
+                    fragment.Show(FragmentManager, "温馨提示");
                 }
             }
         }
