@@ -176,6 +176,10 @@ namespace BririVio.Tests
                 Assert.Equal(new[] { "1", "1", "0", "2", "1", "1" }, new[] { "WXGDL", "WXHP", "WXCP", "AZGDL", "AZHP", "AZCP" }.Select(app.Text));
                 app.Ui(() => app.View<Spinner>("typeSp").SetSelection(1));
                 Assert.Equal(new[] { "0", "1" }, new[] { "WXGDL", "AZGDL" }.Select(app.Text));
+                app.Back();
+                app.Server.Stop();
+                app.Click("工单统计");
+                Assert.Equal("无法连接服务器，请检查您的网络", Host.Toasts.Last());
             }
         }
 

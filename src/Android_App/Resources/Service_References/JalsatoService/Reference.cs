@@ -92,6 +92,8 @@ namespace BririVio.Dispatch {
         
         private System.Threading.SendOrPostCallback GetTroubledMachineTypeListOperationCompleted;
         
+        private System.Threading.SendOrPostCallback GetAllProductTypeOperationCompleted;
+        
         private System.Threading.SendOrPostCallback ModifyImageOperationCompleted;
         
         private System.Threading.SendOrPostCallback GetImageDemoOperationCompleted;
@@ -248,6 +250,9 @@ namespace BririVio.Dispatch {
         
         /// <remarks/>
         public event GetTroubledMachineTypeListCompletedEventHandler GetTroubledMachineTypeListCompleted;
+        
+        /// <remarks/>
+        public event GetAllProductTypeCompletedEventHandler GetAllProductTypeCompleted;
         
         /// <remarks/>
         public event ModifyImageCompletedEventHandler ModifyImageCompleted;
@@ -1654,6 +1659,26 @@ namespace BririVio.Dispatch {
         public System.Data.DataSet GetAllProductType() {
             object[] results = this.Invoke("GetAllProductType", new object[0]);
             return ((System.Data.DataSet)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void GetAllProductTypeAsync() {
+            this.GetAllProductTypeAsync(null);
+        }
+        
+        /// <remarks/>
+        public void GetAllProductTypeAsync(object userState) {
+            if ((this.GetAllProductTypeOperationCompleted == null)) {
+                this.GetAllProductTypeOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAllProductTypeOperationCompleted);
+            }
+            this.InvokeAsync("GetAllProductType", new object[0], this.GetAllProductTypeOperationCompleted, userState);
+        }
+        
+        private void OnGetAllProductTypeOperationCompleted(object arg) {
+            if ((this.GetAllProductTypeCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetAllProductTypeCompleted(this, new GetAllProductTypeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
         }
         
         /// <remarks/>

@@ -81,14 +81,24 @@ namespace BririVio.Actity
                 if (!string.IsNullOrWhiteSpace(YFKS.Text) && !string.IsNullOrWhiteSpace(YFJS.Text))
                     GetMessage(dt);
             };
-            dst = fuwu.GetAllProductType();
-            dt = dst.Tables[0];
-            for (int i = 0; i < dt.Rows.Count; i++)
+            fuwu.GetAllProductTypeCompleted += (object sender, GetAllProductTypeCompletedEventArgs e) =>
             {
-                list.Add(dt.Rows[i]["productName"].ToString());
-            }
-            ArrayAdapter adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, list);
-            sp.Adapter = adapter;
+                if (e.Error != null)
+                {
+                    toast.SetText("无法连接服务器，请检查您的网络");
+                    toast.Show();
+                    return;
+                }
+                dst = e.Result;
+                dt = dst.Tables[0];
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    list.Add(dt.Rows[i]["productName"].ToString());
+                }
+                ArrayAdapter adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, list);
+                sp.Adapter = adapter;
+            };
+            fuwu.GetAllProductTypeAsync();
         }
         void fuwu_GetCompletedItemSumForProductCompleted(object sender, GetCompletedItemSumForProductCompletedEventArgs e)
         {
