@@ -144,6 +144,13 @@ namespace BririVio
             };
 
             fuwu.GetMachinePasswordInfoCompleted += fuwu_GetMachinePasswordInfoCompleted;
+            fuwu.GetItemInfoForModifyImgCompleted += (object sender, GetItemInfoForModifyImgCompletedEventArgs arg) =>
+            {
+                if (arg.Error != null)
+                    return;
+                ModifyImgData[] ModifyImgs = arg.Result;
+                PG_dxgtpgd_t.Text = ModifyImgs.Length.ToString();
+            };
             fuwu.GetSplitItemsNumbersCompleted += (object sender, GetSplitItemsNumbersCompletedEventArgs arg) =>
             {
                 if (arg.Error != null)
@@ -154,13 +161,11 @@ namespace BririVio
                 }
 
                 string[] result = arg.Result;
-                ModifyImgData[] ModifyImgs = fuwu.GetItemInfoForModifyImg();
+                fuwu.GetItemInfoForModifyImgAsync(PG_dxgtpgd_t);
 
                 TV_djsgd.Text = result[0];
                 TV_dclgd.Text = result[1];
                 TV_ywjgd.Text = result[2];
-
-                PG_dxgtpgd_t.Text = ModifyImgs.Length.ToString();
             };
             ImageButton btn_pg_refresh = FindViewById<ImageButton>(Resource.Id.btn_pg_refresh);
             btn_pg_refresh.Click += delegate
