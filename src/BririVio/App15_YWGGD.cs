@@ -226,7 +226,7 @@ namespace BririVio
 				}
 				else
 				{
-					if (isFirst < istitle)
+					if (isFirst != istitle)
 					{
 						isFirst = date.DayOfYear;
 						tv_line.Text = date.Month.ToString() + "月" + date.Day.ToString() + "日";

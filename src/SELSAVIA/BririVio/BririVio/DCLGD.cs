@@ -461,7 +461,7 @@ namespace BririVio
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }
-                else if (Year < yearText)
+                else if (Year != yearText)
                 {
                     Year = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
