@@ -454,6 +454,11 @@ namespace BririVio
                                    else
                                    {
                                        string str = arg.Result;
+                                       if (str.IndexOf("error") >= 0)
+                                       {
+                                           toast.SetText(str);
+                                           toast.Show();
+                                       }
                                        if (str.IndexOf("error") < 0 && dic.Remove(subitem.ItemFullDisplay) && dic.Count > 0)
                                        {
                                            Lin_dcl.RemoveView(Lin_del_Child);
