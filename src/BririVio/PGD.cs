@@ -112,7 +112,7 @@ namespace BririVio
                         {
                             list.Add(subitem.ItemFullDisplay);                            
                         }
-                        if (list.Count > dic.Keys.Count)
+                        if (list.Count != dic.Keys.Count || list.Except(dic.Keys).Any())
                             ItemInformation(item, Lin_dcl);
                         if (list.Count < dic.Keys.Count)
                         {
@@ -440,8 +440,12 @@ namespace BririVio
 
                                #region 接收工单
 
-                               fuwu.AcceptItemCompleted += delegate(object sender, AcceptItemCompletedEventArgs arg)
+                               AcceptItemCompletedEventHandler accepted = null;
+                               fuwu.AcceptItemCompleted += accepted = delegate(object sender, AcceptItemCompletedEventArgs arg)
                                {
+                                   if (arg.UserState != (object)accepted)
+                                       return;
+                                   fuwu.AcceptItemCompleted -= accepted;
                                    if (arg.Error != null)
                                    {
                                        toast.SetText("网络不给力");
@@ -450,6 +454,11 @@ namespace BririVio
                                    else
                                    {
                                        string str = arg.Result;
+                                       if (str.IndexOf("error") >= 0)
+                                       {
+                                           toast.SetText(str);
+                                           toast.Show();
+                                       }
                                        if (str.IndexOf("error") < 0 && dic.Remove(subitem.ItemFullDisplay) && dic.Count > 0)
                                        {
                                            Lin_dcl.RemoveView(Lin_del_Child);
@@ -462,7 +471,7 @@ namespace BririVio
                                        }
                                    }
                                };
-                               fuwu.AcceptItemAsync(subitem.ItemFullDisplay);
+                               fuwu.AcceptItemAsync(subitem.ItemFullDisplay, accepted);
                                #endregion
                            }).
                            SetNegativeButton("取消", (obj, e) =>

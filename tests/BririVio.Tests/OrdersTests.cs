@@ -74,11 +74,18 @@ namespace BririVio.Tests
         {
             using (var app = Open("待接收工单"))
             {
+                int port = new Uri(app.Server.Url).Port;
+                app.Server.Stop();   // no network while the last order is accepted
+                app.Ui(() => Host.Tap(Host.ShownViews().Last(v => (v as Button)?.Text == "接收")));
+                app.Dialog("确定");
+                Assert.Equal("网络不给力", Host.Toasts.Last());
+                app.Server.Start(port);
                 app.Click("接收");
                 app.Dialog("确定");
                 Assert.Equal(Order.Received, O(app, "(安装工单)AZ2026120901[S001]").State);
                 Assert.True(Shown("客户：刘先生"));
                 Assert.False(Shown("客户：陈小姐"));
+                Assert.True(Shown("客户：吴先生"));   // its failed accept took no answer of another order
                 app.Click("拒绝");
                 app.Click("确定");
                 Assert.StartsWith("Object reference not set", Host.Toasts.Last());   // no reason chosen: no button found
@@ -101,6 +108,12 @@ namespace BririVio.Tests
         {
             using (var app = Open("待接收工单"))
             {
+                O(app, "(安装工单)AZ2026120901[S001]").UserID = "lisi";   // one order dispatched away, another to zhangsan
+                O(app, "(安装工单)AZ2026120920[S001]").UserID = "zhangsan";
+                app.Click("拒绝");
+                app.Back();
+                Assert.False(Shown("客户：陈小姐"));
+                Assert.True(Shown("客户：蔡女士"));
                 for (int i = 0; i < 4; i++) { app.Click("接收"); app.Dialog("确定"); }
                 app.Back();
                 app.Click("待接收工单");
@@ -117,6 +130,17 @@ namespace BririVio.Tests
             using (var app = Open("待处理工单"))
             {
                 Assert.True(Shown("李女士   13912340006"));
+                O(app, Deliver).State = Order.Completed;   // one order done elsewhere, one accepted elsewhere
+                O(app, "(安装工单)AZ2026120901[S001]").State = Order.Received;
+                app.Start("WJGD", "dh", Install);
+                app.Back();
+                Assert.False(Shown("王先生   13912340008"));
+                Assert.True(Shown("陈小姐   13912340001"));
+                O(app, "(退换工单)TH2026120705[S001]").State = Order.Completed;   // two orders done elsewhere
+                O(app, "(退换线上残次机工单)CC2026120806[S001]").State = Order.Completed;
+                app.Start("WJGD", "dh", Install);
+                app.Back();
+                Assert.False(Shown("孙先生   13912340010") || Shown("钱女士   13912340012"));
                 app.Click("只显示改约工单");
                 Assert.Equal("显示全部工单", app.Text("DCLGD_Reflash"));
                 Assert.False(Shown("李女士   13912340006"));
@@ -152,6 +176,10 @@ namespace BririVio.Tests
                 Assert.Equal(new[] { "1", "1", "0", "2", "1", "1" }, new[] { "WXGDL", "WXHP", "WXCP", "AZGDL", "AZHP", "AZCP" }.Select(app.Text));
                 app.Ui(() => app.View<Spinner>("typeSp").SetSelection(1));
                 Assert.Equal(new[] { "0", "1" }, new[] { "WXGDL", "AZGDL" }.Select(app.Text));
+                app.Back();
+                app.Server.Stop();
+                app.Click("工单统计");
+                Assert.Equal("无法连接服务器，请检查您的网络", Host.Toasts.Last());
             }
         }
 

@@ -120,7 +120,7 @@ namespace BririVio
                             list.Add(a.ItemFullDisplay);
                         }
 
-                        if (list.Count > dic.Keys.Count)
+                        if (list.Count != dic.Keys.Count || list.Except(dic.Keys).Any())
                         {
                             if(DCLGD_Reflash.Text=="只显示改约工单")
                             ItemTest(Lin_dcl, item, "00");
@@ -461,7 +461,7 @@ namespace BririVio
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }
-                else if (Year < yearText)
+                else if (Year != yearText)
                 {
                     Year = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
