@@ -304,6 +304,7 @@ namespace Android.Media
         public void Stop() { }
         public void Release() { }
         public bool IsPlaying => false;
+        public event EventHandler Completion;
     }
 
     /// <summary>The microphone: on Stop it writes a short stand-in recording to the output file.</summary>
