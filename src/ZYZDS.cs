@@ -192,12 +192,12 @@ namespace BririVio
                     break;
                 //当屏幕上已经有触点(手指)，再有一个触点压下屏幕
                 case MotionEventActions.PointerDown:
-                    mode = ZOOM;
                     //计算两个手指间的距离
                     startDis = distance(e);
 
                     if (startDis > 10f)
                     {
+                        mode = ZOOM;
                         midPoint = mid(e);
                         //记录当前ImageView的缩放倍数
                         currentMaritx.Set(img.ImageMatrix);

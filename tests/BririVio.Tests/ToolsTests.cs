@@ -221,6 +221,11 @@ namespace BririVio.Tests
                 Touch(app, "image", MotionEventActions.Move, 160, 140);
                 Touch(app, "image", MotionEventActions.Up, 160, 140);
                 Assert.Equal("(zoom 1x1 move 60,40)", image.ImageMatrix.ToString());
+                Touch(app, "image", MotionEventActions.Down, 100, 100);
+                Touch(app, "image", MotionEventActions.PointerDown, 100, 100, 105, 100);   // fingers too close to zoom from
+                Touch(app, "image", MotionEventActions.Move, 0, 100, 600, 100);
+                Touch(app, "image", MotionEventActions.Up, 0, 100);
+                Assert.StartsWith("(zoom 1x1 ", image.ImageMatrix.ToString());
                 Touch(app, "image", MotionEventActions.PointerDown, 100, 100, 300, 100);
                 Touch(app, "image", MotionEventActions.Move, 0, 100, 600, 100);
                 Assert.StartsWith("(zoom 2x2 ", image.ImageMatrix.ToString());
