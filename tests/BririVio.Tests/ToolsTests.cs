@@ -277,6 +277,9 @@ namespace BririVio.Tests
                 app.Type("zdASCII", "4142434445464748493031323");
                 app.Click("获取密码");
                 Assert.Equal("请输入正确的ASCII码条码", Host.Toasts.Last());
+                app.Type("zdASCII", "4142434445464748493G3132333435");   // a letter where a digit's code is read
+                app.Click("获取密码");
+                Assert.Equal(2, Host.Toasts.Count(t => t == "请输入正确的ASCII码条码"));
                 Assert.Null(Host.CurrentDialog);
             }
         }

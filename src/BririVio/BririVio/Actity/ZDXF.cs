@@ -85,6 +85,11 @@ namespace BririVio.Actity
                         else
                             letter = letter + strASC.Substring(i + 1, 1);                                                                 
                     }
+                    if (!long.TryParse(letter, System.Globalization.NumberStyles.AllowHexSpecifier, null, out long hex))
+                    {
+                        Toast.MakeText(this, "请输入正确的ASCII码条码", ToastLength.Short).Show();
+                        return;
+                    }
                 }
                 else
                 {
