@@ -47,7 +47,7 @@ namespace BririVio
             Check_time = FindViewById<EditText>(Resource.Id.Check_time);
             Check_time.SetRawInputType(InputTypes.Null);
             Check_time.SetOnTouchListener(this);
-            L_Top = FindViewById<LinearLayout>(Resource.Id.L_Top);
+            L_Top = FindViewById<LinearLayout>(Resource.Id.L_Log);
             ImageView img_back = FindViewById<ImageView>(Resource.Id.Attendance_back);
             img_back.Click += delegate {
                 Finish();

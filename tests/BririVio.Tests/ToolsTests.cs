@@ -85,6 +85,15 @@ namespace BririVio.Tests
                 app.Click("查询");
                 var yesterday = app.Server.Data.DutyLogs.Where(l => l.UserID == "zhangsan" && l.Time.Date == lateYesterday.Date).OrderByDescending(l => l.Time);
                 Assert.Equal(yesterday.SelectMany(l => new[] { Log(l), l.Address }), Texts("L_Log"));
+
+                app.Back();   // the history opened while the server is down, queried once it is back
+                var port = new Uri(app.Server.Url).Port;
+                app.Server.Stop();
+                app.Click("查看");
+                Assert.Equal("网络异常", Host.Toasts.Last());
+                app.Server.Start(port);
+                app.Click("查询");
+                Assert.Equal(new[] { "签到记录" }, Texts("L_Top"));
             }
         }
 
