@@ -192,7 +192,7 @@ namespace BririVio.Tests
                 TakeThreePhotos(app);
                 app.Click("不一致");
                 app.Click("验证");
-                Assert.Equal("身份信息认证失败", Host.Toasts.Last());
+                Assert.Equal("身份信息认证失败  请联系网点修改正确的身份证信息", Host.Toasts.Last());
                 Assert.IsType<Actity.SFXXQR>(Host.Current);
                 Assert.Equal("手工不一致", app.Server.Data.FindUser("zhangsan").IdentityMatchStatus);
                 app.LoginAs("zhangsan", "abc12345");
@@ -211,7 +211,7 @@ namespace BririVio.Tests
                 Assert.True(app.View<RadioButton>("SFRG_byz").Checked);
                 Assert.False(app.View<RadioGroup>("SFRG_rg").Enabled);
                 app.Click("验证");
-                Assert.Equal("身份信息认证失败", Host.Toasts.Last());
+                Assert.Equal("身份信息认证失败  身份信息不一致请联系网点修改正确的身份证信息", Host.Toasts.Last());
                 Assert.Equal("不一致", app.Server.Data.FindUser("zhaoliu").IdentityMatchStatus);
             }
         }

@@ -114,6 +114,8 @@ namespace BririVio.Actity
             if (IdentityMatchStatus == "一致" || IdentityMatchStatus == "不一致")
             {
                 SFRG.Enabled = false;
+                SFRG_YZ.Enabled = false;
+                SFRG_BYZ.Enabled = false;
             }
 
             //此部分代码如果是 一致 || 不一致 则不可在修改信息
@@ -242,7 +244,7 @@ namespace BririVio.Actity
                 switch (Convert.ToInt32(r[0]))
                 {
                     case 0:
-                        toast.SetText("身份信息认证失败");
+                        toast.SetText("身份信息认证失败  " + r[1]);
                         toast.Show();
                         break;
                     case 1:
@@ -553,6 +555,7 @@ namespace BririVio.Actity
                 }
                 catch (System.Exception e)
                 {                    
+                    Toast.MakeText(this, e.Message, ToastLength.Short).Show();
                 }
             }
         }
