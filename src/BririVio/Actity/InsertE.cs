@@ -431,7 +431,7 @@ namespace BririVio.Actity
                 }
             }
 
-            if ("android.hardware.usb.action.USB_ACCESSORY_DETACHED".Equals(action))
+            if ("android.hardware.usb.action.USB_DEVICE_DETACHED".Equals(action))
             {
                 sToast.SetText("Device Detached");
                 sToast.Show();
