@@ -122,7 +122,7 @@ namespace BririVio
             #region 打卡
             Onduty.Click += delegate
             {
-                if (position == null)
+                if (BaiDuAddress.baiDuAddress.Address == null)
                 {
                     new AlertDialog.Builder(this).SetMessage("地址正在获取中，请稍后再试").SetPositiveButton("确定", delegate { }).Show();
                     return;
@@ -192,7 +192,7 @@ namespace BririVio
 
             Offduty.Click += delegate
             {
-                if (position == null)
+                if (BaiDuAddress.baiDuAddress.Address == null)
                 {
                     new AlertDialog.Builder(this).SetMessage("地址正在获取中，请稍后再试").SetPositiveButton("确定", delegate { }).Show();
                     return;
@@ -296,7 +296,7 @@ namespace BririVio
 
             PG_OPERATION_USERNAME_t.Text = UserName + "，欢迎登录";
             PG_OPERATION_STORE_t.Text = "您服务于：" + StoreName;
-            PG_OPERATION_TIME_t.Text = DT.Year + "年" + DT.Month + "月" + DT.Day + "日，" + weekday[Convert.ToInt16(DT.DayOfWeek)] + "，" + DT.TimeOfDay.ToString().Substring(0, DT.TimeOfDay.ToString().IndexOf("."));
+            PG_OPERATION_TIME_t.Text = DT.Year + "年" + DT.Month + "月" + DT.Day + "日，" + weekday[Convert.ToInt16(DT.DayOfWeek)] + "，" + DT.ToString("HH:mm:ss");
             #endregion
 
             #region 签到
