@@ -79,7 +79,10 @@ namespace BririVio.Tests
                 Assert.True(app.View<RadioButton>("外机").Checked);
                 app.Click("WXM_Message");
                 app.Type("WXM_XPJBH", "ZB-003");
+                Photo(app, "WXM_TP_tow");
+                foreach (var f in Directory.GetFiles(Path.Combine(Host.DataDir, "external", "Pictures", "Jalsato"))) File.Delete(f);   // the photo is gone by the save
                 app.Click("保存");
+                Assert.Contains("not found file", Host.Toasts);
                 Assert.Contains("新配件编号：ZB-003", Row(app));
                 app.Click(Row(app));
                 app.Click("WXM_Message");

@@ -2133,6 +2133,7 @@ namespace BririVio
             byte[] bytes = null;
             if (!System.IO.File.Exists(filePath))
                 Toast.MakeText(this, "not found file", ToastLength.Long).Show();
+            else
             using (FileStream fs = new FileStream(filePath, FileMode.Open))
             {
                 bytes = new byte[fs.Length];
