@@ -1593,7 +1593,7 @@ namespace BririVio
             string dh_Save = mPrefs.GetString("dh_Save", null);
             if (dh_Save != null)
             {
-                if (dh_Save == dh)
+                if (dh_Save == dh && mPrefs.GetString("DetailId_Save", null) == DetailID)
                 {
                     string s1 = mPrefs.GetString("s1_Save", null);
                     if (s1 != null)
@@ -1682,7 +1682,10 @@ namespace BririVio
             {
                 timer.Stop();
                 if (isrecord)
+                {
                     mRecorder.Stop();
+                    mRecorder.Release();
+                }
                 btn_record.Enabled = true;
                 btn_record.Text = "已录音，点击重录";
             }
@@ -1703,6 +1706,7 @@ namespace BririVio
                 MediaPlayer mp = new MediaPlayer();
                 if (mp != null)
                 {
+                    mp.Completion += delegate { mp.Release(); };
                     isrecord = false;
                     //播放器设置音频源
                     mp.SetDataSource(this, uri);
@@ -1736,7 +1740,6 @@ namespace BririVio
             string fileName = System.String.Format("Sound_{0}.mp4", System.Guid.NewGuid());
             Java.IO.File soundFile = new Java.IO.File(storageDir, fileName);
             Android.Net.Uri soundUri = Android.Net.Uri.FromFile(soundFile);
-            mFilePath = soundUri.Path;
 
             mRecorder = new MediaRecorder();
             //设置声音采集来源（一般为麦克）
@@ -1744,7 +1747,7 @@ namespace BririVio
             //设置文件编码格式
             mRecorder.SetOutputFormat(OutputFormat.Mpeg4);
             //设置文件输出路径
-            mRecorder.SetOutputFile(mFilePath);
+            mRecorder.SetOutputFile(soundUri.Path);
             //设置文件音频编码
             mRecorder.SetAudioEncoder(AudioEncoder.AacAdts);
             //设置音频声道,1单声道,2立体声
@@ -1760,9 +1763,16 @@ namespace BririVio
                 isrecord = true;
                 mRecorder.Prepare();
                 mRecorder.Start();
+                mFilePath = soundUri.Path;
                 mStartingTimeMillis = Java.Lang.JavaSystem.CurrentTimeMillis();
             }
-            catch (Java.IO.IOException) { }
+            catch (Java.Lang.Exception)
+            {
+                timer.Stop();
+                mRecorder.Release();
+                isrecord = false;
+                btn_record.Enabled = true;
+            }
         }
         /// <summary>
         /// 事件处理
