@@ -85,6 +85,15 @@ namespace BririVio.Tests
                 app.Click("查询");
                 var yesterday = app.Server.Data.DutyLogs.Where(l => l.UserID == "zhangsan" && l.Time.Date == lateYesterday.Date).OrderByDescending(l => l.Time);
                 Assert.Equal(yesterday.SelectMany(l => new[] { Log(l), l.Address }), Texts("L_Log"));
+
+                app.Back();   // the history opened while the server is down, queried once it is back
+                var port = new Uri(app.Server.Url).Port;
+                app.Server.Stop();
+                app.Click("查看");
+                Assert.Equal("网络异常", Host.Toasts.Last());
+                app.Server.Start(port);
+                app.Click("查询");
+                Assert.Equal(new[] { "签到记录" }, Texts("L_Top"));
             }
         }
 
@@ -183,7 +192,7 @@ namespace BririVio.Tests
                 TakeThreePhotos(app);
                 app.Click("不一致");
                 app.Click("验证");
-                Assert.Equal("身份信息认证失败", Host.Toasts.Last());
+                Assert.Equal("身份信息认证失败  请联系网点修改正确的身份证信息", Host.Toasts.Last());
                 Assert.IsType<Actity.SFXXQR>(Host.Current);
                 Assert.Equal("手工不一致", app.Server.Data.FindUser("zhangsan").IdentityMatchStatus);
                 app.LoginAs("zhangsan", "abc12345");
@@ -202,7 +211,7 @@ namespace BririVio.Tests
                 Assert.True(app.View<RadioButton>("SFRG_byz").Checked);
                 Assert.False(app.View<RadioGroup>("SFRG_rg").Enabled);
                 app.Click("验证");
-                Assert.Equal("身份信息认证失败", Host.Toasts.Last());
+                Assert.Equal("身份信息认证失败  身份信息不一致请联系网点修改正确的身份证信息", Host.Toasts.Last());
                 Assert.Equal("不一致", app.Server.Data.FindUser("zhaoliu").IdentityMatchStatus);
             }
         }
@@ -221,6 +230,11 @@ namespace BririVio.Tests
                 Touch(app, "image", MotionEventActions.Move, 160, 140);
                 Touch(app, "image", MotionEventActions.Up, 160, 140);
                 Assert.Equal("(zoom 1x1 move 60,40)", image.ImageMatrix.ToString());
+                Touch(app, "image", MotionEventActions.Down, 100, 100);
+                Touch(app, "image", MotionEventActions.PointerDown, 100, 100, 105, 100);   // fingers too close to zoom from
+                Touch(app, "image", MotionEventActions.Move, 0, 100, 600, 100);
+                Touch(app, "image", MotionEventActions.Up, 0, 100);
+                Assert.StartsWith("(zoom 1x1 ", image.ImageMatrix.ToString());
                 Touch(app, "image", MotionEventActions.PointerDown, 100, 100, 300, 100);
                 Touch(app, "image", MotionEventActions.Move, 0, 100, 600, 100);
                 Assert.StartsWith("(zoom 2x2 ", image.ImageMatrix.ToString());
@@ -272,6 +286,9 @@ namespace BririVio.Tests
                 app.Type("zdASCII", "4142434445464748493031323");
                 app.Click("获取密码");
                 Assert.Equal("请输入正确的ASCII码条码", Host.Toasts.Last());
+                app.Type("zdASCII", "4142434445464748493G3132333435");   // a letter where a digit's code is read
+                app.Click("获取密码");
+                Assert.Equal(2, Host.Toasts.Count(t => t == "请输入正确的ASCII码条码"));
                 Assert.Null(Host.CurrentDialog);
             }
         }
