@@ -77,6 +77,7 @@ namespace Android.App
         protected virtual void OnDestroy() { }
         protected virtual void OnRestart() { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
+        protected virtual void OnSaveInstanceState(Bundle outState) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
         public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
         public virtual bool OnTouchEvent(MotionEvent e) => false;
