@@ -910,42 +910,42 @@ namespace BririVio
 										L_YH_Waiji.Visibility=ViewStates.Visible;
 
 									}
-									if(System.IO.File.Exists((item.FilePath1).ToString()))
+									if(System.IO.File.Exists(item.FilePath1))
 									{
 										
 										bm1=GetImage(item.FilePath1);
 										s1=item.FilePath1;
 										FilePath1.SetImageBitmap(bm1);
 									}
-									if(System.IO.File.Exists((item.FilePath2).ToString()))
+									if(System.IO.File.Exists(item.FilePath2))
 									{
 									
 										bm2=GetImage(item.FilePath2);
 										s2=item.FilePath2;
 										FilePath2.SetImageBitmap(bm2);
 									}
-									if(System.IO.File.Exists((item.FilePath3).ToString()))
+									if(System.IO.File.Exists(item.FilePath3))
 									{
 										
 										bm3=GetImage(item.FilePath3);
 										s3=item.FilePath3;
 										FilePath3.SetImageBitmap(bm3);
 									}
-									if(System.IO.File.Exists((item.FilePath4).ToString()))
+									if(System.IO.File.Exists(item.FilePath4))
 									{
 										
 										bm4=GetImage(item.FilePath4);
 										s4=item.FilePath4;
 										FilePath4.SetImageBitmap(bm4);
 									}
-									if(System.IO.File.Exists((item.FilePath5).ToString()))
+									if(System.IO.File.Exists(item.FilePath5))
 									{
 										
 										bm5=GetImage(item.FilePath5);
 										s5=item.FilePath5;
 										FilePath5.SetImageBitmap(bm5);
 									}
-									if(System.IO.File.Exists((item.FilePath6).ToString()))
+									if(System.IO.File.Exists(item.FilePath6))
 									{
 										
 										bm6=GetImage(item.FilePath6);

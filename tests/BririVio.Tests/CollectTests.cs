@@ -138,13 +138,14 @@ namespace BririVio.Tests
         {
             using (var app = Open("zhangsan", "abc12345"))
             {
-                Seed(app, Install, new DataDetail { DetailID = "AZ2026120501-D1", InnerBarcode = "3120100000001", OutterBarcode = "3120100000002", MachinePassword = "123456", ExtensionTube = "加长管2米" });
+                Seed(app, Install, new DataDetail { DetailID = "AZ2026120501-D1", InnerBarcode = "3120100000001", OutterBarcode = "3120100000002", MachinePassword = "123456", ExtensionTube = "加长管2米" }).FilePath1 = null;
                 O(app, Install).Item.GpsAddress = "广东省广州市天河区天河路385号";
                 foreach (var t in new[] { "工单管理", "待处理工单", "李女士   13912340006", "采集", "查看" }) app.Click(t);
                 app.Click("开机\n密码");
                 app.Dialog("是");
                 Assert.Equal("http://aftersales.example:7002/app/download.jsp", Host.ExternalIntents.Last().Data.ToString());
                 Tap(app, "内机条码：3120100000001");
+                Assert.Empty(Host.Errors);
                 Assert.Equal("3120100000002", app.Text("OutterBarcode"));
                 Assert.Equal("[x] 是", app.View<RadioButton>("JCGYES").Describe());
                 Assert.Equal("加长管2米", app.View<Spinner>("SpExtensionTube").Describe());
