@@ -518,6 +518,8 @@ namespace BririVio
 				switch(click1)
 				{
 				case 1:
+					if(aItem==null)
+						break;
 					if((aItem.ProductTypeName.IndexOf("生活电器"))>=0)
 					{
 						Text_Other1.Text="其他信息：";
@@ -619,7 +621,7 @@ namespace BririVio
 				}
 				else
 				{
-					if((aItem.ProductTypeName.IndexOf("空调")>=0)||(aItem.ProductTypeName.IndexOf("热水器")>=0))
+					if(aItem!=null&&((aItem.ProductTypeName.IndexOf("空调")>=0)||(aItem.ProductTypeName.IndexOf("热水器")>=0)))
 					{
 						OnlyInstall.Visibility=ViewStates.Visible;
 						OnlyOutstall.Visibility=ViewStates.Visible;
@@ -692,7 +694,7 @@ namespace BririVio
 				}
 				else
 				{
-					if((aItem.ProductTypeName.IndexOf("空调")>=0)||(aItem.ProductTypeName.IndexOf("热水器")>=0))
+					if(aItem!=null&&((aItem.ProductTypeName.IndexOf("空调")>=0)||(aItem.ProductTypeName.IndexOf("热水器")>=0)))
 					{
 						TH_OnlyInstall.Visibility=ViewStates.Visible;
 						TH_OnlyOutstall.Visibility=ViewStates.Visible;

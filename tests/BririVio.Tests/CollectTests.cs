@@ -73,7 +73,8 @@ namespace BririVio.Tests
             {
                 Assert.Equal(new[] { "1", "0", "1" }, new[] { "Product_Number", "FinishPart", "DisFinish" }.Select(app.Text));
                 Assert.Contains("单天已采集零售机30台", app.Text("CJnumber"));
-                app.Click("录入");
+                app.Ui(() => { Host.Tap(Host.FindView("录入")); Host.Post(() => Host.Tap(Host.FindView("R_message"))); });   // tapped before the order's info came
+                Assert.Empty(Host.Errors);
                 app.Type("OutterBarcode", "3120187654321");
                 Host.ScanText = "3120112345678";
                 app.Click("btInnerBarcode");
