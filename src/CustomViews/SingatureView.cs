@@ -129,9 +129,9 @@ namespace BririVio.CustomViews
                             return true;
                         }
                     }
-                    catch (Java.IO.IOException e)
+                    catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException)
                     {
-                        e.PrintStackTrace();
+                        System.Console.Error.WriteLine(e);
                     }
                 }
             }

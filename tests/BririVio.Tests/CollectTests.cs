@@ -90,6 +90,11 @@ namespace BririVio.Tests
                 Draw(app, MotionEventActions.Down, 100, 50);
                 Draw(app, MotionEventActions.Move, 400, 150);
                 Draw(app, MotionEventActions.Up, 400, 150);
+                var folder = Path.Combine(Host.DataDir, "external", "Pictures", "Jalsato");
+                Directory.Move(folder, folder + ".kept"); File.WriteAllText(folder, "");   // the picture cannot be written
+                app.Click("提交");
+                Assert.IsType<Autograph>(Host.Current);
+                File.Delete(folder); Directory.Move(folder + ".kept", folder);
                 app.Click("提交");
                 Assert.NotNull(app.View<ImageView>("FilePath4").Bitmap);
                 app.Click("R_message");
