@@ -6,6 +6,7 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 using DataDetail = server::BririVio.Dispatch.DataDetail;
+using AssignItemDetail = server::BririVio.Dispatch.AssignItemDetail;
 using Xunit;
 using Order = server::DispatchServer.Order;
 
@@ -212,7 +213,9 @@ namespace BririVio.Tests
             {
                 O(app, Return).State = Order.Received;
                 O(app, Return).Item.GpsAddress = "广东省广州市天河区天河路385号";
+                O(app, Return).Item.Detail = O(app, Return).Item.Detail.Concat(new[] { new AssignItemDetail { DetailID = "TH2026121002-2", ProductName = "JSQ30-16WH5D", Quantity = 1 } }).ToArray();
                 foreach (var t in new[] { "工单管理", "待处理工单", "周先生   13912340004", "采集" }) app.Click(t);
+                Assert.Equal("产品总数：2", app.Text("TuiHuan_ProductCode_Tv"));   // the line with no state is listed too
                 Tap(app, "产品1:");
                 Assert.Equal("退货工单数据采集", app.Text("DR_Title"));
                 app.Type("TH_InnerBarcode", "3120300000031");

@@ -215,14 +215,14 @@ namespace BririVio
                 RightChildLayout.Orientation = Orientation.Vertical;
                 ChildLayout.Orientation = Orientation.Horizontal;
                 RightChildLayout.AddView(subTv1);
-                if (subItem.StateName.IndexOf("换货") >= 0)
+                if (subItem.StateName != null && subItem.StateName.IndexOf("换货") >= 0)
                 {
                     if (!string.IsNullOrWhiteSpace(subTv3.Text))
                         RightChildLayout.AddView(subTv3);
                 }
                 if (!String.IsNullOrWhiteSpace(subTv2.Text))
                     RightChildLayout.AddView(subTv2);
-                if (subItem.StateName.IndexOf("换货") >= 0)
+                if (subItem.StateName != null && subItem.StateName.IndexOf("换货") >= 0)
                 {
                     if (!string.IsNullOrWhiteSpace(subTv4.Text) && (itemtype.IndexOf("冰箱") < 0 && itemtype.IndexOf("除湿") < 0 && itemtype.IndexOf("净水") < 0 && itemtype.IndexOf("小家电") < 0))
                         RightChildLayout.AddView(subTv4);
