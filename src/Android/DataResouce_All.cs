@@ -2865,7 +2865,7 @@ namespace BririVio
 			{
 				Bundle bundle=new Bundle();
 				bundle.PutString("phone",userMoblie);
-				bundle.PutString("barcode",InnerBarcode.Text);
+				bundle.PutString("barcode",string.IsNullOrWhiteSpace(InnerBarcode.Text)?OutterBarcode.Text:InnerBarcode.Text);
 				bundle.PutString("owner",CustomName);
 				bundle.PutString("ownerPhone",CustomerPhone);
 				intent.PutExtras(bundle);

@@ -361,7 +361,7 @@ namespace BririVio
             //开机密码获取事件
             btn.Click += delegate
             {         
-                GetMachinePassword(AA.InnerBarcode);
+                GetMachinePassword(AA.IsAllInone || AA.ProductTypeName.IndexOf("壁挂炉") >= 0 ? AA.OutterBarcode : AA.InnerBarcode);
             };
 			if (this.machinepasswordtype == "api" || this.machinepasswordtype == "jyapi" || ((this.machinepasswordtype == "api" || this.machinepasswordtype == "syapi") && (AA.ProductTypeName.IndexOf("热水器") >= 0 || AA.ProductTypeName.IndexOf("壁挂炉") >= 0)))
 				btn.Visibility = ViewStates.Gone;
