@@ -107,6 +107,7 @@ namespace BririVio
         TextView DisFinish;
         Button ChaKan;
         Button LuRu;
+        EventHandler ChaKanClick, LuRuClick;
         TextView CJnumber;
         public static AlertDialog.Builder mBuilder;
         private FragmentTransaction mFragTransaction;
@@ -322,7 +323,8 @@ namespace BririVio
                     }
                     //以上判断数据缓存时的，按键是否可按
                     //以下是为按键添加的一些事件
-                    ChaKan.Click += (c, d) =>
+                    ChaKan.Click -= ChaKanClick;
+                    ChaKan.Click += ChaKanClick = (c, d) =>
                     {
                         Intent intent = new Intent(this, typeof(DataResouce_table));
                         intent.PutExtra("BootMode", BootMode);
@@ -336,7 +338,8 @@ namespace BririVio
                         intent.SetFlags(ActivityFlags.ClearTop);
                         StartActivity(intent);
                     };
-                    LuRu.Click += (c, d) =>
+                    LuRu.Click -= LuRuClick;
+                    LuRu.Click += LuRuClick = (c, d) =>
                     {
                         Intent intentNext = new Intent();
                         if (DetailID != null)
