@@ -35,6 +35,8 @@ namespace BririVio.Actity
         {
             RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(savedInstanceState);
+            if (savedInstanceState != null)
+                Uri_Path = savedInstanceState.GetString("Uri_Path");
             SetContentView(Resource.Layout.CCJGD);
             FindViewById<ImageView>(Resource.Id.CCJGD_Back).Click += delegate
             {
@@ -143,6 +145,12 @@ namespace BririVio.Actity
             intent.PutExtra(MediaStore.ExtraOutput, Android.Net.Uri.FromFile(file));
             Uri_Path = file.Path;
             StartActivityForResult(intent, n);
+        }
+
+        protected override void OnSaveInstanceState(Bundle outState)
+        {
+            base.OnSaveInstanceState(outState);
+            outState.PutString("Uri_Path", Uri_Path);
         }
 
         bool isTiaoma(string Tiaoma)
