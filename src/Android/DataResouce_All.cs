@@ -1577,7 +1577,7 @@ namespace BririVio
 
 								}
 
-								if(xmlInfo.IndexOf("error")>=0)
+								if(xmlInfo!=null&&xmlInfo.IndexOf("error")>=0)
 								{
 									xmlBack=xmlInfo;
 								}
@@ -2351,6 +2351,7 @@ namespace BririVio
 				}
 				catch(System.Exception e)
 				{
+					new AlertDialog.Builder(this).SetMessage(e.Message).Show();
 				}
 			}
 		}
@@ -2508,7 +2509,7 @@ namespace BririVio
 			float hh=800f;
 			float ww=480f;
 			int be=1;
-			if(w>h&&w>ww)
+			if(w>=h&&w>ww)
 			{
 				be=(int)(options.OutWidth/ww);
 			}
@@ -2615,7 +2616,7 @@ namespace BririVio
 				hh=105f;
 			}
 			int be=1;
-			if(w>h&&w>ww)
+			if(w>=h&&w>ww)
 			{
 				be=(int)(options.OutWidth/ww);
 			}

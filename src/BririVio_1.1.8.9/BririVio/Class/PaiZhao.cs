@@ -123,7 +123,7 @@ namespace BririVio
             float ww = 480f;//这里设置宽度为480f
             //缩放比.由于是固定比例缩放，只用高或者宽其中一个数据进行计算即可
             int be = 1;//be=1表示不缩放
-            if (w > h && w > ww)
+            if (w >= h && w > ww)
             {
                 //如果宽度大的话根据宽度固定大小缩放
                 be = (int)(opts.OutWidth / ww);
@@ -146,6 +146,7 @@ namespace BririVio
                 //压缩后质量略微降低
 
                 b.Compress(Bitmap.CompressFormat.Jpeg, 30, ms);
+                b.Recycle();
 
                 Bitmap bm = BitmapFactory.DecodeStream(ms);
 
