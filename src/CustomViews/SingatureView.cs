@@ -108,9 +108,13 @@ namespace BririVio.CustomViews
                     Bitmap watermark = decodeResouce(Resources, Resource.Drawable.watermark_icon);
                     Bitmap targetmap = getViewBitmap();
                     Bitmap waterimg = addWatermark(targetmap, watermark);
+                    if (waterimg == null)
+                        return false;
                     watermark = null;
                     targetmap = null;
                     waterimg = GetWaterBitmap(waterimg, GPSpath);
+                    if (waterimg == null)
+                        return false;
 
 
                     File file = new File(filePath);
@@ -119,7 +123,7 @@ namespace BririVio.CustomViews
                     try
                     {
                         waterimg.Compress(Bitmap.CompressFormat.Jpeg, 30, outStream); //质量压缩方法，把压缩后的数据存放到outStream中
-                        using (System.IO.FileStream fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.OpenOrCreate))
+                        using (System.IO.FileStream fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Create))
                         {
                             fileStream.Write(outStream.ToArray(), 0, (int)outStream.Length);
                             fileStream.Flush();
@@ -220,7 +224,7 @@ namespace BririVio.CustomViews
 
             BitmapFactory.Options options = new BitmapFactory.Options();
             TypedValue value = new TypedValue();
-            resources.OpenRawResource(id, value);
+            resources.OpenRawResource(id, value).Close();
             options.InSampleSize = 0;
             System.IO.Stream stream = resources.OpenRawResource(id);
             options.InPurgeable = true;
@@ -230,6 +234,7 @@ namespace BririVio.CustomViews
               */
             options.InPreferredConfig = Bitmap.Config.Rgb565;
             Bitmap btp = BitmapFactory.DecodeStream(stream, null, options);
+            stream.Close();
             return btp;
         }
         /**
