@@ -147,7 +147,7 @@ namespace BririVio
                             {
                                 subTv1.Text = "原内机条码：" + ddd.OldInnerBarcode;
                                 ((TextView)BTN).Text = "换货开\n机密码";
-                                BTN.Enabled = true;
+                                if (!BTN.Enabled)
                                 BTN.Click += delegate
                                 {
                                     string packageName = "com.hctforgreen.greenservice";
@@ -177,6 +177,7 @@ namespace BririVio
                         .Show();
                                     }
                                 };
+                                BTN.Enabled = true;
                             }
                             else
                             {
