@@ -518,6 +518,8 @@ namespace BririVio
 				switch(click1)
 				{
 				case 1:
+					if(aItem==null)
+						break;
 					if((aItem.ProductTypeName.IndexOf("生活电器"))>=0)
 					{
 						Text_Other1.Text="其他信息：";
@@ -619,7 +621,7 @@ namespace BririVio
 				}
 				else
 				{
-					if((aItem.ProductTypeName.IndexOf("空调")>=0)||(aItem.ProductTypeName.IndexOf("热水器")>=0))
+					if(aItem!=null&&((aItem.ProductTypeName.IndexOf("空调")>=0)||(aItem.ProductTypeName.IndexOf("热水器")>=0)))
 					{
 						OnlyInstall.Visibility=ViewStates.Visible;
 						OnlyOutstall.Visibility=ViewStates.Visible;
@@ -692,7 +694,7 @@ namespace BririVio
 				}
 				else
 				{
-					if((aItem.ProductTypeName.IndexOf("空调")>=0)||(aItem.ProductTypeName.IndexOf("热水器")>=0))
+					if(aItem!=null&&((aItem.ProductTypeName.IndexOf("空调")>=0)||(aItem.ProductTypeName.IndexOf("热水器")>=0)))
 					{
 						TH_OnlyInstall.Visibility=ViewStates.Visible;
 						TH_OnlyOutstall.Visibility=ViewStates.Visible;
@@ -910,42 +912,42 @@ namespace BririVio
 										L_YH_Waiji.Visibility=ViewStates.Visible;
 
 									}
-									if(System.IO.File.Exists((item.FilePath1).ToString()))
+									if(System.IO.File.Exists(item.FilePath1))
 									{
 										
 										bm1=GetImage(item.FilePath1);
 										s1=item.FilePath1;
 										FilePath1.SetImageBitmap(bm1);
 									}
-									if(System.IO.File.Exists((item.FilePath2).ToString()))
+									if(System.IO.File.Exists(item.FilePath2))
 									{
 									
 										bm2=GetImage(item.FilePath2);
 										s2=item.FilePath2;
 										FilePath2.SetImageBitmap(bm2);
 									}
-									if(System.IO.File.Exists((item.FilePath3).ToString()))
+									if(System.IO.File.Exists(item.FilePath3))
 									{
 										
 										bm3=GetImage(item.FilePath3);
 										s3=item.FilePath3;
 										FilePath3.SetImageBitmap(bm3);
 									}
-									if(System.IO.File.Exists((item.FilePath4).ToString()))
+									if(System.IO.File.Exists(item.FilePath4))
 									{
 										
 										bm4=GetImage(item.FilePath4);
 										s4=item.FilePath4;
 										FilePath4.SetImageBitmap(bm4);
 									}
-									if(System.IO.File.Exists((item.FilePath5).ToString()))
+									if(System.IO.File.Exists(item.FilePath5))
 									{
 										
 										bm5=GetImage(item.FilePath5);
 										s5=item.FilePath5;
 										FilePath5.SetImageBitmap(bm5);
 									}
-									if(System.IO.File.Exists((item.FilePath6).ToString()))
+									if(System.IO.File.Exists(item.FilePath6))
 									{
 										
 										bm6=GetImage(item.FilePath6);
@@ -1575,7 +1577,7 @@ namespace BririVio
 
 								}
 
-								if(xmlInfo.IndexOf("error")>=0)
+								if(xmlInfo!=null&&xmlInfo.IndexOf("error")>=0)
 								{
 									xmlBack=xmlInfo;
 								}
@@ -2349,6 +2351,7 @@ namespace BririVio
 				}
 				catch(System.Exception e)
 				{
+					new AlertDialog.Builder(this).SetMessage(e.Message).Show();
 				}
 			}
 		}
@@ -2506,7 +2509,7 @@ namespace BririVio
 			float hh=800f;
 			float ww=480f;
 			int be=1;
-			if(w>h&&w>ww)
+			if(w>=h&&w>ww)
 			{
 				be=(int)(options.OutWidth/ww);
 			}
@@ -2613,7 +2616,7 @@ namespace BririVio
 				hh=105f;
 			}
 			int be=1;
-			if(w>h&&w>ww)
+			if(w>=h&&w>ww)
 			{
 				be=(int)(options.OutWidth/ww);
 			}
@@ -2863,7 +2866,7 @@ namespace BririVio
 			{
 				Bundle bundle=new Bundle();
 				bundle.PutString("phone",userMoblie);
-				bundle.PutString("barcode",InnerBarcode.Text);
+				bundle.PutString("barcode",string.IsNullOrWhiteSpace(InnerBarcode.Text)?OutterBarcode.Text:InnerBarcode.Text);
 				bundle.PutString("owner",CustomName);
 				bundle.PutString("ownerPhone",CustomerPhone);
 				intent.PutExtras(bundle);

@@ -6,6 +6,7 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 using DataDetail = server::BririVio.Dispatch.DataDetail;
+using AssignItemDetail = server::BririVio.Dispatch.AssignItemDetail;
 using Xunit;
 using Order = server::DispatchServer.Order;
 
@@ -73,7 +74,8 @@ namespace BririVio.Tests
             {
                 Assert.Equal(new[] { "1", "0", "1" }, new[] { "Product_Number", "FinishPart", "DisFinish" }.Select(app.Text));
                 Assert.Contains("单天已采集零售机30台", app.Text("CJnumber"));
-                app.Click("录入");
+                app.Ui(() => { Host.Tap(Host.FindView("录入")); Host.Post(() => Host.Tap(Host.FindView("R_message"))); });   // tapped before the order's info came
+                Assert.Empty(Host.Errors);
                 app.Type("OutterBarcode", "3120187654321");
                 Host.ScanText = "3120112345678";
                 app.Click("btInnerBarcode");
@@ -89,6 +91,11 @@ namespace BririVio.Tests
                 Draw(app, MotionEventActions.Down, 100, 50);
                 Draw(app, MotionEventActions.Move, 400, 150);
                 Draw(app, MotionEventActions.Up, 400, 150);
+                var folder = Path.Combine(Host.DataDir, "external", "Pictures", "Jalsato");
+                Directory.Move(folder, folder + ".kept"); File.WriteAllText(folder, "");   // the picture cannot be written
+                app.Click("提交");
+                Assert.IsType<Autograph>(Host.Current);
+                File.Delete(folder); Directory.Move(folder + ".kept", folder);
                 app.Click("提交");
                 Assert.NotNull(app.View<ImageView>("FilePath4").Bitmap);
                 app.Click("R_message");
@@ -138,13 +145,14 @@ namespace BririVio.Tests
         {
             using (var app = Open("zhangsan", "abc12345"))
             {
-                Seed(app, Install, new DataDetail { DetailID = "AZ2026120501-D1", InnerBarcode = "3120100000001", OutterBarcode = "3120100000002", MachinePassword = "123456", ExtensionTube = "加长管2米" });
+                Seed(app, Install, new DataDetail { DetailID = "AZ2026120501-D1", InnerBarcode = "3120100000001", OutterBarcode = "3120100000002", MachinePassword = "123456", ExtensionTube = "加长管2米" }).FilePath1 = null;
                 O(app, Install).Item.GpsAddress = "广东省广州市天河区天河路385号";
                 foreach (var t in new[] { "工单管理", "待处理工单", "李女士   13912340006", "采集", "查看" }) app.Click(t);
                 app.Click("开机\n密码");
                 app.Dialog("是");
                 Assert.Equal("http://aftersales.example:7002/app/download.jsp", Host.ExternalIntents.Last().Data.ToString());
                 Tap(app, "内机条码：3120100000001");
+                Assert.Empty(Host.Errors);
                 Assert.Equal("3120100000002", app.Text("OutterBarcode"));
                 Assert.Equal("[x] 是", app.View<RadioButton>("JCGYES").Describe());
                 Assert.Equal("加长管2米", app.View<Spinner>("SpExtensionTube").Describe());
@@ -205,7 +213,9 @@ namespace BririVio.Tests
             {
                 O(app, Return).State = Order.Received;
                 O(app, Return).Item.GpsAddress = "广东省广州市天河区天河路385号";
+                O(app, Return).Item.Detail = O(app, Return).Item.Detail.Concat(new[] { new AssignItemDetail { DetailID = "TH2026121002-2", ProductName = "JSQ30-16WH5D", Quantity = 1 } }).ToArray();
                 foreach (var t in new[] { "工单管理", "待处理工单", "周先生   13912340004", "采集" }) app.Click(t);
+                Assert.Equal("产品总数：2", app.Text("TuiHuan_ProductCode_Tv"));   // the line with no state is listed too
                 Tap(app, "产品1:");
                 Assert.Equal("退货工单数据采集", app.Text("DR_Title"));
                 app.Type("TH_InnerBarcode", "3120300000031");
