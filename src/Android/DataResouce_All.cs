@@ -1761,7 +1761,7 @@ namespace BririVio
 		private void OutterBarcode_AfterTextChanged(object sender,Android.Text.AfterTextChangedEventArgs e)
 		{
 
-			if(isTiaoma(InnerBarcode.Text,ProductName))
+			if(ProductName!=null&&isTiaoma(InnerBarcode.Text,ProductName))
 					fuwu.JudgeDataCollectAsync(InnerBarcode.Text,OutterBarcode.Text,OutterBarcode);
 		}
 
@@ -2103,7 +2103,7 @@ namespace BririVio
 		}
 		private void InnerBarcode_AfterTextChanged(object sender,Android.Text.AfterTextChangedEventArgs e)//当内机吗改变的时候、先判断是不是条码、然后再请求网络
 		{
-			if(isTiaoma(InnerBarcode.Text,ProductName))
+			if(ProductName!=null&&isTiaoma(InnerBarcode.Text,ProductName))
 			{
 				fuwu.GetAirSwitchFeeAsync(InnerBarcode.Text);
 				if(isTiaoma(OutterBarcode.Text,ProductName))

@@ -74,7 +74,7 @@ namespace BririVio.Tests
             {
                 Assert.Equal(new[] { "1", "0", "1" }, new[] { "Product_Number", "FinishPart", "DisFinish" }.Select(app.Text));
                 Assert.Contains("单天已采集零售机30台", app.Text("CJnumber"));
-                app.Ui(() => { Host.Tap(Host.FindView("录入")); Host.Post(() => Host.Tap(Host.FindView("R_message"))); });   // tapped before the order's info came
+                app.Ui(() => { Host.Tap(Host.FindView("录入")); Host.Post(() => { Host.Tap(Host.FindView("R_message")); ((TextView)Host.FindView("InnerBarcode")).Text = "3120100000009"; }); });   // tapped and typed before the order's info came
                 Assert.Empty(Host.Errors);
                 app.Type("OutterBarcode", "3120187654321");
                 Host.ScanText = "3120112345678";
