@@ -33,7 +33,7 @@ namespace BririVio.Tests
                 app.Server.Stop();
                 app.Launch();
                 Assert.Contains("网络异常，请检查您的设备网络", Host.Toasts);
-                Assert.Equal("", app.View<EditText>("dl_telphone_number").Text);
+                Assert.Equal("zhangsan", app.View<EditText>("dl_telphone_number").Text);
             }
         }
     }
