@@ -440,12 +440,10 @@ namespace BririVio
 
                                #region 接收工单
 
-                               AcceptItemCompletedEventHandler accepted = null;
-                               fuwu.AcceptItemCompleted += accepted = delegate(object sender, AcceptItemCompletedEventArgs arg)
+                               DispatchService fuwuAI = new DispatchService();
+                               fuwuAI.CredentialSoapHeaderValue = fuwu.CredentialSoapHeaderValue;
+                               fuwuAI.AcceptItemCompleted += delegate(object sender, AcceptItemCompletedEventArgs arg)
                                {
-                                   if (arg.UserState != (object)accepted)
-                                       return;
-                                   fuwu.AcceptItemCompleted -= accepted;
                                    if (arg.Error != null)
                                    {
                                        toast.SetText("网络不给力");
@@ -471,7 +469,7 @@ namespace BririVio
                                        }
                                    }
                                };
-                               fuwu.AcceptItemAsync(subitem.ItemFullDisplay, accepted);
+                               fuwuAI.AcceptItemAsync(subitem.ItemFullDisplay);
                                #endregion
                            }).
                            SetNegativeButton("取消", (obj, e) =>
