@@ -42,6 +42,19 @@ namespace BririVio.Tests
 
         static void PickDate(AppFixture app, DateTime date) => app.Ui(() => ((DatePicker)Host.FindView("datePicker")).DateTime = date);
 
+        /// <summary>Taps a view while the server holds its answer back (a slow network): the UI thread must stay free.</summary>
+        static void TapWhileServerIsSlow(AppFixture app, string view, string frozen)
+        {
+            lock (app.Server.Service)
+            {
+                Host.Post(() => Host.Tap(Host.FindView(view)));
+                var answered = new System.Threading.ManualResetEventSlim();
+                Host.Post(answered.Set);
+                Assert.True(answered.Wait(3000), frozen);
+            }
+            app.Idle();
+        }
+
         /// <summary>完结 checks on a background task; waits for the dialog it shows.</summary>
         static string Complete(AppFixture app)
         {
@@ -243,14 +256,7 @@ namespace BririVio.Tests
                 app.Dialog("确定");
                 app.Click("签到");
                 Assert.Equal("中国广东省广州市天河区天河路385号", app.Text("dizhi_text"));
-                lock (app.Server.Service)   // a slow network: the server answers once the lock is let go
-                {
-                    Host.Post(() => Host.Tap(Host.FindView("保存")));
-                    var answered = new System.Threading.ManualResetEventSlim();
-                    Host.Post(answered.Set);
-                    Assert.True(answered.Wait(3000), "the screen froze while the sign-in was sent");
-                }
-                app.Idle();
+                TapWhileServerIsSlow(app, "保存", "the screen froze while the sign-in was sent");
                 Assert.Equal("已签到", app.Text("DCLGDXX_New_qiandao"));
                 Assert.Equal("中国广东省广州市天河区天河路385号", O(app, Install).Item.GpsAddress);
                 Assert.Equal("警告|此工单数据还未采集完整，请采集完毕", Complete(app));
@@ -376,14 +382,7 @@ namespace BririVio.Tests
             {
                 app.Start("Message", "dh", "(退换工单)TH2026120705[S001]");
                 app.Type("EvComplete", "1234");
-                lock (app.Server.Service)   // a slow network: the server answers once the lock is let go
-                {
-                    Host.Post(() => Host.Tap(Host.FindView("完成")));
-                    var answered = new System.Threading.ManualResetEventSlim();
-                    Host.Post(answered.Set);
-                    Assert.True(answered.Wait(3000), "the screen froze while the code was checked");
-                }
-                app.Idle();
+                TapWhileServerIsSlow(app, "完成", "the screen froze while the code was checked");
                 Assert.Equal("error:短信验证码错误", Host.CurrentDialog.Message);
                 app.Dialog("确定");
                 app.Type("EvComplete", "6688");
