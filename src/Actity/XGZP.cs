@@ -95,7 +95,7 @@ namespace BririVio.Actity
         {
             this.RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(savedInstanceState);
-            this.SetContentView(2130903086);
+            this.SetContentView(Resource.Layout.XGZP);
             this.ModifyImgType = base.Intent.GetStringExtra("ModifyImgType");
             this.DetailID = base.Intent.GetStringExtra("DetailID");
             this.ProcedureID = base.Intent.GetStringExtra("ProcedureID");
@@ -189,21 +189,21 @@ namespace BririVio.Actity
 
         private void LodeMessage()
         {
-            this.XG_Narmol = base.FindViewById<CheckBox>(2131296871);
-            this.XG_OnlyInstall = base.FindViewById<CheckBox>(2131296872);
-            this.XG_OnlyOutstall = base.FindViewById<CheckBox>(2131296873);
-            this.F_L_XG_InnerBarcode = base.FindViewById<LinearLayout>(2131296874);
-            this.F_L_XG_InnerBarcodePhoto = base.FindViewById<LinearLayout>(2131296877);
-            this.F_L_XG_OutterBarcode = base.FindViewById<LinearLayout>(2131296880);
-            this.XG_InnerBarcode = base.FindViewById<EditText>(2131296876);
+            this.XG_Narmol = base.FindViewById<CheckBox>(Resource.Id.XG_Narmol);
+            this.XG_OnlyInstall = base.FindViewById<CheckBox>(Resource.Id.XG_OnlyInstall);
+            this.XG_OnlyOutstall = base.FindViewById<CheckBox>(Resource.Id.XG_OnlyOutstall);
+            this.F_L_XG_InnerBarcode = base.FindViewById<LinearLayout>(Resource.Id.F_L_XG_InnerBarcode);
+            this.F_L_XG_InnerBarcodePhoto = base.FindViewById<LinearLayout>(Resource.Id.F_L_XG_InnerBarcodePhoto);
+            this.F_L_XG_OutterBarcode = base.FindViewById<LinearLayout>(Resource.Id.F_L_XG_OutterBarcode);
+            this.XG_InnerBarcode = base.FindViewById<EditText>(Resource.Id.XG_InnerBarcode);
             this.XG_InnerBarcode.Text = this.NJTM;
-            this.XG_OutterBarcode = base.FindViewById<EditText>(2131296881);
+            this.XG_OutterBarcode = base.FindViewById<EditText>(Resource.Id.XG_OutterBarcode);
             this.XG_OutterBarcode.Text = this.WJTM;
-            this.T_3 = base.FindViewById<TextView>(2131296364);
-            this.XG_FilePath1 = base.FindViewById<ImageView>(2131296878);
-            this.XG_FilePath6 = base.FindViewById<ImageView>(2131296879);
-            this.XG_FilePath3 = base.FindViewById<ImageView>(2131296882);
-            this.XG_save = base.FindViewById<Button>(2131296883);
+            this.T_3 = base.FindViewById<TextView>(Resource.Id.T_3);
+            this.XG_FilePath1 = base.FindViewById<ImageView>(Resource.Id.XG_FilePath1);
+            this.XG_FilePath6 = base.FindViewById<ImageView>(Resource.Id.XG_FilePath6);
+            this.XG_FilePath3 = base.FindViewById<ImageView>(Resource.Id.XG_FilePath3);
+            this.XG_save = base.FindViewById<Button>(Resource.Id.XG_save);
             XG_save.Click += this.XG_save_Click;
             XG_FilePath1.Click += (c, e) => { TakePhoto(1, XG_FilePath1); };
             XG_FilePath6.Click += (c, e) => { TakePhoto(2, XG_FilePath6); };

@@ -40,19 +40,19 @@ namespace BririVio.Actity
         {
             this.RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(savedInstanceState);
-            this.SetContentView(2130903089);
-            zdtm = FindViewById<EditText>(2131296890);
+            this.SetContentView(Resource.Layout.ZDXF);
+            zdtm = FindViewById<EditText>(Resource.Id.zdtm);
 
-            zdASCII = FindViewById<EditText>(2131296892);
+            zdASCII = FindViewById<EditText>(Resource.Id.zdASCII);
 
-            zdgz = FindViewById<Spinner>(2131296893);
+            zdgz = FindViewById<Spinner>(Resource.Id.zdgz);
 
-            zdtm_image = FindViewById<ImageView>(2131296891);
+            zdtm_image = FindViewById<ImageView>(Resource.Id.zdtm_image);
 
             fuwu.GetRepairItemForPwdCompleted += new BririVio.Dispatch.GetRepairItemForPwdCompletedEventHandler(fuwu_GetRepairItemForPwdCompletedCompleted);
             fuwu.GetRepairItemForPwdAsync();
             zdtm_image.Click +=(c,e)=>{ BririVio.Class.ZxingScan.scan.Init(this,zdtm); } ;
-            zdbtn = FindViewById<Button>(2131296894);
+            zdbtn = FindViewById<Button>(Resource.Id.zdbtn);
             zdbtn.Click += (c, e) =>
             {
                 string itemid=null;
