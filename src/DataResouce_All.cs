@@ -29,12 +29,12 @@ namespace BririVio
 	[Activity (Label = "DataResouce_All", ConfigurationChanges=Android.Content.PM.ConfigChanges.ScreenSize | Android.Content.PM.ConfigChanges.Orientation, ScreenOrientation= Android.Content.PM.ScreenOrientation.Portrait)]			
 	public class DataResouce_All : Activity,IBDLocationListener
 	{
-		string s1 = null;
-		string s2 = null;
-		string s3 = null;
-		string s4 = null;
-		string s5 = null;
-		string s6 = null;
+		string photoPath1 = null;
+		string photoPath2 = null;
+		string photoPath3 = null;
+		string photoPath4 = null;
+		string photoPath5 = null;
+		string photoPath6 = null;
 		string filePath = null;
 		public int DO_CAMERA = 0;
 		int ProductsNO = 0;
@@ -297,7 +297,7 @@ namespace BririVio
 						{
 							if(System.IO.File.Exists(s1_Save))
 							{
-								s1=s1_Save;
+								photoPath1=s1_Save;
 								bm1=GetImage(s1_Save);
 								FilePath1.SetImageBitmap(bm1);
 							}
@@ -307,7 +307,7 @@ namespace BririVio
 						{
 							if(System.IO.File.Exists(s2_Save))
 							{
-								s2=s2_Save;
+								photoPath2=s2_Save;
 								bm2=GetImage(s2_Save);
 								FilePath2.SetImageBitmap(bm2);
 							}
@@ -317,7 +317,7 @@ namespace BririVio
 						{
 							if(System.IO.File.Exists(s3_Save))
 							{
-								s3=s3_Save;
+								photoPath3=s3_Save;
 								bm3=GetImage(s3_Save);
 								FilePath3.SetImageBitmap(bm3);
 							}
@@ -328,7 +328,7 @@ namespace BririVio
 						{
 							if(System.IO.File.Exists(s4_Save))
 							{
-								s4=s4_Save;
+								photoPath4=s4_Save;
 								bm4=GetImage(s4_Save);
 								FilePath4.SetImageBitmap(bm4);
 							}
@@ -339,7 +339,7 @@ namespace BririVio
 						{
 							if(System.IO.File.Exists(s5_Save))
 							{
-								s5=s5_Save;
+								photoPath5=s5_Save;
 								bm5=GetImage(s5_Save);
 								FilePath5.SetImageBitmap(bm5);
 							}
@@ -349,7 +349,7 @@ namespace BririVio
 						{
 							if(System.IO.File.Exists(s6_Save))
 							{
-								s6=s6_Save;
+								photoPath6=s6_Save;
 								bm6=GetImage(s6_Save);
 								FilePath6.SetImageBitmap(bm6);
 							}
@@ -916,42 +916,42 @@ namespace BririVio
 									{
 										
 										bm1=GetImage(item.FilePath1);
-										s1=item.FilePath1;
+										photoPath1=item.FilePath1;
 										FilePath1.SetImageBitmap(bm1);
 									}
 									if(System.IO.File.Exists(item.FilePath2))
 									{
 									
 										bm2=GetImage(item.FilePath2);
-										s2=item.FilePath2;
+										photoPath2=item.FilePath2;
 										FilePath2.SetImageBitmap(bm2);
 									}
 									if(System.IO.File.Exists(item.FilePath3))
 									{
 										
 										bm3=GetImage(item.FilePath3);
-										s3=item.FilePath3;
+										photoPath3=item.FilePath3;
 										FilePath3.SetImageBitmap(bm3);
 									}
 									if(System.IO.File.Exists(item.FilePath4))
 									{
 										
 										bm4=GetImage(item.FilePath4);
-										s4=item.FilePath4;
+										photoPath4=item.FilePath4;
 										FilePath4.SetImageBitmap(bm4);
 									}
 									if(System.IO.File.Exists(item.FilePath5))
 									{
 										
 										bm5=GetImage(item.FilePath5);
-										s5=item.FilePath5;
+										photoPath5=item.FilePath5;
 										FilePath5.SetImageBitmap(bm5);
 									}
 									if(System.IO.File.Exists(item.FilePath6))
 									{
 										
 										bm6=GetImage(item.FilePath6);
-										s6=item.FilePath6;
+										photoPath6=item.FilePath6;
 										FilePath6.SetImageBitmap(bm6);
 									}
 								}
@@ -976,11 +976,11 @@ namespace BririVio
 						{
 							if(string.IsNullOrWhiteSpace(DetailId))
 							{
-								if(string.IsNullOrWhiteSpace(s1))
+								if(string.IsNullOrWhiteSpace(photoPath1))
 									FilePath1.SetImageResource(Resource.Drawable.fahuoshinian);//产品条码
-								if(string.IsNullOrWhiteSpace(s3))
+								if(string.IsNullOrWhiteSpace(photoPath3))
 									FilePath3.SetImageResource(Resource.Drawable.waijitiaoma);//外机条码
-								if(string.IsNullOrWhiteSpace(s6))
+								if(string.IsNullOrWhiteSpace(photoPath6))
 									FilePath6.SetImageResource(Resource.Drawable.caddioDoor0);//内机开机画面
 							}
 							Narmol.Visibility=ViewStates.Visible;
@@ -1101,7 +1101,7 @@ namespace BririVio
 						}
 						if((aItem.ProductTypeName.IndexOf("除湿")>=0)||(aItem.ProductTypeName.IndexOf("生活电器")>=0)||(aItem.ProductTypeName.IndexOf("壁挂炉")>=0))
 						{
-							if(string.IsNullOrWhiteSpace(s3))
+							if(string.IsNullOrWhiteSpace(photoPath3))
 								FilePath3.SetImageResource(Resource.Drawable.guijitiaoma);//产品条码
 							TH_1.Text="产品条码";
 							T_3.Text="产品条码";
@@ -1186,7 +1186,7 @@ namespace BririVio
 					if(bm1!=null)
 					{
 						Intent  intentb=new Intent(this,typeof(BitPhoto));
-						intentb.PutExtra("dh",s1);
+						intentb.PutExtra("dh",photoPath1);
 						StartActivityForResult(intentb,7);
 					}
 					else
@@ -1211,7 +1211,7 @@ namespace BririVio
 					if(bm2!=null)
 					{
 						Intent  intentb=new Intent(this,typeof(BitPhoto));
-						intentb.PutExtra("dh",s2);
+						intentb.PutExtra("dh",photoPath2);
 						StartActivityForResult(intentb,8);
 					}
 					else
@@ -1236,7 +1236,7 @@ namespace BririVio
 					if(bm3!=null)
 					{
 						Intent  intentb=new Intent(this,typeof(BitPhoto));
-						intentb.PutExtra("dh",s3);
+						intentb.PutExtra("dh",photoPath3);
 						StartActivityForResult(intentb,9);
 					}
 					else
@@ -1261,8 +1261,8 @@ namespace BririVio
 					if(bm4!=null)
 					{
 						Intent  intentb=new Intent(this,typeof(BitPhoto));
-						intentb.PutExtra("dh",s4);
-						intentb.PutExtra("isyc",s4);
+						intentb.PutExtra("dh",photoPath4);
+						intentb.PutExtra("isyc",photoPath4);
 						StartActivityForResult(intentb,10);
 					}
 				};
@@ -1270,7 +1270,7 @@ namespace BririVio
 					if(bm5!=null)
 					{
 						Intent  intentb=new Intent(this,typeof(BitPhoto));
-						intentb.PutExtra("dh",s5);
+						intentb.PutExtra("dh",photoPath5);
 						StartActivityForResult(intentb,11);
 					}
 					else
@@ -1295,7 +1295,7 @@ namespace BririVio
 					if(bm6!=null)
 					{
 						Intent  intentb=new Intent(this,typeof(BitPhoto));
-						intentb.PutExtra("dh",s6);
+						intentb.PutExtra("dh",photoPath6);
 						StartActivityForResult(intentb,12);
 					}
 					else
@@ -1430,20 +1430,20 @@ namespace BririVio
 							#endregion
 							#region    进行信息初始化，满足所有要求之后进行保存采集数据
 							DataDetail t=new DataDetail();
-							if(!string.IsNullOrWhiteSpace(s1))
-								t.FilePath1=s1;
+							if(!string.IsNullOrWhiteSpace(photoPath1))
+								t.FilePath1=photoPath1;
 							t.OldOutterBarcode=TH_OutterBarcode.Text;
 							t.OutterBarcode=OutterBarcode.Text;
-							if(!string.IsNullOrWhiteSpace(s3))
-								t.FilePath3=s3;
-							if(!string.IsNullOrWhiteSpace(s2))
-								t.FilePath2=s2;
-							if(!string.IsNullOrWhiteSpace(s4))
-								t.FilePath4=s4;
-							if(!string.IsNullOrWhiteSpace(s5))
-								t.FilePath5=s5;
-							if(!string.IsNullOrWhiteSpace(s6))
-								t.FilePath6=s6;
+							if(!string.IsNullOrWhiteSpace(photoPath3))
+								t.FilePath3=photoPath3;
+							if(!string.IsNullOrWhiteSpace(photoPath2))
+								t.FilePath2=photoPath2;
+							if(!string.IsNullOrWhiteSpace(photoPath4))
+								t.FilePath4=photoPath4;
+							if(!string.IsNullOrWhiteSpace(photoPath5))
+								t.FilePath5=photoPath5;
+							if(!string.IsNullOrWhiteSpace(photoPath6))
+								t.FilePath6=photoPath6;
 							if(InnerBarcode.Text==innercode)
 								t.MachinePassword=password;
 							else
@@ -1460,8 +1460,8 @@ namespace BririVio
 							{
 								t.OldInnerBarcode2=TH_InnerBarcode2.Text;
 								t.InnerBarcode2=InnerBarcode2.Text;
-								if(!string.IsNullOrWhiteSpace(s2))
-									t.FilePath2=s2;
+								if(!string.IsNullOrWhiteSpace(photoPath2))
+									t.FilePath2=photoPath2;
 							}
 							if(!Tow.Checked)
 							{
@@ -1822,10 +1822,10 @@ namespace BririVio
 
 						if(!isTiaoma(OutterBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的外机条码\n";
-						if(string.IsNullOrWhiteSpace(s1))
+						if(string.IsNullOrWhiteSpace(photoPath1))
 							UnNormal+="请拍摄内机条码照片\n";
 
-						if(string.IsNullOrWhiteSpace(s3))
+						if(string.IsNullOrWhiteSpace(photoPath3))
 							UnNormal+="请拍摄外机条码照片\n";
 
 					}
@@ -1835,7 +1835,7 @@ namespace BririVio
 							UnNormal+="请输入或扫描正确的所换产品外机条码\n";
 						if(!isTiaoma(OutterBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的外机条码\n";
-						if(string.IsNullOrWhiteSpace(s3))
+						if(string.IsNullOrWhiteSpace(photoPath3))
 							UnNormal+="请拍摄外机条码照片\n";
 
 					}
@@ -1848,7 +1848,7 @@ namespace BririVio
 
 							if(!isTiaoma(OutterBarcode.Text,productName))
 								UnNormal+="请输入或扫描正确的外机条码\n";
-							if(string.IsNullOrWhiteSpace(s3))
+							if(string.IsNullOrWhiteSpace(photoPath3))
 								UnNormal+="请拍摄外机条码照片\n";
 						}
 
@@ -1864,10 +1864,10 @@ namespace BririVio
 
 							if(!isTiaoma(InnerBarcode2.Text,productName))
 								UnNormal+="请输入或扫描正确的内机条码2\n";
-							if(string.IsNullOrWhiteSpace(s1))
+							if(string.IsNullOrWhiteSpace(photoPath1))
 								UnNormal+="请拍摄内机条码照片\n";
 
-							if(string.IsNullOrWhiteSpace(s2))
+							if(string.IsNullOrWhiteSpace(photoPath2))
 								UnNormal+="请拍摄内机条码2照片\n";
 
 						}
@@ -1881,7 +1881,7 @@ namespace BririVio
 								UnNormal+="请输入或扫描正确的所换产品内机条码\n";
 							if(!isTiaoma(InnerBarcode.Text,productName))
 								UnNormal+="请输入或扫描正确的内机条码\n";
-							if(string.IsNullOrWhiteSpace(s1))
+							if(string.IsNullOrWhiteSpace(photoPath1))
 								UnNormal+="请拍摄内机条码照片\n";
 
 						}
@@ -1892,7 +1892,7 @@ namespace BririVio
 								UnNormal+="请输入或扫描正确的所换产品外机条码\n";
 							if(!isTiaoma(OutterBarcode.Text,productName))
 								UnNormal+="请输入或扫描正确的外机条码\n";
-							if(string.IsNullOrWhiteSpace(s3))
+							if(string.IsNullOrWhiteSpace(photoPath3))
 								UnNormal+="请拍摄外机条码照片\n";
 						}
 					}
@@ -1906,14 +1906,14 @@ namespace BririVio
 					{
 						if(!isTiaoma(InnerBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的产品条码\n";
-						if(string.IsNullOrWhiteSpace(s1))
+						if(string.IsNullOrWhiteSpace(photoPath1))
 							UnNormal+="请拍摄产品条码照片\n";
 					}
 					if(!tm)
 					{
 						if(!isTiaoma(OutterBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的产品条码\n";
-						if(string.IsNullOrWhiteSpace(s3))
+						if(string.IsNullOrWhiteSpace(photoPath3))
 							UnNormal+="请拍摄产品条码照片\n";
 					}
 				}
@@ -1929,17 +1929,17 @@ namespace BririVio
 
 						if(!isTiaoma(OutterBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的外机条码\n";
-						if(string.IsNullOrWhiteSpace(s1))
+						if(string.IsNullOrWhiteSpace(photoPath1))
 							UnNormal+="请拍摄内机条码照片\n";
 
-						if(string.IsNullOrWhiteSpace(s3))
+						if(string.IsNullOrWhiteSpace(photoPath3))
 							UnNormal+="请拍摄外机条码照片\n";
 					}
 					if(One.Checked)
 					{
 						if(!isTiaoma(OutterBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的外机条码\n";
-						if(string.IsNullOrWhiteSpace(s3))
+						if(string.IsNullOrWhiteSpace(photoPath3))
 							UnNormal+="请拍摄外机条码照片\n";
 					}
 					if(Tow.Checked)
@@ -1949,7 +1949,7 @@ namespace BririVio
 							if(!isTiaoma(OutterBarcode.Text,productName))
 								UnNormal+="请输入或扫描正确的外机条码\n";
 
-							if(string.IsNullOrWhiteSpace(s3))
+							if(string.IsNullOrWhiteSpace(photoPath3))
 								UnNormal+="请拍摄外机条码照片\n";
 						}
 
@@ -1961,10 +1961,10 @@ namespace BririVio
 
 							if(!isTiaoma(InnerBarcode2.Text,productName))
 								UnNormal+="请输入或扫描正确的内机条码2\n";
-							if(string.IsNullOrWhiteSpace(s1))
+							if(string.IsNullOrWhiteSpace(photoPath1))
 								UnNormal+="请拍摄内机条码照片\n";
 
-							if(string.IsNullOrWhiteSpace(s2))
+							if(string.IsNullOrWhiteSpace(photoPath2))
 								UnNormal+="请拍摄内机条码2照片\n";
 
 						}
@@ -1976,7 +1976,7 @@ namespace BririVio
 							UnNormal=null;
 							if(!isTiaoma(InnerBarcode.Text,productName))
 								UnNormal+="请输入或扫描正确的内机条码\n";
-							if(string.IsNullOrWhiteSpace(s1))
+							if(string.IsNullOrWhiteSpace(photoPath1))
 								UnNormal+="请拍摄内机条码照片\n";
 
 						}
@@ -1985,7 +1985,7 @@ namespace BririVio
 							UnNormal=null;
 							if(!isTiaoma(OutterBarcode.Text,productName))
 								UnNormal+="请输入或扫描正确的外机条码\n";
-							if(string.IsNullOrWhiteSpace(s3))
+							if(string.IsNullOrWhiteSpace(photoPath3))
 								UnNormal+="请拍摄外机条码照片\n";
 						}
 					}
@@ -1997,21 +1997,21 @@ namespace BririVio
 					{
 						if(!isTiaoma(InnerBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的产品条码\n";
-						if(string.IsNullOrWhiteSpace(s1))
+						if(string.IsNullOrWhiteSpace(photoPath1))
 							UnNormal+="请拍摄产品条码照片\n";
 					}
 					if(!tm)
 					{
 						if(!isTiaoma(OutterBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的产品条码\n";
-						if(string.IsNullOrWhiteSpace(s3))
+						if(string.IsNullOrWhiteSpace(photoPath3))
 							UnNormal+="请拍摄产品条码照片\n";
 					}
 				}
 			}
-			if(AirSwitchContral.Checked&&productName.IndexOf("空调")>=0&&(string.IsNullOrWhiteSpace(s2))&&(itemType.IndexOf("安装")>=0))
+			if(AirSwitchContral.Checked&&productName.IndexOf("空调")>=0&&(string.IsNullOrWhiteSpace(photoPath2))&&(itemType.IndexOf("安装")>=0))
 				UnNormal+="请拍摄空气开关照片\n";
-			if(!OnlyOutstall.Checked&&productName.IndexOf("空调")>=0&&(string.IsNullOrWhiteSpace(s6))&&itemType.IndexOf("安装")>=0&&(!One.Checked))
+			if(!OnlyOutstall.Checked&&productName.IndexOf("空调")>=0&&(string.IsNullOrWhiteSpace(photoPath6))&&itemType.IndexOf("安装")>=0&&(!One.Checked))
 				UnNormal+="请拍摄内机运行照片\n";
 			return UnNormal;
 
@@ -2212,41 +2212,41 @@ namespace BririVio
 							case 1:
 								bm1=CompressImage(Uri_Path);
 
-								s1=Uri_Path+"new";
+								photoPath1=Uri_Path+"new";
 								FilePath1.SetImageBitmap(bm1);
 
 								break;
 							case 2:
 								bm2=CompressImage (Uri_Path);
 
-								s2=Uri_Path+"new";
+								photoPath2=Uri_Path+"new";
 								_imageView.SetImageBitmap(bm2);
 								break;
 							case 3:
 
 								bm3=CompressImage (Uri_Path);
-								s3=Uri_Path+"new";
+								photoPath3=Uri_Path+"new";
 								_imageView.SetImageBitmap (bm3);
 							
 								break;
 						case 4:
 
 							bm4=CompressImage (Uri_Path);
-							s4=Uri_Path+"new";
+							photoPath4=Uri_Path+"new";
 							_imageView.SetImageBitmap (bm4);
 
 							break;
 						case 5:
 
 							bm5=CompressImage (Uri_Path);
-							s5=Uri_Path+"new";
+							photoPath5=Uri_Path+"new";
 							_imageView.SetImageBitmap (bm5);
 
 							break;
 						case 6:
 
 							bm6=CompressImage (Uri_Path);
-							s6=Uri_Path+"new";
+							photoPath6=Uri_Path+"new";
 							_imageView.SetImageBitmap (bm6);
 
 							break;
@@ -2341,8 +2341,8 @@ namespace BririVio
 						case 180138:
 							qrsaddress=data.GetStringExtra("path");
 							checks=data.GetStringExtra("Checks");
-							s4=data.GetStringExtra("path");
-							bm4=GetImage(s4);
+							photoPath4=data.GetStringExtra("path");
+							bm4=GetImage(photoPath4);
 							FilePath4.SetImageBitmap(bm4);
 
 							break;
@@ -2442,12 +2442,12 @@ namespace BririVio
 				editor.PutString("StateName_Save",StateName);
 				if(!Isagain)
 			{
-				editor.PutString("s1_Save",s1);
-				editor.PutString("s2_Save",s2);
-				editor.PutString("s3_Save",s3);
-				editor.PutString("s4_Save",s4);
-				editor.PutString("s5_Save",s5);
-				editor.PutString("s6_Save",s6);
+				editor.PutString("s1_Save",photoPath1);
+				editor.PutString("s2_Save",photoPath2);
+				editor.PutString("s3_Save",photoPath3);
+				editor.PutString("s4_Save",photoPath4);
+				editor.PutString("s5_Save",photoPath5);
+				editor.PutString("s6_Save",photoPath6);
 			}
 			else
 			{
