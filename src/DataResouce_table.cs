@@ -152,7 +152,7 @@ namespace BririVio
             wm.GetItemInfoAsync(dh);
         }
 
-        private void Layout_SY_Itmes(DataDetail AA, LinearLayout list, int waijiNO, int neijiNO)
+        private void Layout_SY_Itmes(DataDetail detail, LinearLayout list, int waijiNO, int neijiNO)
         {
 			var Intbarcode = 1;
             var NTbarcode = 2;
@@ -194,15 +194,15 @@ namespace BririVio
             Dictionary<String, String> IT = new Dictionary<String, String>();   //构造外机变量
                                                                                 //将条形码和密码分别存入NT、IT
 
-			for (int type = 0; type < AA.MachineInfoDetail.Length; type++)
+			for (int type = 0; type < detail.MachineInfoDetail.Length; type++)
 			{
-				if (AA.MachineInfoDetail[type].BarcodeType==Intbarcode)
+				if (detail.MachineInfoDetail[type].BarcodeType==Intbarcode)
 				{
-					IT.Add(AA.MachineInfoDetail[type].Barcode, AA.MachineInfoDetail[type].MachinePassword);
+					IT.Add(detail.MachineInfoDetail[type].Barcode, detail.MachineInfoDetail[type].MachinePassword);
 				}
-				if (AA.MachineInfoDetail[type].BarcodeType == NTbarcode)
+				if (detail.MachineInfoDetail[type].BarcodeType == NTbarcode)
                 {
-					NT.Add(AA.MachineInfoDetail[type].Barcode, AA.MachineInfoDetail[type].MachinePassword);
+					NT.Add(detail.MachineInfoDetail[type].Barcode, detail.MachineInfoDetail[type].MachinePassword);
                 }
 			}
 
@@ -251,8 +251,8 @@ namespace BririVio
                 ints.PutExtra("ChildProductTypeID",aItem.ChildProductTypeID);
                 ints.PutExtra("ChildProductTypeName", aItem.ChildProductTypeName);
                 ints.PutExtra("BootMode", BootMode);
-                ints.PutExtra("RefDetailID", AA.RefDetailID);
-                ints.PutExtra("DetailID", AA.DetailID);
+                ints.PutExtra("RefDetailID", detail.RefDetailID);
+                ints.PutExtra("DetailID", detail.DetailID);
                 ints.PutExtra("dh", dh);
                 ints.PutExtra("authcode", authcode);
                 ints.PutExtra("userID", userID);
@@ -272,7 +272,7 @@ namespace BririVio
             list.AddView(Layout);
             list.AddView(line);
         }
-        private void Layout_Item_Change(DataDetail AA, LinearLayout Layout_Master, String _dh, String Itemtype)
+        private void Layout_Item_Change(DataDetail detail, LinearLayout Layout_Master, String _dh, String Itemtype)
         {
             //初始化UI组件
             RelativeLayout Layout = new RelativeLayout(this);
@@ -304,39 +304,39 @@ namespace BririVio
             btn.LayoutParameters = btnParam;
             btn.Text = "开机\n密码";
             btn.Visibility = ViewStates.Gone;
-            if ((AA.ProductTypeName.IndexOf("空调") >= 0 || AA.ProductTypeName.IndexOf("热水器") >= 0) && !AA.IsAllInone)
+            if ((detail.ProductTypeName.IndexOf("空调") >= 0 || detail.ProductTypeName.IndexOf("热水器") >= 0) && !detail.IsAllInone)
             
             {
-                if (!AA.IsSplitTwo)
+                if (!detail.IsSplitTwo)
                 {                    
                         btn.Visibility = ViewStates.Visible;
-                    tx.Text = "内机条码：" + AA.InnerBarcode + "\n外机条码：" + AA.OutterBarcode + "\n开机密码：" + AA.MachinePassword;
-                    if (AA.InstallType == "更换内机")
-                        tx.Text = "内机条码：" + AA.InnerBarcode + "\n开机密码：" + AA.MachinePassword;
-                    if (AA.InstallType == "更换外机")
-                        tx.Text = "外机条码：" + AA.OutterBarcode;                    
+                    tx.Text = "内机条码：" + detail.InnerBarcode + "\n外机条码：" + detail.OutterBarcode + "\n开机密码：" + detail.MachinePassword;
+                    if (detail.InstallType == "更换内机")
+                        tx.Text = "内机条码：" + detail.InnerBarcode + "\n开机密码：" + detail.MachinePassword;
+                    if (detail.InstallType == "更换外机")
+                        tx.Text = "外机条码：" + detail.OutterBarcode;                    
                 }
                 else
                 {
-                    tx.Text = "内机条码：" + AA.InnerBarcode + "\n内机条码2：" + AA.InnerBarcode2 + "\n外机条码：" + AA.OutterBarcode + "\n开机密码：" + AA.MachinePassword;
-                    if (AA.InstallType == "更换内机")
-                        tx.Text = "内机条码：" + AA.InnerBarcode + "\n内机条码2：" + AA.InnerBarcode2 + "\n开机密码：" + AA.MachinePassword;
-                    if (AA.InstallType == "更换外机")
-                        tx.Text = "外机条码：" + AA.OutterBarcode;
+                    tx.Text = "内机条码：" + detail.InnerBarcode + "\n内机条码2：" + detail.InnerBarcode2 + "\n外机条码：" + detail.OutterBarcode + "\n开机密码：" + detail.MachinePassword;
+                    if (detail.InstallType == "更换内机")
+                        tx.Text = "内机条码：" + detail.InnerBarcode + "\n内机条码2：" + detail.InnerBarcode2 + "\n开机密码：" + detail.MachinePassword;
+                    if (detail.InstallType == "更换外机")
+                        tx.Text = "外机条码：" + detail.OutterBarcode;
                 }
             }
-            else if(((AA.ProductTypeName.IndexOf("空调") >= 0 || AA.ProductTypeName.IndexOf("热水器") >= 0) && AA.IsAllInone) ||
-                AA.ProductTypeName.IndexOf("壁挂炉")>= 0)
+            else if(((detail.ProductTypeName.IndexOf("空调") >= 0 || detail.ProductTypeName.IndexOf("热水器") >= 0) && detail.IsAllInone) ||
+                detail.ProductTypeName.IndexOf("壁挂炉")>= 0)
             {
                 btn.Visibility = ViewStates.Visible;
-                tx.Text = "产品条码：" + AA.OutterBarcode + "\n开机密码：" + AA.MachinePassword;
+                tx.Text = "产品条码：" + detail.OutterBarcode + "\n开机密码：" + detail.MachinePassword;
             }
-            else if (AA.ProductTypeName.IndexOf("冰箱") >= 0)
+            else if (detail.ProductTypeName.IndexOf("冰箱") >= 0)
             {
-                tx.Text = "产品条码：" + AA.InnerBarcode;
+                tx.Text = "产品条码：" + detail.InnerBarcode;
             }
             else            
-                tx.Text = "产品条码：" + AA.OutterBarcode;
+                tx.Text = "产品条码：" + detail.OutterBarcode;
             if (Itemtype.IndexOf("配送") >= 0)
             {
                 btn.Visibility = ViewStates.Gone;
@@ -350,8 +350,8 @@ namespace BririVio
             {
                 Intent ints = new Intent(this, typeof(DataResouce_All));
                 ints.PutExtra("dh", _dh);
-                ints.PutExtra("DetailId", AA.DetailID);
-                ints.PutExtra("ProductName", AA.ProductTypeName);
+                ints.PutExtra("DetailId", detail.DetailID);
+                ints.PutExtra("ProductName", detail.ProductTypeName);
                 ints.PutExtra("authcode", authcode);
                 ints.PutExtra("userID", userID);
                 ints.PutExtra("Token", token);
@@ -361,9 +361,9 @@ namespace BririVio
             //开机密码获取事件
             btn.Click += delegate
             {         
-                GetMachinePassword(AA.IsAllInone || AA.ProductTypeName.IndexOf("壁挂炉") >= 0 ? AA.OutterBarcode : AA.InnerBarcode);
+                GetMachinePassword(detail.IsAllInone || detail.ProductTypeName.IndexOf("壁挂炉") >= 0 ? detail.OutterBarcode : detail.InnerBarcode);
             };
-			if (this.machinepasswordtype == "api" || this.machinepasswordtype == "jyapi" || ((this.machinepasswordtype == "api" || this.machinepasswordtype == "syapi") && (AA.ProductTypeName.IndexOf("热水器") >= 0 || AA.ProductTypeName.IndexOf("壁挂炉") >= 0)))
+			if (this.machinepasswordtype == "api" || this.machinepasswordtype == "jyapi" || ((this.machinepasswordtype == "api" || this.machinepasswordtype == "syapi") && (detail.ProductTypeName.IndexOf("热水器") >= 0 || detail.ProductTypeName.IndexOf("壁挂炉") >= 0)))
 				btn.Visibility = ViewStates.Gone;
             //加载组件
             Layout.AddView(tx);
@@ -373,7 +373,7 @@ namespace BririVio
             Layout_Master.AddView(line);
         }
 
-        private void Layout_CCJ_Change(DataDetail AA, LinearLayout Layout_Master, String _dh)
+        private void Layout_CCJ_Change(DataDetail detail, LinearLayout Layout_Master, String _dh)
         {
             //初始化UI组件
             RelativeLayout Layout = new RelativeLayout(this);
@@ -402,13 +402,13 @@ namespace BririVio
             btnParam.AddRule(LayoutRules.CenterVertical);
             btnParam.AddRule(LayoutRules.AlignParentRight);
 
-            tx.Text = "内机条码：" + AA.InnerBarcode + "\n外机条码：" + AA.OutterBarcode;
+            tx.Text = "内机条码：" + detail.InnerBarcode + "\n外机条码：" + detail.OutterBarcode;
             Layout.Click += delegate
             {
                 //提交事件
                 Intent ints = new Intent(this, typeof(BririVio.Actity.CCJGD));//跳转至残次机跟单页面
                 ints.PutExtra("dh", _dh);
-                ints.PutExtra("DetailId", AA.DetailID);
+                ints.PutExtra("DetailId", detail.DetailID);
                 ints.PutExtra("userID", userID);
                 ints.PutExtra("Token", token);                
                 StartActivity(ints);
