@@ -194,15 +194,15 @@ namespace BririVio
             Dictionary<String, String> IT = new Dictionary<String, String>();   //构造外机变量
                                                                                 //将条形码和密码分别存入NT、IT
 
-			for (int type = 0; type < detail.MachineInfoDetail.Length; type++)
+			for (int i = 0; i < detail.MachineInfoDetail.Length; i++)
 			{
-				if (detail.MachineInfoDetail[type].BarcodeType==Intbarcode)
+				if (detail.MachineInfoDetail[i].BarcodeType==Intbarcode)
 				{
-					IT.Add(detail.MachineInfoDetail[type].Barcode, detail.MachineInfoDetail[type].MachinePassword);
+					IT.Add(detail.MachineInfoDetail[i].Barcode, detail.MachineInfoDetail[i].MachinePassword);
 				}
-				if (detail.MachineInfoDetail[type].BarcodeType == NTbarcode)
+				if (detail.MachineInfoDetail[i].BarcodeType == NTbarcode)
                 {
-					NT.Add(detail.MachineInfoDetail[type].Barcode, detail.MachineInfoDetail[type].MachinePassword);
+					NT.Add(detail.MachineInfoDetail[i].Barcode, detail.MachineInfoDetail[i].MachinePassword);
                 }
 			}
 
