@@ -154,7 +154,7 @@ namespace BririVio
 
         private void Layout_SY_Itmes(DataDetail detail, LinearLayout list, int waijiNO, int neijiNO)
         {
-			var Intbarcode = 1;
+			var ITbarcode = 1;
             var NTbarcode = 2;
 
             RelativeLayout Layout = new RelativeLayout(this);
@@ -196,7 +196,7 @@ namespace BririVio
 
 			for (int i = 0; i < detail.MachineInfoDetail.Length; i++)
 			{
-				if (detail.MachineInfoDetail[i].BarcodeType==Intbarcode)
+				if (detail.MachineInfoDetail[i].BarcodeType==ITbarcode)
 				{
 					IT.Add(detail.MachineInfoDetail[i].Barcode, detail.MachineInfoDetail[i].MachinePassword);
 				}
@@ -207,7 +207,7 @@ namespace BririVio
 			}
 
 			String[] ITarray = IT.Keys.ToArray();
-			String[] IWArray = NT.Keys.ToArray();
+			String[] NTarray = NT.Keys.ToArray();
 
             if (BootMode == "外机")
             {
@@ -230,14 +230,14 @@ namespace BririVio
                 for (int i = 1; i <= NT.Keys.Count; i++)
                 {
                     if (String.IsNullOrWhiteSpace(tx.Text))
-                        tx.Text = "内机条码" + i + "：" + IWArray[i - 1];
+                        tx.Text = "内机条码" + i + "：" + NTarray[i - 1];
                     else
-                        tx.Text += "\n内机条码" + i + "：" + IWArray[i - 1];
-                    if (NT[IWArray[i - 1]] != null)
-                        tx.Text += "\n开机密码" + i + "：" + NT[IWArray[i - 1]];
-                    if (passwordcode_NT == null) passwordcode_NT = IWArray[i - 1];
+                        tx.Text += "\n内机条码" + i + "：" + NTarray[i - 1];
+                    if (NT[NTarray[i - 1]] != null)
+                        tx.Text += "\n开机密码" + i + "：" + NT[NTarray[i - 1]];
+                    if (passwordcode_NT == null) passwordcode_NT = NTarray[i - 1];
                     else
-                        passwordcode_NT = passwordcode_NT + "," + IWArray[i - 1];
+                        passwordcode_NT = passwordcode_NT + "," + NTarray[i - 1];
                 }
                 passwordcodes = passwordcode_NT;
             }
