@@ -422,7 +422,7 @@ namespace BririVio
 
         FragmentTransaction mFragTransaction;
         CardDialogFragment fragment;
-        public void GetMachinePassword( String password)
+        public void GetMachinePassword( String barcode)
         {
 			string packageName = "com.renmetra.greenservice";//package查看
             string activityName = "com.renmetra.greenservice.StartPwdActivity";//activity查看
@@ -433,7 +433,7 @@ namespace BririVio
             {
                 Bundle mBundle = new Bundle();  //放置bundle对象，利用bundle对象传递数据
                 mBundle.PutString("phone", userMoblie);
-                mBundle.PutString("barcode", password);
+                mBundle.PutString("barcode", barcode);
                 mBundle.PutString("owner", Customer);
                 mBundle.PutString("ownerPhone", CustomerPhone);
 
