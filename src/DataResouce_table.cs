@@ -471,8 +471,7 @@ namespace BririVio
         /// <returns></returns>
         public bool isIntentAvailable(Context context, Intent intent)
         {
-            Android.Content.PM.PackageManager pm = PackageManager;
-            IList<Android.Content.PM.ResolveInfo> activities = pm.QueryIntentActivities(intent, Android.Content.PM.PackageInfoFlags.MatchDefaultOnly);
+            IList<Android.Content.PM.ResolveInfo> activities = PackageManager.QueryIntentActivities(intent, Android.Content.PM.PackageInfoFlags.MatchDefaultOnly);
             if (activities.Count > 0)
             {
                 return true;
