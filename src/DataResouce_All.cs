@@ -866,14 +866,14 @@ namespace BririVio
 									JQCS_TDS.Text=item.OutletWaterTDS;
 									SY.Text=item.WaterPressure;
 									Remark.Text=item.Remark;
-									One.Checked=(bool)item.IsAllInone;
-									Tow.Checked=(bool)item.IsSplitTwo;
+									One.Checked=item.IsAllInone;
+									Tow.Checked=item.IsSplitTwo;
 									if(StateName!=null)
 									{
 										if(StateName.IndexOf("退货")>=0)
 										{
-											Four.Checked=(bool)item.IsAllInone;
-											Three.Checked=(bool)item.IsSplitTwo;
+											Four.Checked=item.IsAllInone;
+											Three.Checked=item.IsSplitTwo;
 										}
 									}
 									password=item.MachinePassword;
@@ -882,8 +882,8 @@ namespace BririVio
 
 									radioButton1=FindViewById<RadioButton>(Resource.Id.rdoDebugY);
 									radioButton3=FindViewById<RadioButton>(Resource.Id.rdoInstallDoorY);
-									radioButton1.Checked=(bool)item.IsDebug;
-									radioButton3.Checked=(bool)item.IsInstallDoor;
+									radioButton1.Checked=item.IsDebug;
+									radioButton3.Checked=item.IsInstallDoor;
 
 									//-------设置是什么类型的工单-------
 										switch(item.InstallType)
@@ -1515,12 +1515,12 @@ namespace BririVio
 							var CheckPriceAZHJ=FindViewById<RadioButton>(GrowAZHJ.CheckedRadioButtonId);
 
 							t.ExtensionTube=SpExtensionTube.SelectedItem.ToString();
-							if((CheckPrice.Text.ToString())=="是"&&(SpExtensionTube.SelectedItem.ToString()=="无加长管"))
+							if(CheckPrice.Text=="是"&&(SpExtensionTube.SelectedItem.ToString()=="无加长管"))
 							{
 								backAc(new string[]{"0","警报","请选择加长管长度",""});
 								return;
 							}
-							if(CheckPriceAZHJ.Text.ToString()=="正常环境")
+							if(CheckPriceAZHJ.Text=="正常环境")
 							{
 								t.FilePath4=null;
 								checks=null;
