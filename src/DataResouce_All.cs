@@ -240,7 +240,7 @@ namespace BririVio
 				Text_Other2=FindViewById<TextView>(Resource.Id.Text_Other2);
 
 
-				mPrefs=GetSharedPreferences("data", 0);
+				mPrefs=GetSharedPreferences("data", FileCreationMode.Private);
 				JCGNO.CheckedChange+=(c,d)=>{
 					if(JCGNO.Checked)
 					{
@@ -357,7 +357,7 @@ namespace BririVio
 					}
 				}
 				JM_message messager=new JM_message();
-				mPrefs=GetSharedPreferences("DengLu", 0);
+				mPrefs=GetSharedPreferences("DengLu", FileCreationMode.Private);
 				userID=mPrefs.GetString("U_N","");
 				token=mPrefs.GetString("U_T","");
 				userMoblie=mPrefs.GetString("U_M_L","");
@@ -2429,7 +2429,7 @@ namespace BririVio
 		protected override void OnPause ()
 		{
 			base.OnPause ();
-			ISharedPreferences mPrefs1 = GetSharedPreferences("data", 0);
+			ISharedPreferences mPrefs1 = GetSharedPreferences("data", FileCreationMode.Private);
 			ISharedPreferencesEditor editor = mPrefs1.Edit();
 
 			#region   记下路径和id号
