@@ -161,10 +161,10 @@ namespace BririVio
 
 		LinearLayout RadioButtonGrow;
 		LinearLayout RadioButtonGrow1;
-		RadioGroup radioGroup1;
-		RadioGroup radioGroup2;
- 		RadioButton radioButton1;
-		RadioButton radioButton3;
+		RadioGroup rdoDebug;
+		RadioGroup rdoInstallDoor;
+ 		RadioButton debugButton;
+		RadioButton installDoorButton;
 		ImageView btInnerBarcode;
 		ImageView btInnerBarcode2;
 		ImageView btOutterBarcode;
@@ -880,10 +880,10 @@ namespace BririVio
 									innercode=item.InnerBarcode;
 
 
-									radioButton1=FindViewById<RadioButton>(Resource.Id.rdoDebugY);
-									radioButton3=FindViewById<RadioButton>(Resource.Id.rdoInstallDoorY);
-									radioButton1.Checked=item.IsDebug;
-									radioButton3.Checked=item.IsInstallDoor;
+									debugButton=FindViewById<RadioButton>(Resource.Id.rdoDebugY);
+									installDoorButton=FindViewById<RadioButton>(Resource.Id.rdoInstallDoorY);
+									debugButton.Checked=item.IsDebug;
+									installDoorButton.Checked=item.IsInstallDoor;
 
 									//-------设置是什么类型的工单-------
 										switch(item.InstallType)
@@ -1542,13 +1542,13 @@ namespace BririVio
 
 							if(((RadioButtonGrow.Visibility==ViewStates.Visible)&&(RadioButtonGrow1.Visibility==ViewStates.Visible)))
 							{
-								radioGroup1=FindViewById<RadioGroup>(Resource.Id.rdoDebug);
-								radioButton1=FindViewById<RadioButton>(radioGroup1.CheckedRadioButtonId);
-								t.IsDebug=radioButton1.Text=="是";
+								rdoDebug=FindViewById<RadioGroup>(Resource.Id.rdoDebug);
+								debugButton=FindViewById<RadioButton>(rdoDebug.CheckedRadioButtonId);
+								t.IsDebug=debugButton.Text=="是";
 
-								radioGroup2=FindViewById<RadioGroup>(Resource.Id.rdoInstallDoor);
-								radioButton3=FindViewById<RadioButton>(radioGroup2.CheckedRadioButtonId);
-								t.IsInstallDoor=radioButton3.Text=="是";
+								rdoInstallDoor=FindViewById<RadioGroup>(Resource.Id.rdoInstallDoor);
+								installDoorButton=FindViewById<RadioButton>(rdoInstallDoor.CheckedRadioButtonId);
+								t.IsInstallDoor=installDoorButton.Text=="是";
 							}
 
 							#endregion
