@@ -172,7 +172,7 @@ namespace BririVio
 		ImageView TH_btInnerBarcode2;
 		ImageView TH_btOutterBarcode;
 
-		TextView TH_1;
+		TextView TH_Text1;
 		RadioGroup GrowJCG;
 		Spinner SpExtensionTube;
 		RadioButton JCGYES;
@@ -397,7 +397,7 @@ namespace BririVio
 			TH_InnerBarcode2=FindViewById<EditText>(Resource.Id.TH_InnerBarcode2);
 			TH_OutterBarcode=FindViewById<EditText>(Resource.Id.TH_OutterBarcode);
 
-			TH_1=FindViewById<TextView>(Resource.Id.TH_Text1);
+			TH_Text1=FindViewById<TextView>(Resource.Id.TH_Text1);
 			T_3=FindViewById<TextView>(Resource.Id.T_3);
 
 			L_Bracket=FindViewById<LinearLayout>(Resource.Id.L_Bracket);
@@ -602,7 +602,7 @@ namespace BririVio
 					if(OnlyOutstall.Checked)
 						OnlyOutstall.Checked=false;
 					T_2.Text="产品条码";
-					TH_1.Text="产品条码";
+					TH_Text1.Text="产品条码";
 					F_L_OutterBarcode.Visibility=ViewStates.Visible;
 					FilePath3.Visibility=ViewStates.Visible;
 
@@ -628,7 +628,7 @@ namespace BririVio
 					}
 
 					T_2.Text="内机条码";
-					TH_1.Text="内机条码";
+					TH_Text1.Text="内机条码";
 					F_L_OutterBarcode.Visibility=ViewStates.Visible;
 					FilePath3.Visibility=ViewStates.Visible;
 					L_YH_Waiji.Visibility=ViewStates.Visible;
@@ -684,7 +684,7 @@ namespace BririVio
 					TH_OnlyInstall.Visibility=ViewStates.Gone;
 					TH_OnlyOutstall.Visibility=ViewStates.Gone;
 
-					TH_1.Text="产品条码";
+					TH_Text1.Text="产品条码";
 					if(TH_OnlyInstall.Checked)
 						TH_OnlyInstall.Checked=false;
 					if(TH_OnlyOutstall.Checked)
@@ -699,7 +699,7 @@ namespace BririVio
 						TH_OnlyInstall.Visibility=ViewStates.Visible;
 						TH_OnlyOutstall.Visibility=ViewStates.Visible;
 					}
-					TH_1.Text="内机条码";
+					TH_Text1.Text="内机条码";
 					Three.Enabled=true;
 					L_YH_Neiji1.Visibility=ViewStates.Visible;
 						if(!TH_OnlyInstall.Checked)
@@ -1081,7 +1081,7 @@ namespace BririVio
 						}
 						if(aItem.ProductTypeName.IndexOf("冰箱")>=0)
 						{
-							TH_1.Text="产品条码";
+							TH_Text1.Text="产品条码";
 							T_2.Text="产品条码";
 							FilePath3.SetImageResource(Resource.Drawable.guijitiaoma);//产品条码
 
@@ -1103,7 +1103,7 @@ namespace BririVio
 						{
 							if(string.IsNullOrWhiteSpace(photoPath3))
 								FilePath3.SetImageResource(Resource.Drawable.guijitiaoma);//产品条码
-							TH_1.Text="产品条码";
+							TH_Text1.Text="产品条码";
 							T_3.Text="产品条码";
 
 							One.Visibility=ViewStates.Gone;
