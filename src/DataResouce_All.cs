@@ -2468,7 +2468,7 @@ namespace BririVio
 			editor.Commit();
 
 		}
-		void TakePhoto(int Number,ImageView Img)
+		void TakePhoto(int requestCode,ImageView Img)
 		{
 			_imageView=Img;
 			//---   指定储存的文件名称
@@ -2479,7 +2479,7 @@ namespace BririVio
 			intent.PutExtra(MediaStore.ExtraOutput,uri);
 			Uri_Path=uri.Path;
 
-			StartActivityForResult(intent,Number);
+			StartActivityForResult(intent,requestCode);
 		}
 		void CreateDirectoryForPictures()
 		{
