@@ -2761,12 +2761,12 @@ namespace BririVio
 		private string CheckInputValid()
 		{
 			string result="true";
-			var _value=GetAllBarcode(aItem);
-			foreach(var key in _value.Keys)
+			var barcodeCounts=GetAllBarcode(aItem);
+			foreach(var barcode in barcodeCounts.Keys)
 			{
-				if(_value[key]>1)
+				if(barcodeCounts[barcode]>1)
 				{
-					result="您采集的条码"+key+"已采集过多次，请勿重复采集";
+					result="您采集的条码"+barcode+"已采集过多次，请勿重复采集";
 					return result;
 				}
 			}
