@@ -2857,10 +2857,10 @@ namespace BririVio
 
 
 
-			string sms_packeage="com.hctforgreen.greenservice";
-			string sms_classname="com.hctforgreen.greenservice.StartPwdActivity";
+			string packageName="com.hctforgreen.greenservice";
+			string activityName="com.hctforgreen.greenservice.StartPwdActivity";
 			Intent intent=new Intent();
-			intent.SetClassName(sms_packeage,sms_classname);
+			intent.SetClassName(packageName,activityName);
 
 			if(isIntentAvailable(this,intent))
 			{
