@@ -1802,12 +1802,12 @@ namespace BririVio
 		private string checkMessage(string refDetailID,string productName,string itemType)
 		{
 			string UnNormal=null;
-			bool Sign=false;
+			bool isAirconOrHeater=false;
 			if((productName.IndexOf("空调")>=0)||(productName.IndexOf("热水器")>=0))
-				Sign=true;
+				isAirconOrHeater=true;
 			if(refDetailID!=null)
 			{
-				if(Sign==true)
+				if(isAirconOrHeater==true)
 				{
 					if(Narmol.Checked||((!One.Checked)&&(!Tow.Checked)&&(!OnlyInstall.Checked)&&(!OnlyOutstall.Checked)))
 					{
@@ -1899,17 +1899,17 @@ namespace BririVio
 				}
 				else
 				{
-					bool tm=(productName.IndexOf("冰箱")>=0)?true:false;
+					bool isFridge=(productName.IndexOf("冰箱")>=0)?true:false;
 					if(!isTiaoma(TH_InnerBarcode.Text,productName))
 						UnNormal+="请输入或扫描正确的所换产品条码\n";
-					if(tm==true)
+					if(isFridge==true)
 					{
 						if(!isTiaoma(InnerBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的产品条码\n";
 						if(string.IsNullOrWhiteSpace(photoPath1))
 							UnNormal+="请拍摄产品条码照片\n";
 					}
-					if(!tm)
+					if(!isFridge)
 					{
 						if(!isTiaoma(OutterBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的产品条码\n";
@@ -1920,7 +1920,7 @@ namespace BririVio
 			}
 			else
 			{
-				if(Sign==true)//整机 
+				if(isAirconOrHeater==true)//整机 
 				{
 					if(Narmol.Checked||((!One.Checked)&&(!Tow.Checked)&&(!OnlyOutstall.Checked)&&(!OnlyOutstall.Checked)))
 					{
@@ -1992,15 +1992,15 @@ namespace BririVio
 				}
 				else//非整机
 				{
-					bool tm=(productName.IndexOf("冰箱")>=0)?true:false;
-					if(tm==true)
+					bool isFridge=(productName.IndexOf("冰箱")>=0)?true:false;
+					if(isFridge==true)
 					{
 						if(!isTiaoma(InnerBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的产品条码\n";
 						if(string.IsNullOrWhiteSpace(photoPath1))
 							UnNormal+="请拍摄产品条码照片\n";
 					}
-					if(!tm)
+					if(!isFridge)
 					{
 						if(!isTiaoma(OutterBarcode.Text,productName))
 							UnNormal+="请输入或扫描正确的产品条码\n";
@@ -2020,10 +2020,10 @@ namespace BririVio
 		private string TH_checkMessage(string productName)
 		{
 			string UnNormal=null;
-			bool Sign=false;
+			bool isAirconOrHeater=false;
 			if((productName.IndexOf("空调")>=0)||(productName.IndexOf("热水器")>=0))
-				Sign=true;
-			if(Sign==true)
+				isAirconOrHeater=true;
+			if(isAirconOrHeater==true)
 			{
 				if(!(Four.Checked)&&!(Three.Checked)&&!(TH_OnlyOutstall.Checked)&&!(TH_OnlyInstall.Checked))
 				{
