@@ -51,7 +51,7 @@ namespace BririVio
 		DataDetail _detItem=null;
 		AssignItem aItem = null;
 
-		int click1=1;
+		int otherInfoState=1;
 
 		string dh=null;
 		string DetailId = null;
@@ -515,7 +515,7 @@ namespace BririVio
 
 			};
 			R_message.Click+=(o,p)=>{
-				switch(click1)
+				switch(otherInfoState)
 				{
 				case 1:
 					if(aItem==null)
@@ -538,7 +538,7 @@ namespace BririVio
 					}
 					L_Remark.Visibility=ViewStates.Visible;
 					Photo_Message.SetImageResource(Resource.Drawable.Left);
-					click1=2;
+					otherInfoState=2;
 					break;
 				case 2:
 					L_Bracket.Visibility=ViewStates.Gone;
@@ -552,7 +552,7 @@ namespace BririVio
 					L_SY.Visibility=ViewStates.Gone;
 					L_Remark.Visibility=ViewStates.Gone;
 					Photo_Message.SetImageResource(Resource.Drawable.Right);
-					click1=1;
+					otherInfoState=1;
 					break;
 
 				}
