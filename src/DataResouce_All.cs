@@ -822,9 +822,7 @@ namespace BririVio
 						{
 							if(string.IsNullOrWhiteSpace(Top_Message.Text))
 							Top_Message.Text="此操作为修改已保存的数据";
-							DataDetail[] d=null;
-							d=aItem.DAQDetail;
-							foreach(DataDetail item in d)
+							foreach(DataDetail item in aItem.DAQDetail)
 							{
 								if(item.DetailID==DetailId)
 								{
@@ -1772,8 +1770,7 @@ namespace BririVio
 				Toast.MakeText(this,"网络异常",ToastLength.Short).Show();
 			}else
 			{
-				var result=e.Result;
-				switch(result)
+				switch(e.Result)
 				{
 				case 1:
 					txt_CZK.Visibility=ViewStates.Visible;
@@ -2115,33 +2112,27 @@ namespace BririVio
 			List<FileItem> file = new List<FileItem>();
 			if (!string.IsNullOrWhiteSpace(d.FilePath1))
 			{
-				FileItem item0 = GetItem(0, d.FilePath1);
-				file.Add(item0);
+				file.Add(GetItem(0, d.FilePath1));
 			}
 			if (!string.IsNullOrWhiteSpace(d.FilePath2))
 			{
-				FileItem item1 = GetItem(1, d.FilePath2);
-				file.Add(item1);
+				file.Add(GetItem(1, d.FilePath2));
 			}
 			if (!string.IsNullOrWhiteSpace(d.FilePath3))
 			{
-				FileItem item2 = GetItem(2, d.FilePath3);
-				file.Add(item2);
+				file.Add(GetItem(2, d.FilePath3));
 			}
 			if (!string.IsNullOrWhiteSpace(d.FilePath4))
 			{
-				FileItem item3 = GetItem(3, d.FilePath4);
-				file.Add(item3);
+				file.Add(GetItem(3, d.FilePath4));
 			}
 			if (!string.IsNullOrWhiteSpace(d.FilePath5))
 			{	
-				FileItem item4 = GetItem(4, d.FilePath5);
-				file.Add(item4);
+				file.Add(GetItem(4, d.FilePath5));
 			}
 			if (!string.IsNullOrWhiteSpace(d.FilePath6))
 			{	
-				FileItem item5 = GetItem(5, d.FilePath6);
-				file.Add(item5);
+				file.Add(GetItem(5, d.FilePath6));
 			}
 			return file.ToArray();
 		}
@@ -2429,8 +2420,7 @@ namespace BririVio
 		protected override void OnPause ()
 		{
 			base.OnPause ();
-			ISharedPreferences mPrefs1 = GetSharedPreferences("data", FileCreationMode.Private);
-			ISharedPreferencesEditor editor = mPrefs1.Edit();
+			ISharedPreferencesEditor editor = GetSharedPreferences("data", FileCreationMode.Private).Edit();
 
 			#region   记下路径和id号
 
@@ -2494,8 +2484,7 @@ namespace BririVio
 		{
 			Intent intent=new Intent(MediaStore.ActionImageCapture);
 			var availableActivities=PackageManager.QueryIntentActivities(intent,Android.Content.PM.PackageInfoFlags.MatchDefaultOnly);
-			bool isTherAnApp=availableActivities!=null && availableActivities.Count>0;
-			return isTherAnApp;
+			return availableActivities!=null && availableActivities.Count>0;
 		}
 		Bitmap CompressImage(string path)
 		{
