@@ -453,11 +453,11 @@ namespace BririVio
 			InnerMachineInstallHeight=FindViewById<EditText>(Resource.Id.InnerMachineInstallHeight);
 
 			//***************** 添加监听事件 暂时只是柜机增加附属运营服务费用  *******************
-			Bracket.AfterTextChanged+=Bracket_AfterTextChanged;
-			AirSwitch.AfterTextChanged+=Bracket_AfterTextChanged;
-			AirWork.AfterTextChanged+=Bracket_AfterTextChanged;
-			WallHole.AfterTextChanged+=Bracket_AfterTextChanged;
-			JiaChangGuanFei.AfterTextChanged+=Bracket_AfterTextChanged;
+			Bracket.AfterTextChanged+=Fee_AfterTextChanged;
+			AirSwitch.AfterTextChanged+=Fee_AfterTextChanged;
+			AirWork.AfterTextChanged+=Fee_AfterTextChanged;
+			WallHole.AfterTextChanged+=Fee_AfterTextChanged;
+			JiaChangGuanFei.AfterTextChanged+=Fee_AfterTextChanged;
 
 
 			InnerBarcode.AfterTextChanged+=InnerBarcode_AfterTextChanged;
@@ -1735,7 +1735,7 @@ namespace BririVio
 			}
 
 		}
-		private void Bracket_AfterTextChanged(object sender,Android.Text.AfterTextChangedEventArgs e)
+		private void Fee_AfterTextChanged(object sender,Android.Text.AfterTextChangedEventArgs e)
 		{
 			EditText RealSender=(EditText)sender;
 			try{
