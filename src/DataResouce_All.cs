@@ -2497,17 +2497,17 @@ namespace BririVio
 			int h=options.OutHeight;
 			float hh=800f;
 			float ww=480f;
-			int be=1;
+			int sampleSize=1;
 			if(w>=h&&w>ww)
 			{
-				be=(int)(options.OutWidth/ww);
+				sampleSize=(int)(options.OutWidth/ww);
 			}
 			else if(w<h&&h>hh)
 			{
-				be=(int)(options.OutHeight/hh);
+				sampleSize=(int)(options.OutHeight/hh);
 			}
-			if(be<=0) be=1;
-			options.InSampleSize=be;
+			if(sampleSize<=0) sampleSize=1;
+			options.InSampleSize=sampleSize;
 
 			//调整图片角度，统一采集机器
 			string out_path=path+"new";
@@ -2604,17 +2604,17 @@ namespace BririVio
 				ww=200f;
 				hh=105f;
 			}
-			int be=1;
+			int sampleSize=1;
 			if(w>=h&&w>ww)
 			{
-				be=(int)(options.OutWidth/ww);
+				sampleSize=(int)(options.OutWidth/ww);
 			}
 			else if(w<h&&h>hh)
 			{
-				be=(int)(options.OutHeight/hh);
+				sampleSize=(int)(options.OutHeight/hh);
 			}
-			if(be<=0) be=1;
-			options.InSampleSize=be;
+			if(sampleSize<=0) sampleSize=1;
+			options.InSampleSize=sampleSize;
 			return BitmapFactory.DecodeFile(path,options);
 		}
 		//--------------2013-04-11--------------------检查条码类型--------------------------
