@@ -35,7 +35,7 @@ namespace BririVio
         private DataSet ds_RepairTrouble;
         private DataTable dt_RepairItem;//维修项目类
         private DataTable dt_RepairTrouble;//故障类型
-        private DataDetail[] DeItem_xx;
+        private DataDetail[] DeItems;
 
         private string userID = null;
         private string token = null;
@@ -126,17 +126,17 @@ namespace BririVio
             {
                 try//尝试以下
                 {
-                    var aa = ds.GetItemInfo(dh);
-                    DeItem_xx = aa.DAQDetail;
-                    ProductTypeSuffix = aa.ProductTypeSuffix;
+                    var itemInfo = ds.GetItemInfo(dh);
+                    DeItems = itemInfo.DAQDetail;
+                    ProductTypeSuffix = itemInfo.ProductTypeSuffix;
 
-                    ds_RepairItem = fuwu.GetRepairItem2(aa.ProductTypeSuffix);
-                    ds_RepairTrouble = fuwu.GetRepairTrouble2(aa.ProductTypeSuffix);
+                    ds_RepairItem = fuwu.GetRepairItem2(itemInfo.ProductTypeSuffix);
+                    ds_RepairTrouble = fuwu.GetRepairTrouble2(itemInfo.ProductTypeSuffix);
 
                     dt_RepairItem = ds_RepairItem.Tables[0];
                     dt_RepairTrouble = ds_RepairTrouble.Tables[0];
 
-                    childProductTypeName = aa.ChildProductTypeName;
+                    childProductTypeName = itemInfo.ChildProductTypeName;
                     backAc(new string[] { "2", });//吐出显示
                 }
                 catch (Exception eee)//不行显示错误信息
@@ -152,15 +152,15 @@ namespace BririVio
                 {
                     case 2:
                         MessageList.RemoveAllViews();
-                        foreach (DataDetail AA in DeItem_xx)//DAQ维修项目明细
+                        foreach (DataDetail detail in DeItems)//DAQ维修项目明细
                         {
-                            InnerBarcode = AA.InnerBarcode;
-                            OutterBarcode = AA.OutterBarcode;
-                            repairItemName = AA.RepairItemName;
-                            troubleName = AA.TroubleName;
-                            if (!String.IsNullOrWhiteSpace(AA.DetailID))
+                            InnerBarcode = detail.InnerBarcode;
+                            OutterBarcode = detail.OutterBarcode;
+                            repairItemName = detail.RepairItemName;
+                            troubleName = detail.TroubleName;
+                            if (!String.IsNullOrWhiteSpace(detail.DetailID))
                             {
-                                CreatItems(AA, MessageList, dt_RepairItem, dt_RepairTrouble);
+                                CreatItems(detail, MessageList, dt_RepairItem, dt_RepairTrouble);
                             }
                         }
                         break;
@@ -191,19 +191,19 @@ namespace BririVio
                 DataTable RI = repairItemSet.Tables[0];
                 DataTable RT = repairTroubleSet.Tables[0];
 
-                foreach (DataDetail AA in DeItem)
+                foreach (DataDetail detail in DeItem)
                 {
-                    Console.WriteLine("测试数据" + AA.DetailID);
-                    if (!String.IsNullOrWhiteSpace(AA.DetailID))
+                    Console.WriteLine("测试数据" + detail.DetailID);
+                    if (!String.IsNullOrWhiteSpace(detail.DetailID))
                     {
                         try
                         {
-                            ProductTypeName = AA.ProductTypeName;
-                            InnerBarcode = AA.InnerBarcode;
-                            OutterBarcode = AA.OutterBarcode;
-                            repairItemName = AA.RepairItemName;
-                            troubleName = AA.TroubleName;
-                            CreatItems(AA, MessageList, RI, RT);
+                            ProductTypeName = detail.ProductTypeName;
+                            InnerBarcode = detail.InnerBarcode;
+                            OutterBarcode = detail.OutterBarcode;
+                            repairItemName = detail.RepairItemName;
+                            troubleName = detail.TroubleName;
+                            CreatItems(detail, MessageList, RI, RT);
                         }
                         catch (Exception eee)
                         {
@@ -227,7 +227,7 @@ namespace BririVio
 
 
         //创造items
-        private void CreatItems(DataDetail AA, LinearLayout list, DataTable RepairItem, DataTable RepairTrouble)//items
+        private void CreatItems(DataDetail detail, LinearLayout list, DataTable RepairItem, DataTable RepairTrouble)//items
         {
             RelativeLayout item = new RelativeLayout(this);
             TextView item_Inner = new TextView(this);
@@ -261,15 +261,15 @@ namespace BririVio
             string RIName = null;
             foreach (DataRow dr in RepairItem.Rows)
             {
-                if (GetData(dr, "ID") == AA.RepairItem)
+                if (GetData(dr, "ID") == detail.RepairItem)
                     RIName = GetData(dr, "NAME");
             }
             if (String.IsNullOrWhiteSpace(RIName))
                 RIName = repairItemName;
 
-            item_Inner.Text = "内机条码：" + AA.InnerBarcode + "\n外机条码：" + AA.OutterBarcode + "\n维修项目：" + RIName + "\n旧配件编号：" + AA.OldItem + "\n新配件编号：" + AA.NewItem + "\n配件条码：" + AA.ItemCode;
+            item_Inner.Text = "内机条码：" + detail.InnerBarcode + "\n外机条码：" + detail.OutterBarcode + "\n维修项目：" + RIName + "\n旧配件编号：" + detail.OldItem + "\n新配件编号：" + detail.NewItem + "\n配件条码：" + detail.ItemCode;
             if (this.ProductTypeName.IndexOf("生活电器") >= 0 || this.ProductTypeName.IndexOf("冰箱") >= 0)
-                item_Inner.Text = "机器条码：" + AA.OutterBarcode + "\n维修项目：" + RIName + "\n旧配件编号：" + AA.OldItem + "\n新配件编号：" + AA.NewItem + "\n配件条码：" + AA.ItemCode;
+                item_Inner.Text = "机器条码：" + detail.OutterBarcode + "\n维修项目：" + RIName + "\n旧配件编号：" + detail.OldItem + "\n新配件编号：" + detail.NewItem + "\n配件条码：" + detail.ItemCode;
 
             item.Click += (object c, EventArgs d) =>
             {
@@ -278,7 +278,7 @@ namespace BririVio
                 details.PutExtra("Token", token);
                 details.PutExtra("ChildProductTypeName", childProductTypeName);
                 details.PutExtra("dh", dh);
-                details.PutExtra("DetailId", AA.DetailID);
+                details.PutExtra("DetailId", detail.DetailID);
                 details.PutExtra("ProductTypeSuffix", ProductTypeSuffix);
                 details.PutExtra("OutterBarcode", OutterBarcode);
                 details.PutExtra("InnerBarcode", InnerBarcode);
