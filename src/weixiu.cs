@@ -54,9 +54,7 @@ namespace BririVio
 
         protected override void OnCreate(Bundle bundle)
         {
-            WindowFeatures features = 0;
-            features = WindowFeatures.NoTitle;
-            RequestWindowFeature(features);
+            RequestWindowFeature(WindowFeatures.NoTitle);
 
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.weixiu);
