@@ -897,10 +897,7 @@ namespace BririVio
         {
             if (detailID != null)
             {
-                var dtdkkkk = fuwu.GetItemInfo(dh);
-                DataDetail[] data = null;
-                data = dtdkkkk.DAQDetail;
-                foreach (var i in data)
+                foreach (var i in fuwu.GetItemInfo(dh).DAQDetail)
                 {
                     if (i.DetailID == detailID)
                     {
