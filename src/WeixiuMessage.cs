@@ -897,22 +897,22 @@ namespace BririVio
         {
             if (detailID != null)
             {
-                foreach (var i in fuwu.GetItemInfo(dh).DAQDetail)
+                foreach (var detail in fuwu.GetItemInfo(dh).DAQDetail)
                 {
-                    if (i.DetailID == detailID)
+                    if (detail.DetailID == detailID)
                     {
-                        NJTM.Text = i.InnerBarcode;
-                        WJTM.Text = i.OutterBarcode;
-                        JPJBH.Text = i.OldItem;
-                        XPJBH.Text = i.NewItem;
-                        PJTM.Text = i.ItemCode;
-                        WXXM = i.RepairItem;
-                        GZXX = i.Trouble;
-                        YSJ.Text = i.OldCompressorItem;
-                        YSJ_NEW.Text = i.NewCompressorItem;
-                        childProductTypeName = i.ChildProductTypeName;
-                        BZ.Text = i.Remark;
-                        switch (i.RepairInnerOrOutter)
+                        NJTM.Text = detail.InnerBarcode;
+                        WJTM.Text = detail.OutterBarcode;
+                        JPJBH.Text = detail.OldItem;
+                        XPJBH.Text = detail.NewItem;
+                        PJTM.Text = detail.ItemCode;
+                        WXXM = detail.RepairItem;
+                        GZXX = detail.Trouble;
+                        YSJ.Text = detail.OldCompressorItem;
+                        YSJ_NEW.Text = detail.NewCompressorItem;
+                        childProductTypeName = detail.ChildProductTypeName;
+                        BZ.Text = detail.Remark;
+                        switch (detail.RepairInnerOrOutter)
                         {
                             case "1":
                                 this.machineTypeGroup.Check(Resource.Id.repair_one);
@@ -924,46 +924,46 @@ namespace BririVio
                                 this.machineTypeGroup.Check(Resource.Id.repair_Three);
                                 break;
                         }
-                        if (System.IO.File.Exists(i.FilePath1.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath1.ToString()))
                         {
-                            bm1 = GetImage(i.FilePath1);
-                            Photoaddress[0] = i.FilePath1;
+                            bm1 = GetImage(detail.FilePath1);
+                            Photoaddress[0] = detail.FilePath1;
                             TP_one.SetImageBitmap(bm1);
                         }
-                        if (System.IO.File.Exists(i.FilePath2.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath2.ToString()))
                         {
-                            bm2 = GetImage(i.FilePath2);
-                            Photoaddress[1] = i.FilePath2;
+                            bm2 = GetImage(detail.FilePath2);
+                            Photoaddress[1] = detail.FilePath2;
                             TP_tow.SetImageBitmap(bm2);
                         }
-                        if (System.IO.File.Exists(i.FilePath3.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath3.ToString()))
                         {
-                            bm3 = GetImage(i.FilePath3);
-                            Photoaddress[2] = i.FilePath3;
+                            bm3 = GetImage(detail.FilePath3);
+                            Photoaddress[2] = detail.FilePath3;
                             TP_three.SetImageBitmap(bm3);
                         }
-                        if (System.IO.File.Exists(i.FilePath4.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath4.ToString()))
                         {
-                            bm4 = GetImage(i.FilePath4);
-                            Photoaddress[3] = i.FilePath4;
+                            bm4 = GetImage(detail.FilePath4);
+                            Photoaddress[3] = detail.FilePath4;
                             TP_four.SetImageBitmap(bm4);
                         }
-                        if (System.IO.File.Exists(i.FilePath5.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath5.ToString()))
                         {
-                            bm5 = GetImage(i.FilePath5);
-                            Photoaddress[4] = i.FilePath5;
+                            bm5 = GetImage(detail.FilePath5);
+                            Photoaddress[4] = detail.FilePath5;
                             TP_five.SetImageBitmap(bm5);
                         }
-                        if (System.IO.File.Exists(i.FilePath6.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath6.ToString()))
                         {
-                            bm6 = GetImage(i.FilePath6);
-                            Photoaddress[5] = i.FilePath6;
+                            bm6 = GetImage(detail.FilePath6);
+                            Photoaddress[5] = detail.FilePath6;
                             TP_six.SetImageBitmap(bm6);
                         }
-                        Console.WriteLine(i.AudioLocalPath);
-                        if (System.IO.File.Exists(i.AudioLocalPath.ToString()))
+                        Console.WriteLine(detail.AudioLocalPath);
+                        if (System.IO.File.Exists(detail.AudioLocalPath.ToString()))
                         {
-                            mFilePath = i.AudioLocalPath;
+                            mFilePath = detail.AudioLocalPath;
                             btn_record.Text = "已录音，点击重录";
                         }
                     }
