@@ -1592,63 +1592,63 @@ namespace BririVio
             {
                 if (dh_Save == dh && mPrefs.GetString("DetailId_Save", null) == DetailID)
                 {
-                    string s1 = mPrefs.GetString("s1_Save", null);
-                    if (s1 != null)
+                    string savedPhotoPath = mPrefs.GetString("s1_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
                         {
-                            Photoaddress[0] = s1;
-                            bm1 = GetImage(s1);
+                            Photoaddress[0] = savedPhotoPath;
+                            bm1 = GetImage(savedPhotoPath);
                             TP_one.SetImageBitmap(bm1);
                         }
                     }
-                    s1 = mPrefs.GetString("s2_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s2_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
                         {
-                            Photoaddress[1] = s1;
-                            bm2 = GetImage(s1);
+                            Photoaddress[1] = savedPhotoPath;
+                            bm2 = GetImage(savedPhotoPath);
                             TP_tow.SetImageBitmap(bm2);
                         }
                     }
-                    s1 = mPrefs.GetString("s3_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s3_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
                         {
-                            Photoaddress[2] = s1;
-                            bm3 = GetImage(s1);
+                            Photoaddress[2] = savedPhotoPath;
+                            bm3 = GetImage(savedPhotoPath);
                             TP_three.SetImageBitmap(bm3);
                         }
                     }
-                    s1 = mPrefs.GetString("s4_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s4_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
                         {
-                            Photoaddress[3] = s1;
-                            bm4 = GetImage(s1);
+                            Photoaddress[3] = savedPhotoPath;
+                            bm4 = GetImage(savedPhotoPath);
                             TP_four.SetImageBitmap(bm4);
                         }
                     }
-                    s1 = mPrefs.GetString("s5_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s5_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
                         {
-                            Photoaddress[4] = s1;
-                            bm5 = GetImage(s1);
+                            Photoaddress[4] = savedPhotoPath;
+                            bm5 = GetImage(savedPhotoPath);
                             TP_five.SetImageBitmap(bm5);
                         }
                     }
-                    s1 = mPrefs.GetString("s6_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s6_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
                         {
-                            Photoaddress[5] = s1;
-                            bm6 = GetImage(s1);
+                            Photoaddress[5] = savedPhotoPath;
+                            bm6 = GetImage(savedPhotoPath);
                             TP_six.SetImageBitmap(bm6);
                         }
                     }
