@@ -1595,7 +1595,7 @@ namespace BririVio
                     string savedPhotoPath = mPrefs.GetString("s1_Save", null);
                     if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
                             Photoaddress[0] = savedPhotoPath;
                             bm1 = GetImage(savedPhotoPath);
@@ -1605,7 +1605,7 @@ namespace BririVio
                     savedPhotoPath = mPrefs.GetString("s2_Save", null);
                     if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
                             Photoaddress[1] = savedPhotoPath;
                             bm2 = GetImage(savedPhotoPath);
@@ -1615,7 +1615,7 @@ namespace BririVio
                     savedPhotoPath = mPrefs.GetString("s3_Save", null);
                     if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
                             Photoaddress[2] = savedPhotoPath;
                             bm3 = GetImage(savedPhotoPath);
@@ -1625,7 +1625,7 @@ namespace BririVio
                     savedPhotoPath = mPrefs.GetString("s4_Save", null);
                     if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
                             Photoaddress[3] = savedPhotoPath;
                             bm4 = GetImage(savedPhotoPath);
@@ -1635,7 +1635,7 @@ namespace BririVio
                     savedPhotoPath = mPrefs.GetString("s5_Save", null);
                     if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
                             Photoaddress[4] = savedPhotoPath;
                             bm5 = GetImage(savedPhotoPath);
@@ -1645,7 +1645,7 @@ namespace BririVio
                     savedPhotoPath = mPrefs.GetString("s6_Save", null);
                     if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(savedPhotoPath.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
                             Photoaddress[5] = savedPhotoPath;
                             bm6 = GetImage(savedPhotoPath);
