@@ -2585,13 +2585,13 @@ namespace BririVio
                 {
                     switch (orientation)
                     {
-                        case 6:
+                        case ExifInterface.OrientationRotate90:
                             dedree = 90;
                             break;
-                        case 3:
+                        case ExifInterface.OrientationRotate180:
                             dedree = 180;
                             break;
-                        case 8:
+                        case ExifInterface.OrientationRotate270:
                             dedree = 270;
                             break;
                     }
