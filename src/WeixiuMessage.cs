@@ -2491,8 +2491,8 @@ namespace BririVio
             //重设图片大小
             string path2 = path + "new";
             Bitmap bitmap = BitmapFactory.DecodeFile(path, options);
-            int numDince = GetImageRotate(path);
-            bitmap = GetImageBitmap(numDince, bitmap);
+            int degree = GetImageRotate(path);
+            bitmap = GetImageBitmap(degree, bitmap);
             bitmap = GetWaterBitmap(bitmap);
             using (MemoryStream ms = new MemoryStream())
             {
@@ -2656,15 +2656,15 @@ namespace BririVio
                 textPaint.SetTypeface(font);
                 textPaint.TextAlign = Android.Graphics.Paint.Align.Left;
 
-                double gps_lenth = (double)bitmap.Width - System.DateTime.Now.ToString().Length;
-                string str1 = "";
+                double spaceCount = (double)bitmap.Width - System.DateTime.Now.ToString().Length;
+                string spaces = "";
 
-                for (int i3 = 0; i3 < gps_lenth; i3++)
+                for (int i3 = 0; i3 < spaceCount; i3++)
                 {
-                    str1 += " ";
+                    spaces += " ";
                 }
 
-                string Dizhi = System.DateTime.Now.ToString() + str1 + BaiDuAddress.baiDuAddress.Address + "";
+                string Dizhi = System.DateTime.Now.ToString() + spaces + BaiDuAddress.baiDuAddress.Address + "";
                 Android.Text.StaticLayout staticLayout = new Android.Text.StaticLayout(Dizhi,
                     textPaint,
                     bitmap.Width - 40,
