@@ -2511,8 +2511,7 @@ namespace BririVio
                 {
                     try
                     {
-                        Java.IO.File filee = new Java.IO.File(path);
-                        filee.Delete();
+                        new Java.IO.File(path).Delete();
                     }
                     catch (Exception ex)
                     {
@@ -2557,8 +2556,7 @@ namespace BririVio
                 be = 1;
             options.InSampleSize = be;
             //重设图片大小
-            Bitmap bitmapNew = BitmapFactory.DecodeFile(path, options);
-            return bitmapNew;
+            return BitmapFactory.DecodeFile(path, options);
         }
         /// <summary>
         /// 获取图片需要旋转的方向
