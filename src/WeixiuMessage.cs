@@ -1177,8 +1177,7 @@ namespace BririVio
                     {
                         WXM_R_Feiyong.Visibility = ViewStates.Visible;
                         WXXM_One.Visibility = ViewStates.Visible;
-                        DataSet ds3 = fuwu.GetRepairItem2(ProductTypeSuffix);
-                        dt_Master_WXXM = ds3.Tables[0];
+                        dt_Master_WXXM = fuwu.GetRepairItem2(ProductTypeSuffix).Tables[0];
                         addColumns(dt_WXXM_One_spinner, dt_Master_WXXM, "DEPTH=1");
                         addColumns(dt_WXXM_Tow_spinner, dt_Master_WXXM, "DEPTH=2");
                         this.WXXM_One.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_WXXM_One_ItemSelected);
