@@ -137,9 +137,9 @@ namespace BririVio
                     childProductTypeName = itemInfo.ChildProductTypeName;
                     backAc(new string[] { "2", });//吐出显示
                 }
-                catch (Exception eee)//不行显示错误信息
+                catch (Exception ex)//不行显示错误信息
                 {
-                    backAc(new string[] { "3", eee.Message });
+                    backAc(new string[] { "3", ex.Message });
                 }
             },
             (object resoult) =>
@@ -203,9 +203,9 @@ namespace BririVio
                             troubleName = detail.TroubleName;
                             CreatItems(detail, MessageList, RI, RT);
                         }
-                        catch (Exception eee)
+                        catch (Exception ex)
                         {
-                            Toast.MakeText(this, eee.Message, ToastLength.Short).Show();
+                            Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
                         }
                     }
                 }
