@@ -897,25 +897,22 @@ namespace BririVio
         {
             if (detailID != null)
             {
-                var dtdkkkk = fuwu.GetItemInfo(dh);
-                DataDetail[] data = null;
-                data = dtdkkkk.DAQDetail;
-                foreach (var i in data)
+                foreach (var detail in fuwu.GetItemInfo(dh).DAQDetail)
                 {
-                    if (i.DetailID == detailID)
+                    if (detail.DetailID == detailID)
                     {
-                        NJTM.Text = i.InnerBarcode;
-                        WJTM.Text = i.OutterBarcode;
-                        JPJBH.Text = i.OldItem;
-                        XPJBH.Text = i.NewItem;
-                        PJTM.Text = i.ItemCode;
-                        WXXM = i.RepairItem;
-                        GZXX = i.Trouble;
-                        YSJ.Text = i.OldCompressorItem;
-                        YSJ_NEW.Text = i.NewCompressorItem;
-                        childProductTypeName = i.ChildProductTypeName;
-                        BZ.Text = i.Remark;
-                        switch (i.RepairInnerOrOutter)
+                        NJTM.Text = detail.InnerBarcode;
+                        WJTM.Text = detail.OutterBarcode;
+                        JPJBH.Text = detail.OldItem;
+                        XPJBH.Text = detail.NewItem;
+                        PJTM.Text = detail.ItemCode;
+                        WXXM = detail.RepairItem;
+                        GZXX = detail.Trouble;
+                        YSJ.Text = detail.OldCompressorItem;
+                        YSJ_NEW.Text = detail.NewCompressorItem;
+                        childProductTypeName = detail.ChildProductTypeName;
+                        BZ.Text = detail.Remark;
+                        switch (detail.RepairInnerOrOutter)
                         {
                             case "1":
                                 this.machineTypeGroup.Check(Resource.Id.repair_one);
@@ -927,46 +924,46 @@ namespace BririVio
                                 this.machineTypeGroup.Check(Resource.Id.repair_Three);
                                 break;
                         }
-                        if (System.IO.File.Exists(i.FilePath1.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath1.ToString()))
                         {
-                            bm1 = GetImage(i.FilePath1);
-                            Photoaddress[0] = i.FilePath1;
+                            bm1 = GetImage(detail.FilePath1);
+                            Photoaddress[0] = detail.FilePath1;
                             TP_one.SetImageBitmap(bm1);
                         }
-                        if (System.IO.File.Exists(i.FilePath2.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath2.ToString()))
                         {
-                            bm2 = GetImage(i.FilePath2);
-                            Photoaddress[1] = i.FilePath2;
+                            bm2 = GetImage(detail.FilePath2);
+                            Photoaddress[1] = detail.FilePath2;
                             TP_tow.SetImageBitmap(bm2);
                         }
-                        if (System.IO.File.Exists(i.FilePath3.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath3.ToString()))
                         {
-                            bm3 = GetImage(i.FilePath3);
-                            Photoaddress[2] = i.FilePath3;
+                            bm3 = GetImage(detail.FilePath3);
+                            Photoaddress[2] = detail.FilePath3;
                             TP_three.SetImageBitmap(bm3);
                         }
-                        if (System.IO.File.Exists(i.FilePath4.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath4.ToString()))
                         {
-                            bm4 = GetImage(i.FilePath4);
-                            Photoaddress[3] = i.FilePath4;
+                            bm4 = GetImage(detail.FilePath4);
+                            Photoaddress[3] = detail.FilePath4;
                             TP_four.SetImageBitmap(bm4);
                         }
-                        if (System.IO.File.Exists(i.FilePath5.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath5.ToString()))
                         {
-                            bm5 = GetImage(i.FilePath5);
-                            Photoaddress[4] = i.FilePath5;
+                            bm5 = GetImage(detail.FilePath5);
+                            Photoaddress[4] = detail.FilePath5;
                             TP_five.SetImageBitmap(bm5);
                         }
-                        if (System.IO.File.Exists(i.FilePath6.ToString()))
+                        if (System.IO.File.Exists(detail.FilePath6.ToString()))
                         {
-                            bm6 = GetImage(i.FilePath6);
-                            Photoaddress[5] = i.FilePath6;
+                            bm6 = GetImage(detail.FilePath6);
+                            Photoaddress[5] = detail.FilePath6;
                             TP_six.SetImageBitmap(bm6);
                         }
-                        Console.WriteLine(i.AudioLocalPath);
-                        if (System.IO.File.Exists(i.AudioLocalPath.ToString()))
+                        Console.WriteLine(detail.AudioLocalPath);
+                        if (System.IO.File.Exists(detail.AudioLocalPath.ToString()))
                         {
-                            mFilePath = i.AudioLocalPath;
+                            mFilePath = detail.AudioLocalPath;
                             btn_record.Text = "已录音，点击重录";
                         }
                     }
@@ -1180,8 +1177,7 @@ namespace BririVio
                     {
                         WXM_R_Feiyong.Visibility = ViewStates.Visible;
                         WXXM_One.Visibility = ViewStates.Visible;
-                        DataSet ds3 = fuwu.GetRepairItem2(ProductTypeSuffix);
-                        dt_Master_WXXM = ds3.Tables[0];
+                        dt_Master_WXXM = fuwu.GetRepairItem2(ProductTypeSuffix).Tables[0];
                         addColumns(dt_WXXM_One_spinner, dt_Master_WXXM, "DEPTH=1");
                         addColumns(dt_WXXM_Tow_spinner, dt_Master_WXXM, "DEPTH=2");
                         this.WXXM_One.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinner_WXXM_One_ItemSelected);
@@ -1595,63 +1591,63 @@ namespace BririVio
             {
                 if (dh_Save == dh && mPrefs.GetString("DetailId_Save", null) == DetailID)
                 {
-                    string s1 = mPrefs.GetString("s1_Save", null);
-                    if (s1 != null)
+                    string savedPhotoPath = mPrefs.GetString("s1_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
-                            Photoaddress[0] = s1;
-                            bm1 = GetImage(s1);
+                            Photoaddress[0] = savedPhotoPath;
+                            bm1 = GetImage(savedPhotoPath);
                             TP_one.SetImageBitmap(bm1);
                         }
                     }
-                    s1 = mPrefs.GetString("s2_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s2_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
-                            Photoaddress[1] = s1;
-                            bm2 = GetImage(s1);
+                            Photoaddress[1] = savedPhotoPath;
+                            bm2 = GetImage(savedPhotoPath);
                             TP_tow.SetImageBitmap(bm2);
                         }
                     }
-                    s1 = mPrefs.GetString("s3_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s3_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
-                            Photoaddress[2] = s1;
-                            bm3 = GetImage(s1);
+                            Photoaddress[2] = savedPhotoPath;
+                            bm3 = GetImage(savedPhotoPath);
                             TP_three.SetImageBitmap(bm3);
                         }
                     }
-                    s1 = mPrefs.GetString("s4_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s4_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
-                            Photoaddress[3] = s1;
-                            bm4 = GetImage(s1);
+                            Photoaddress[3] = savedPhotoPath;
+                            bm4 = GetImage(savedPhotoPath);
                             TP_four.SetImageBitmap(bm4);
                         }
                     }
-                    s1 = mPrefs.GetString("s5_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s5_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
-                            Photoaddress[4] = s1;
-                            bm5 = GetImage(s1);
+                            Photoaddress[4] = savedPhotoPath;
+                            bm5 = GetImage(savedPhotoPath);
                             TP_five.SetImageBitmap(bm5);
                         }
                     }
-                    s1 = mPrefs.GetString("s6_Save", null);
-                    if (s1 != null)
+                    savedPhotoPath = mPrefs.GetString("s6_Save", null);
+                    if (savedPhotoPath != null)
                     {
-                        if (System.IO.File.Exists(s1.ToString()))
+                        if (System.IO.File.Exists(savedPhotoPath))
                         {
-                            Photoaddress[5] = s1;
-                            bm6 = GetImage(s1);
+                            Photoaddress[5] = savedPhotoPath;
+                            bm6 = GetImage(savedPhotoPath);
                             TP_six.SetImageBitmap(bm6);
                         }
                     }
@@ -2494,8 +2490,8 @@ namespace BririVio
             //重设图片大小
             string path2 = path + "new";
             Bitmap bitmap = BitmapFactory.DecodeFile(path, options);
-            int numDince = GetImageRotate(path);
-            bitmap = GetImageBitmap(numDince, bitmap);
+            int degree = GetImageRotate(path);
+            bitmap = GetImageBitmap(degree, bitmap);
             bitmap = GetWaterBitmap(bitmap);
             using (MemoryStream ms = new MemoryStream())
             {
@@ -2514,8 +2510,7 @@ namespace BririVio
                 {
                     try
                     {
-                        Java.IO.File filee = new Java.IO.File(path);
-                        filee.Delete();
+                        new Java.IO.File(path).Delete();
                     }
                     catch (Exception ex)
                     {
@@ -2560,8 +2555,7 @@ namespace BririVio
                 be = 1;
             options.InSampleSize = be;
             //重设图片大小
-            Bitmap bitmapNew = BitmapFactory.DecodeFile(path, options);
-            return bitmapNew;
+            return BitmapFactory.DecodeFile(path, options);
         }
         /// <summary>
         /// 获取图片需要旋转的方向
@@ -2588,13 +2582,13 @@ namespace BririVio
                 {
                     switch (orientation)
                     {
-                        case 6:
+                        case ExifInterface.OrientationRotate90:
                             dedree = 90;
                             break;
-                        case 3:
+                        case ExifInterface.OrientationRotate180:
                             dedree = 180;
                             break;
-                        case 8:
+                        case ExifInterface.OrientationRotate270:
                             dedree = 270;
                             break;
                     }
@@ -2659,15 +2653,15 @@ namespace BririVio
                 textPaint.SetTypeface(font);
                 textPaint.TextAlign = Android.Graphics.Paint.Align.Left;
 
-                double gps_lenth = (double)bitmap.Width - System.DateTime.Now.ToString().Length;
-                string str1 = "";
+                double spaceCount = (double)bitmap.Width - System.DateTime.Now.ToString().Length;
+                string spaces = "";
 
-                for (int i3 = 0; i3 < gps_lenth; i3++)
+                for (int i3 = 0; i3 < spaceCount; i3++)
                 {
-                    str1 += " ";
+                    spaces += " ";
                 }
 
-                string Dizhi = System.DateTime.Now.ToString() + str1 + BaiDuAddress.baiDuAddress.Address + "";
+                string Dizhi = System.DateTime.Now.ToString() + spaces + BaiDuAddress.baiDuAddress.Address + "";
                 Android.Text.StaticLayout staticLayout = new Android.Text.StaticLayout(Dizhi,
                     textPaint,
                     bitmap.Width - 40,
