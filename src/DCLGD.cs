@@ -85,7 +85,7 @@ namespace BririVio
             }
             else
             {
-                mPrefs = GetSharedPreferences("DengLu", 0);
+                mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
                 //获取Preferences
                 userID = mPrefs.GetString("U_N", "");
                 token = mPrefs.GetString("U_T", "");

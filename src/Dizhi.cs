@@ -62,7 +62,7 @@ namespace BririVio
                     }
 
                     DispatchService fuwu = new DispatchService();
-                    mPrefs = GetSharedPreferences("DengLu", 0);
+                    mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
                     //获取Preferences
                     userID = mPrefs.GetString("U_N", "");
                     token = mPrefs.GetString("U_T", "");

@@ -47,7 +47,7 @@ namespace BririVio
 			BtWancheng.Click += delegate {
 				try{
 					DispatchService fuwu=new DispatchService();
-                    mPrefs = GetSharedPreferences("DengLu", 0);
+                    mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
                     userID = mPrefs.GetString("U_N", "");
                     token = mPrefs.GetString("U_T", "");
                     userID = jm.MD5Decrypt(userID, key);

@@ -62,7 +62,7 @@ namespace BririVio
 			}
 			else
 			{	//从[PreferencesName]读取一个[StringValue]返回
-				mPrefs = GetSharedPreferences("DengLu", 0);
+				mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
 				userID = mPrefs.GetString("U_N", "");
 				token = mPrefs.GetString("U_T", "");
 				userID = jm.MD5Decrypt(userID, key);
