@@ -89,7 +89,7 @@ namespace BririVio
 						string result =arg.Result;
 						if (result.IndexOf ("error") < 0) {					
 							Toast.MakeText (this, result, ToastLength.Short).Show ();
-							SetResult ((Result)(-1));
+							SetResult (Result.Ok);
 							Finish ();
 						} else {
 							toast.SetText(result);

@@ -68,7 +68,7 @@ namespace BririVio
 					string results = arg.Result;
 					if (results.IndexOf ("error") < 0) {
 						new Android.App.AlertDialog.Builder (this).SetMessage ("验证完成").SetPositiveButton ("确定", delegate(object obj, DialogClickEventArgs e) {
-							SetResult((Result)(-1));
+							SetResult(Result.Ok);
 							Finish ();
 						}).Show ();
 					} else {
