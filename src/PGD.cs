@@ -274,12 +274,12 @@ namespace BririVio
                         SetMessage(subitem.CustomerName + "\n" + subitem.customerPhone).
                         SetPositiveButton("电话", (obj, e) =>
                         {
-                            Intent intent = new Intent("android.intent.action.DIAL", Android.Net.Uri.Parse("tel:"+subitem.customerPhone));
+                            Intent intent = new Intent(Intent.ActionDial, Android.Net.Uri.Parse("tel:"+subitem.customerPhone));
                             this.StartActivity(intent);
                         }).
                         SetNeutralButton("短信", (obj, e) =>
                         {
-                            Intent intent = new Intent("android.intent.action.SENDTO", Android.Net.Uri.Parse("sms:"+subitem.customerPhone));
+                            Intent intent = new Intent(Intent.ActionSendto, Android.Net.Uri.Parse("sms:"+subitem.customerPhone));
                             this.StartActivity(intent);
                         }).
                         SetNegativeButton("取消", (obj, e) =>
