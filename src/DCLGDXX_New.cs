@@ -1103,7 +1103,7 @@ namespace BririVio
             }
             else
             {
-                dizhi = location.AddrStr.ToString();
+                dizhi = location.AddrStr;
                 Shen = location.Province;
                 Shi = location.City;
                 Quxian = location.District;

@@ -95,11 +95,11 @@ namespace BririVio
                     {
                         if (info.IndexOf("warning") >= 0)
                         {
-                            Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this).SetTitle("提示").SetMessage(info).SetNegativeButton("确定", (EventHandler<Android.Content.DialogClickEventArgs>)((object o, Android.Content.DialogClickEventArgs ea) =>
+                            Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this).SetTitle("提示").SetMessage(info).SetNegativeButton("确定", (object o, Android.Content.DialogClickEventArgs ea) =>
                             {
                                 this.SetResult(Android.App.Result.Ok);
                                 Finish();
-                            }));
+                            });
                             fragment = CardDialogFragment.newInstance(this, builder);
                             fragment.Show(FragmentManager.BeginTransaction(), fragment.Class.Name);
                         }

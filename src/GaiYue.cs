@@ -88,7 +88,7 @@ namespace BririVio
 				this.Finish();
 			};
 			BtGaiyue.Click += delegate {
-				if(string.IsNullOrWhiteSpace(Check_time.Text.ToString()) || string.IsNullOrWhiteSpace(YYEndTime.Text.ToString()) || string.IsNullOrWhiteSpace(YYStartTime.Text.ToString()))
+				if(string.IsNullOrWhiteSpace(Check_time.Text) || string.IsNullOrWhiteSpace(YYEndTime.Text) || string.IsNullOrWhiteSpace(YYStartTime.Text))
 			   {
 
 				   AlertDialog.Builder  dialog = new AlertDialog.Builder (this).SetTitle ("提醒").SetMessage ("请选择改约开始及结束时间").SetPositiveButton ("确定", delegate(object obj, DialogClickEventArgs e) {
@@ -97,7 +97,7 @@ namespace BririVio
                     return;
                 }
              
-                if (Convert.ToDateTime(YYEndTime.Text.ToString()) < Convert.ToDateTime(YYStartTime.Text.ToString()))
+                if (Convert.ToDateTime(YYEndTime.Text) < Convert.ToDateTime(YYStartTime.Text))
                 {
                     AlertDialog.Builder dialog = new AlertDialog.Builder(this).SetTitle("提醒").SetMessage("预约结束时间不能小于开始时间").SetPositiveButton("确定", delegate (object obj, DialogClickEventArgs e) {
                      
@@ -105,7 +105,7 @@ namespace BririVio
                     dialog.Show();
                     return;
                 }
-                if (string.IsNullOrWhiteSpace(EtGaiyue.Text.ToString()))
+                if (string.IsNullOrWhiteSpace(EtGaiyue.Text))
 			   {
 
                     AlertDialog.Builder dialog = new AlertDialog.Builder (this).SetTitle ("提醒").SetMessage ("改约原因不能为空").SetPositiveButton ("确定", delegate(object obj, DialogClickEventArgs e) {
@@ -120,7 +120,7 @@ namespace BririVio
                     string reason = EtGaiyue.Text;
                     DateTime appointmentFrom = Convert.ToDateTime(Check_time.Text + " " + YYStartTime.Text);
                     DateTime appointmentTo = Convert.ToDateTime (Check_time.Text + " " + YYEndTime.Text);
-                    fuwu.ChangeAppointItemDateAsync(dh, EtGaiyue.Text.ToString(), appointmentFrom, appointmentTo);
+                    fuwu.ChangeAppointItemDateAsync(dh, reason, appointmentFrom, appointmentTo);
                 }
                 catch (System.Exception)
                 {

@@ -53,14 +53,14 @@ namespace BririVio
 					RadioGroup RG=FindViewById<RadioGroup>(Resource.Id.radiogroup);
 					RadioButton btnr=FindViewById<RadioButton>(RG.CheckedRadioButtonId);
 					string sbtnr=btnr.Text;
-					if (string.IsNullOrWhiteSpace(ejjyy.Text.ToString()) && sbtnr.IndexOf("其他原因")>=0) {
+					if (string.IsNullOrWhiteSpace(ejjyy.Text) && sbtnr.IndexOf("其他原因")>=0) {
 						
 						toast.SetText("请输入拒绝原因");
 						toast.Show();
 						return;
 					}
 					if(sbtnr.IndexOf("其他原因")<0) remark=sbtnr;
-					if(sbtnr.IndexOf("其他原因")>=0) remark=ejjyy.Text.ToString();
+					if(sbtnr.IndexOf("其他原因")>=0) remark=ejjyy.Text;
 					DispatchService fuwu = new DispatchService ();
 					authcode = Intent.GetStringExtra ("authcode");
 					userID=Intent.GetStringExtra("userID");
