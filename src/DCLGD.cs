@@ -166,9 +166,7 @@ namespace BririVio
             }
             else
             {
-                ModifyImgData[] itmss = arg.Result;
-
-                ItemTest(Lin_dcl, itmss, "gy");
+                ItemTest(Lin_dcl, arg.Result, "gy");
             }
         }
 
@@ -432,9 +430,8 @@ namespace BririVio
                             return;
                         }
                         lastClick = Java.Lang.JavaSystem.CurrentTimeMillis();
-                        string str = subitem.ItemFullDisplay;
                         Intent intents = new Intent(this, typeof(DCLGDXX_New));
-                        intents.PutExtra("dh", str);
+                        intents.PutExtra("dh", subitem.ItemFullDisplay);
                         intents.PutExtra("WorkType", "DCLGD");
                         intents.PutExtra("authcode", this.authcode);
                         intents.PutExtra("userID", this.userID);

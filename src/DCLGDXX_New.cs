@@ -97,8 +97,7 @@ namespace BririVio
 
         protected override void OnCreate(Bundle bundle)
         {
-            WindowFeatures o = WindowFeatures.NoTitle;
-            RequestWindowFeature(o);
+            RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(bundle);
 
             // Create your application here
@@ -343,8 +342,7 @@ namespace BririVio
                                         }
                                         else
                                         {
-                                            string strUMPx = argx.Result;
-                                            toast.SetText(strUMPx);
+                                            toast.SetText(argx.Result);
                                             toast.Show();
                                         }
                                     };
@@ -388,8 +386,7 @@ namespace BririVio
                                     }
                                     else
                                     {
-                                        string strUMPx = argx.Result;
-                                        toast.SetText(strUMPx);
+                                        toast.SetText(argx.Result);
                                         toast.Show();
                                     }
                                 };

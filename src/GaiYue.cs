@@ -220,8 +220,7 @@ namespace BririVio
                             cal.Get(Java.Util.CalendarField.Month), cal.Get(Java.Util.CalendarField.DayOfMonth), null);
 
                     Java.Util.Date dt = new Java.Util.Date();
-                    long now = dt.Time-10000;
-                    datePicker.MinDate = now;
+                    datePicker.MinDate = dt.Time-10000;
 
                     int inType = (int)TouchView.InputType;  //backup the input type
                     TouchView.InputType = InputTypes.Null;  //disable soft input
@@ -242,9 +241,7 @@ namespace BririVio
 
                     }
                     );
-                    Dialog dialog1 = dialog.Create();
-
-                    dialog1.Show();
+                    dialog.Create().Show();
                 }
             }
             return true;

@@ -148,8 +148,7 @@ namespace BririVio
             {
                 if (arg.Error != null)
                     return;
-                ModifyImgData[] ModifyImgs = arg.Result;
-                PG_dxgtpgd_t.Text = ModifyImgs.Length.ToString();
+                PG_dxgtpgd_t.Text = arg.Result.Length.ToString();
             };
             fuwu.GetSplitItemsNumbersCompleted += (object sender, GetSplitItemsNumbersCompletedEventArgs arg) =>
             {

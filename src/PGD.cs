@@ -46,9 +46,7 @@ namespace BririVio
         #region 创建
         protected override void OnCreate(Bundle bundle)
         {
-            Android.Views.WindowFeatures featrue = Android.Views.WindowFeatures.NoTitle;
-            featrue = Android.Views.WindowFeatures.NoTitle;
-            RequestWindowFeature(featrue);
+            RequestWindowFeature(Android.Views.WindowFeatures.NoTitle);
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.PGD);
             InitView();

@@ -87,9 +87,7 @@ namespace BririVio
 				}
 				else
 				{
-					AssignItem[] result = arg.Result;
-
-					GetItem(result);
+					GetItem(arg.Result);
 					mag.Dismiss();
 				}
 
