@@ -943,7 +943,7 @@ namespace BririVio
             foreach (AssignItemDetail ao in item.Detail)
             {
                 J += 1;
-                ComplexUnitType context = ComplexUnitType.Dip;
+                ComplexUnitType dp = ComplexUnitType.Dip;
 
                 LinearLayout linearLayout = new LinearLayout(this);
                 linearLayout.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
@@ -955,11 +955,11 @@ namespace BririVio
                 LinearLayout.LayoutParams param1 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                 LinearLayout.LayoutParams param2 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 1.0f);
                 textView.Text = "产品型号" + (J > 0 ? J.ToString() : "") + ":";
-                textView.SetTextSize(context, 17);
+                textView.SetTextSize(dp, 17);
                 textView.SetTextColor(new Color(51, 51, 51));
                 textView2.Text = ao.ProductName;
                 textView2.LayoutParameters = param2;
-                textView2.SetTextSize(context, 17);
+                textView2.SetTextSize(dp, 17);
                 textView2.SetTextColor(new Color(153, 153, 153));
                 R_Layout.AddView(textView, param1);
                 linearLayout.AddView(textView2);
@@ -967,19 +967,19 @@ namespace BririVio
                 TextView number = new TextView(this);
                 LinearLayout.LayoutParams param3 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 5f);
                 LinearLayout linearLayout3 = new LinearLayout(this);
-                RelativeLayout linearLayout4 = new RelativeLayout(this);
+                RelativeLayout relativeLayout = new RelativeLayout(this);
                 linearLayout3.LayoutParameters = param3;
-                linearLayout4.LayoutParameters = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.MatchParent, RelativeLayout.LayoutParams.MatchParent);
-                RelativeLayout.LayoutParams LinearLayout3_1 = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.WrapContent, RelativeLayout.LayoutParams.WrapContent);
-                LinearLayout3_1.AddRule(LayoutRules.CenterInParent);
+                relativeLayout.LayoutParameters = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.MatchParent, RelativeLayout.LayoutParams.MatchParent);
+                RelativeLayout.LayoutParams numberParam = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.WrapContent, RelativeLayout.LayoutParams.WrapContent);
+                numberParam.AddRule(LayoutRules.CenterInParent);
 
                 param3.SetMargins(10, 0, 0, 0);
-                number.LayoutParameters = LinearLayout3_1;
+                number.LayoutParameters = numberParam;
                 number.Text = "x" + ao.Quantity.ToString();
-                linearLayout4.AddView(number);
-                linearLayout3.AddView(linearLayout4);
+                relativeLayout.AddView(number);
+                linearLayout3.AddView(relativeLayout);
 
-                number.SetTextSize(context, 17);
+                number.SetTextSize(dp, 17);
                 number.SetTextColor(new Color(153, 153, 153));
                 linearLayout.AddView(linearLayout3);
                 R_Layout.AddView(linearLayout);
