@@ -360,7 +360,7 @@ namespace BririVio
                         {
                             string strBarcode = null;
                             strBarcode = machinePassword.Substring(0, machinePassword.IndexOf(","));//截取出现有运转码的码机条码
-                            int isNoHaveInnerMachine = -1;
+                            int machineIndex = -1;
                             string aitemDetilID = null;
                             foreach (var itemDAQ in aitem.DAQDetail)
                             {
@@ -368,12 +368,12 @@ namespace BririVio
                                 {
                                     if (itemDAQ.MachineInfoDetail[i].Barcode == strBarcode)
                                     {
-                                        isNoHaveInnerMachine = i;
+                                        machineIndex = i;
                                         aitemDetilID = itemDAQ.DetailID;
                                     }
                                 }
                             }
-                            if (isNoHaveInnerMachine >= 0)
+                            if (machineIndex >= 0)
                             {
                                 DispatchService fuwuUMP = new DispatchService();
                                 fuwuUMP.CredentialSoapHeaderValue = header;
