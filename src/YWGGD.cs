@@ -171,33 +171,33 @@ namespace BririVio
 				liniv.AddView(rli);
 				Lin_sub.AddView(liniv);//Lin_sub={liniv[rli[iv]]}
 
-				TextView tvOrderInfo_CityAndStreet = new TextView(this);
-				TextView tvOrderInfo_Adress = new TextView(this);
-				TextView tvOrderInfo_Time = new TextView(this);
+				TextView tvOrderInfo_City = new TextView(this);
+				TextView tvOrderInfo_Town = new TextView(this);
+				TextView tvOrderInfo_Address = new TextView(this);
 				LinearLayout Lin_tv = new LinearLayout(this); //Lin_tv动态布局
 				LinearLayout Lin_sum1 = new LinearLayout(this);
 				LinearLayout.LayoutParams Lin_sumpar = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.WrapContent, 1);
 				Lin_sumpar.SetMargins(10, 0, 0, 0); //Lin_tv设置边距
 				Lin_tv.LayoutParameters = Lin_sumpar;//设置布局参数
-				Lin_tv.Orientation = Orientation.Vertical;//Lin_tv[(Lin_sum1[tvOrderInfo_CityAndStreet]),tvOrderInfo_Adress]
+				Lin_tv.Orientation = Orientation.Vertical;//Lin_tv[(Lin_sum1[tvOrderInfo_City]),tvOrderInfo_Town]
 				Lin_sum1.Orientation = Orientation.Horizontal;
 				Lin_sum1.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.WrapContent);
-				tvOrderInfo_CityAndStreet.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);//tvOrderInfo_CityAndStreet设置参数
-				tvOrderInfo_CityAndStreet.SetTextSize(Android.Util.ComplexUnitType.Dip, 17f);
-				tvOrderInfo_CityAndStreet.Text = subitem.City;
-				Lin_sum1.AddView(tvOrderInfo_CityAndStreet); //Lin_sum1={tvOrderInfo_CityAndStreet[City]}
-				var adressPar = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);
-				adressPar.SetMargins(10, 0, 0, 0);
-				tvOrderInfo_Adress.LayoutParameters = adressPar;
-				tvOrderInfo_Adress.SetTextSize(Android.Util.ComplexUnitType.Dip, 17f);
-				tvOrderInfo_Adress.Text = subitem.Town;
-				Lin_sum1.AddView(tvOrderInfo_Adress);//Lin_sum1={tvOrderInfo_CityAndStreet,tvOrderInfo_Adress[Town]}
-				Lin_tv.AddView(Lin_sum1);//Lin_tv={{tvOrderInfo_CityAndStreet,tvOrderInfo_Adress}}
-				tvOrderInfo_Time.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.WrapContent);
-				tvOrderInfo_Time.SetTextSize(Android.Util.ComplexUnitType.Dip, 17f);
-				tvOrderInfo_Time.Text = subitem.InstallAddress;
-				Lin_tv.AddView(tvOrderInfo_Time);//Lin_tv={{tvOrderInfo_CityAndStreet,tvOrderInfo_Adress},{tvOrderInfo_Time[address]}}
-				Lin_sub.AddView(Lin_tv);//Lin_sub={liniv[rli[iv]],{{tvOrderInfo_CityAndStreet,tvOrderInfo_Adress},{tvOrderInfo_Time}}}
+				tvOrderInfo_City.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);//tvOrderInfo_City设置参数
+				tvOrderInfo_City.SetTextSize(Android.Util.ComplexUnitType.Dip, 17f);
+				tvOrderInfo_City.Text = subitem.City;
+				Lin_sum1.AddView(tvOrderInfo_City); //Lin_sum1={tvOrderInfo_City[City]}
+				var townPar = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);
+				townPar.SetMargins(10, 0, 0, 0);
+				tvOrderInfo_Town.LayoutParameters = townPar;
+				tvOrderInfo_Town.SetTextSize(Android.Util.ComplexUnitType.Dip, 17f);
+				tvOrderInfo_Town.Text = subitem.Town;
+				Lin_sum1.AddView(tvOrderInfo_Town);//Lin_sum1={tvOrderInfo_City,tvOrderInfo_Town[Town]}
+				Lin_tv.AddView(Lin_sum1);//Lin_tv={{tvOrderInfo_City,tvOrderInfo_Town}}
+				tvOrderInfo_Address.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.WrapContent);
+				tvOrderInfo_Address.SetTextSize(Android.Util.ComplexUnitType.Dip, 17f);
+				tvOrderInfo_Address.Text = subitem.InstallAddress;
+				Lin_tv.AddView(tvOrderInfo_Address);//Lin_tv={{tvOrderInfo_City,tvOrderInfo_Town},{tvOrderInfo_Address[address]}}
+				Lin_sub.AddView(Lin_tv);//Lin_sub={liniv[rli[iv]],{{tvOrderInfo_City,tvOrderInfo_Town},{tvOrderInfo_Address}}}
 				TextView tv_time = new TextView(this);
 				tv_time.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.WrapContent, 3);
 				tv_time.SetTextSize(Android.Util.ComplexUnitType.Dip, 17f);
@@ -207,7 +207,7 @@ namespace BririVio
 					date = (DateTime)subitem.AssignTime;
 					tv_time.Text = date.Day.ToString() + "-" + date.Month.ToString() + "\n" + date.TimeOfDay.ToString().Substring(0, 5);
 				}
-				Lin_sub.AddView(tv_time);   //Lin_sub={liniv[rli[iv]],Lin_tv[{tvOrderInfo_CityAndStreet,tvOrderInfo_Adress},{tvOrderInfo_Time}],tv_time[TimeOfDay]}
+				Lin_sub.AddView(tv_time);   //Lin_sub={liniv[rli[iv]],Lin_tv[{tvOrderInfo_City,tvOrderInfo_Town},{tvOrderInfo_Address}],tv_time[TimeOfDay]}
 				TextView tv_line = new TextView(this);
 				LinearLayout.LayoutParams line_sumpar = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.WrapContent);
 				line_sumpar.SetMargins(0, 10, 0, 10);
@@ -233,7 +233,7 @@ namespace BririVio
 					}
 				}
 
-				Lin_dcl.AddView(Lin_sub);//Lin_dcl={Lin_sub[liniv[rli[iv]],Lin_tv[{tvOrderInfo_CityAndStreet,tvOrderInfo_Adress},{tvOrderInfo_Time}],tv_time[TimeOfDay]]}
+				Lin_dcl.AddView(Lin_sub);//Lin_dcl={Lin_sub[liniv[rli[iv]],Lin_tv[{tvOrderInfo_City,tvOrderInfo_Town},{tvOrderInfo_Address}],tv_time[TimeOfDay]]}
 			}
 		}
 	}
