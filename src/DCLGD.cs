@@ -190,8 +190,8 @@ namespace BririVio
 
         private void ItemTest(LinearLayout Master, ModifyImgData[] aitem, string itemCheckType)
         {
-            int Year = 0;
-            int yearText = 0;
+            int headerDay = 0;
+            int orderDay = 0;
             int month = 0;
 
             if (Master.ChildCount > 0)
@@ -298,17 +298,17 @@ namespace BririVio
                 lp_line.SetMargins(0, 10, 0, 10);
                 line.LayoutParameters = lp_line;
                 line.SetBackgroundColor(Color.Gray);
-                yearText = nowTime.DayOfYear;
+                orderDay = nowTime.DayOfYear;
 
-                if (Year == 0)
+                if (headerDay == 0)
                 {
-                    Year = nowTime.DayOfYear;
+                    headerDay = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }
-                else if (Year < yearText)
+                else if (headerDay < orderDay)
                 {
-                    Year = nowTime.DayOfYear;
+                    headerDay = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }
@@ -322,8 +322,8 @@ namespace BririVio
 
         private void ItemTest(LinearLayout Master, AssignItem[] aitem, string itemCheckType)
         {
-            int Year = 0;
-            int yearText = 0;
+            int headerDay = 0;
+            int orderDay = 0;
             int month = 0;
 
             if (Master.ChildCount > 0)
@@ -450,17 +450,17 @@ namespace BririVio
                 lp_line.SetMargins(0, 10, 0, 10);
                 line.LayoutParameters = lp_line;
                 line.SetBackgroundColor(Color.Gray);
-                yearText = nowTime.DayOfYear;
+                orderDay = nowTime.DayOfYear;
 
-                if (Year == 0)
+                if (headerDay == 0)
                 {
-                    Year = nowTime.DayOfYear;
+                    headerDay = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }
-                else if (Year != yearText)
+                else if (headerDay != orderDay)
                 {
-                    Year = nowTime.DayOfYear;
+                    headerDay = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }

@@ -109,8 +109,8 @@ namespace BririVio
 		{
 
 			Lin_dcl = FindViewById<LinearLayout>(Resource.Id.Lin_dcl);
-			int isFirst = 0;
-			int istitle = 0;
+			int headerDay = 0;
+			int orderDay = 0;
 			foreach (AssignItem subitem in item)
 			{
 				LinearLayout Lin_sub = new LinearLayout(this);//Lin_sub动态布局
@@ -213,20 +213,20 @@ namespace BririVio
 				line_sumpar.SetMargins(0, 10, 0, 10);
 				tv_line.LayoutParameters = line_sumpar;
 				tv_line.SetBackgroundColor(Android.Graphics.Color.Gray);
-				istitle = date.DayOfYear;
+				orderDay = date.DayOfYear;
 
-				if (isFirst == 0)
+				if (headerDay == 0)
 				{
-					isFirst = date.DayOfYear;
+					headerDay = date.DayOfYear;
 					tv_line.Text = date.Month.ToString() + "月" + date.Day.ToString() + "日";
 					Lin_dcl.AddView(tv_line);
 					lin_subpa.SetMargins(0, 0, 0, 0);
 				}
 				else
 				{
-					if (isFirst != istitle)
+					if (headerDay != orderDay)
 					{
-						isFirst = date.DayOfYear;
+						headerDay = date.DayOfYear;
 						tv_line.Text = date.Month.ToString() + "月" + date.Day.ToString() + "日";
 						Lin_dcl.AddView(tv_line);
 						lin_subpa.SetMargins(0, 0, 0, 0);
