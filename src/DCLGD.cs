@@ -242,10 +242,10 @@ namespace BririVio
                 yuan.AddView(address);
 
                 View xian = new View(this);
-                LinearLayout.LayoutParams dp = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 1);
-                dp.SetMargins(10, 0, 10, 0);
+                LinearLayout.LayoutParams xian_lp = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 1);
+                xian_lp.SetMargins(10, 0, 10, 0);
 
-                xian.LayoutParameters = dp;
+                xian.LayoutParameters = xian_lp;
                 xian.SetBackgroundColor(new Color(102, 102, 102));
 
 
@@ -392,10 +392,10 @@ namespace BririVio
                 yuan.AddView(address);
 
                 View xian = new View(this);
-                LinearLayout.LayoutParams dp = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 1);
-                dp.SetMargins(10, 0, 10, 0);
+                LinearLayout.LayoutParams xian_lp = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 1);
+                xian_lp.SetMargins(10, 0, 10, 0);
 
-                xian.LayoutParameters = dp;
+                xian.LayoutParameters = xian_lp;
                 xian.SetBackgroundColor(new Color(102, 102, 102));
 
 
