@@ -229,15 +229,15 @@ namespace BririVio
 
         void PG_KJMM_Click(object sender, EventArgs e)
         {
-            EditText inputServer = new EditText(this);
+            EditText inputBarcode = new EditText(this);
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
             builder.SetTitle("请输入条码")
             .SetIcon(Android.Resource.Drawable.IcDialogInfo)
-            .SetView(inputServer).SetNegativeButton("取消", delegate { });
+            .SetView(inputBarcode).SetNegativeButton("取消", delegate { });
 
             builder.SetPositiveButton("获取开机密码", delegate
             {
-                fuwu.GetMachinePasswordInfoAsync(inputServer.Text);
+                fuwu.GetMachinePasswordInfoAsync(inputBarcode.Text);
             });
 
             mFragTransaction = FragmentManager.BeginTransaction();
