@@ -136,24 +136,24 @@ namespace BririVio
         public void OnReceiveLocation(BDLocation location)
         {
             Button dk_dy = FindViewById<Button>(Resource.Id.dk_dy);
-            TextView dizhi = FindViewById<TextView>(Resource.Id.dizhi_text);
+            TextView dizhi_text = FindViewById<TextView>(Resource.Id.dizhi_text);
             if (string.IsNullOrWhiteSpace(location.AddrStr))
             {
                 GPS_Time++;
                 if (GPS_Time >= 5)
                 {
-                    dizhi.Text = "网络无连接，当前经度:" + location.Longitude + "纬度:" + location.Latitude;
+                    dizhi_text.Text = "网络无连接，当前经度:" + location.Longitude + "纬度:" + location.Latitude;
                     position.Latitude = location.Latitude;
                     position.Longitude = location.Longitude;
-                    this.dizhi = dizhi.Text;
+                    this.dizhi = dizhi_text.Text;
                     dk_dy.Visibility = ViewStates.Visible;
                     mLocationClient.Stop();
                 }
             }
             else
             {
-                dizhi.Text = location.AddrStr;
-                this.dizhi = dizhi.Text;
+                dizhi_text.Text = location.AddrStr;
+                this.dizhi = dizhi_text.Text;
                 position.Address = location.AddrStr;
                 position.City = location.City;
                 position.Country = location.Country;
