@@ -51,16 +51,16 @@ namespace BririVio
 			BtQuding.Click += delegate {
 				try{
 					RadioGroup RG=FindViewById<RadioGroup>(Resource.Id.radiogroup);
-					RadioButton btnr=FindViewById<RadioButton>(RG.CheckedRadioButtonId);
-					string sbtnr=btnr.Text;
-					if (string.IsNullOrWhiteSpace(ejjyy.Text) && sbtnr.IndexOf("其他原因")>=0) {
+					RadioButton checkedButton=FindViewById<RadioButton>(RG.CheckedRadioButtonId);
+					string checkedReason=checkedButton.Text;
+					if (string.IsNullOrWhiteSpace(ejjyy.Text) && checkedReason.IndexOf("其他原因")>=0) {
 						
 						toast.SetText("请输入拒绝原因");
 						toast.Show();
 						return;
 					}
-					if(sbtnr.IndexOf("其他原因")<0) remark=sbtnr;
-					if(sbtnr.IndexOf("其他原因")>=0) remark=ejjyy.Text;
+					if(checkedReason.IndexOf("其他原因")<0) remark=checkedReason;
+					if(checkedReason.IndexOf("其他原因")>=0) remark=ejjyy.Text;
 					DispatchService fuwu = new DispatchService ();
 					authcode = Intent.GetStringExtra ("authcode");
 					userID=Intent.GetStringExtra("userID");
