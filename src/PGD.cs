@@ -412,21 +412,21 @@ namespace BririVio
                Lin_del_Child.AddView(v1_copy);
 
                //接收拒绝
-               Button Txt_true = new Button(this);
-               Button Txt_false = new Button(this);
+               Button Btn_accept = new Button(this);
+               Button Btn_refuse = new Button(this);
 
                LinearLayout Lin4 = new LinearLayout(this);
                Lin4.LayoutParameters = Lin1Layout;
                Lin4.Orientation = Android.Widget.Orientation.Horizontal;
 
                LinearLayout.LayoutParams true_false_Layout = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent, 1);
-               Txt_true.LayoutParameters = true_false_Layout;
-               Txt_false.LayoutParameters = true_false_Layout;
+               Btn_accept.LayoutParameters = true_false_Layout;
+               Btn_refuse.LayoutParameters = true_false_Layout;
 
 
-               Txt_false.Text = "拒绝";
-               Txt_true.Text = "接收";
-               Txt_true.Click += delegate
+               Btn_refuse.Text = "拒绝";
+               Btn_accept.Text = "接收";
+               Btn_accept.Click += delegate
                {
                    try
                    {
@@ -485,7 +485,7 @@ namespace BririVio
                    }
                };
 
-               Txt_false.Click += delegate
+               Btn_refuse.Click += delegate
                {
                    try
                    {
@@ -505,8 +505,8 @@ namespace BririVio
                };
 
 
-               Lin4.AddView(Txt_true);
-               Lin4.AddView(Txt_false);
+               Lin4.AddView(Btn_accept);
+               Lin4.AddView(Btn_refuse);
                Lin_del_Child.AddView(Lin4);
                dic.Add(subitem.ItemFullDisplay, Lin_del_Child);
 
@@ -579,16 +579,16 @@ namespace BririVio
             Lin_true_false_Layout.AddRule(LayoutRules.Below, Txt_Info.Id);
             Rel_master.AddView(Lin_true_false, Lin_true_false_Layout);
 
-            Button Txt_true = new Button(this);
+            Button Btn_accept = new Button(this);
             LinearLayout.LayoutParams true_false_Layout = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent,1);
-            Txt_true.LayoutParameters = true_false_Layout;
-            Txt_true.Text ="接收";
-            Txt_true.Id = 7;
-            Lin_true_false.AddView(Txt_true);
+            Btn_accept.LayoutParameters = true_false_Layout;
+            Btn_accept.Text ="接收";
+            Btn_accept.Id = 7;
+            Lin_true_false.AddView(Btn_accept);
 
-            Button Txt_false = new Button(this);
-            Txt_false.Text = "拒绝";
-            Lin_true_false.AddView(Txt_false,true_false_Layout);
+            Button Btn_refuse = new Button(this);
+            Btn_refuse.Text = "拒绝";
+            Lin_true_false.AddView(Btn_refuse,true_false_Layout);
             Master.AddView(Rel_master);
         }
 
