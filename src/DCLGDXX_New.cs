@@ -399,9 +399,9 @@ namespace BririVio
                         GUID = aitem.GUID;
 
                         ISharedPreferences mPrefs_GUID = this.GetSharedPreferences("New", FileCreationMode.Private);
-                        ISharedPreferencesEditor _GUID = mPrefs_GUID.Edit();
-                        _GUID.PutString("GUID", GUID);
-                        _GUID.Commit();
+                        ISharedPreferencesEditor editor_GUID = mPrefs_GUID.Edit();
+                        editor_GUID.PutString("GUID", GUID);
+                        editor_GUID.Commit();
 
                         if (isAssistant)
                         {
@@ -1019,11 +1019,11 @@ namespace BririVio
         {
             base.OnPause();
             ISharedPreferences spre = this.GetSharedPreferences("New", FileCreationMode.Private);
-            string t = jm.MD5Encrypt(dh, key);
-            string p = jm.MD5Encrypt(WorkType, key);
+            string encryptedDh = jm.MD5Encrypt(dh, key);
+            string encryptedWorkType = jm.MD5Encrypt(WorkType, key);
             ISharedPreferencesEditor editor = spre.Edit();
-            editor.PutString("D_H", t);
-            editor.PutString("D_W", p);
+            editor.PutString("D_H", encryptedDh);
+            editor.PutString("D_W", encryptedWorkType);
             editor.Commit();
         }
 
