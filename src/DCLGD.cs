@@ -85,7 +85,7 @@ namespace BririVio
             }
             else
             {
-                mPrefs = GetSharedPreferences("DengLu", 0);
+                mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
                 //获取Preferences
                 userID = mPrefs.GetString("U_N", "");
                 token = mPrefs.GetString("U_T", "");
@@ -166,9 +166,7 @@ namespace BririVio
             }
             else
             {
-                ModifyImgData[] itmss = arg.Result;
-
-                ItemTest(Lin_dcl, itmss, "gy");
+                ItemTest(Lin_dcl, arg.Result, "gy");
             }
         }
 
@@ -192,8 +190,8 @@ namespace BririVio
 
         private void ItemTest(LinearLayout Master, ModifyImgData[] aitem, string itemCheckType)
         {
-            int Year = 0;
-            int yearText = 0;
+            int headerDay = 0;
+            int orderDay = 0;
             int month = 0;
 
             if (Master.ChildCount > 0)
@@ -244,10 +242,10 @@ namespace BririVio
                 yuan.AddView(address);
 
                 View xian = new View(this);
-                LinearLayout.LayoutParams dp = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 1);
-                dp.SetMargins(10, 0, 10, 0);
+                LinearLayout.LayoutParams xian_lp = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 1);
+                xian_lp.SetMargins(10, 0, 10, 0);
 
-                xian.LayoutParameters = dp;
+                xian.LayoutParameters = xian_lp;
                 xian.SetBackgroundColor(new Color(102, 102, 102));
 
 
@@ -300,17 +298,17 @@ namespace BririVio
                 lp_line.SetMargins(0, 10, 0, 10);
                 line.LayoutParameters = lp_line;
                 line.SetBackgroundColor(Color.Gray);
-                yearText = nowTime.DayOfYear;
+                orderDay = nowTime.DayOfYear;
 
-                if (Year == 0)
+                if (headerDay == 0)
                 {
-                    Year = nowTime.DayOfYear;
+                    headerDay = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }
-                else if (Year < yearText)
+                else if (headerDay < orderDay)
                 {
-                    Year = nowTime.DayOfYear;
+                    headerDay = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }
@@ -324,8 +322,8 @@ namespace BririVio
 
         private void ItemTest(LinearLayout Master, AssignItem[] aitem, string itemCheckType)
         {
-            int Year = 0;
-            int yearText = 0;
+            int headerDay = 0;
+            int orderDay = 0;
             int month = 0;
 
             if (Master.ChildCount > 0)
@@ -394,10 +392,10 @@ namespace BririVio
                 yuan.AddView(address);
 
                 View xian = new View(this);
-                LinearLayout.LayoutParams dp = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 1);
-                dp.SetMargins(10, 0, 10, 0);
+                LinearLayout.LayoutParams xian_lp = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 1);
+                xian_lp.SetMargins(10, 0, 10, 0);
 
-                xian.LayoutParameters = dp;
+                xian.LayoutParameters = xian_lp;
                 xian.SetBackgroundColor(new Color(102, 102, 102));
 
 
@@ -432,9 +430,8 @@ namespace BririVio
                             return;
                         }
                         lastClick = Java.Lang.JavaSystem.CurrentTimeMillis();
-                        string str = subitem.ItemFullDisplay;
                         Intent intents = new Intent(this, typeof(DCLGDXX_New));
-                        intents.PutExtra("dh", str);
+                        intents.PutExtra("dh", subitem.ItemFullDisplay);
                         intents.PutExtra("WorkType", "DCLGD");
                         intents.PutExtra("authcode", this.authcode);
                         intents.PutExtra("userID", this.userID);
@@ -453,17 +450,17 @@ namespace BririVio
                 lp_line.SetMargins(0, 10, 0, 10);
                 line.LayoutParameters = lp_line;
                 line.SetBackgroundColor(Color.Gray);
-                yearText = nowTime.DayOfYear;
+                orderDay = nowTime.DayOfYear;
 
-                if (Year == 0)
+                if (headerDay == 0)
                 {
-                    Year = nowTime.DayOfYear;
+                    headerDay = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }
-                else if (Year != yearText)
+                else if (headerDay != orderDay)
                 {
-                    Year = nowTime.DayOfYear;
+                    headerDay = nowTime.DayOfYear;
                     line.Text = nowTime.Month.ToString() + "月" + nowTime.Day.ToString() + "日";
                     Master.AddView(line);
                 }

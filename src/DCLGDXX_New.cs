@@ -97,8 +97,7 @@ namespace BririVio
 
         protected override void OnCreate(Bundle bundle)
         {
-            WindowFeatures o = WindowFeatures.NoTitle;
-            RequestWindowFeature(o);
+            RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(bundle);
 
             // Create your application here
@@ -343,8 +342,7 @@ namespace BririVio
                                         }
                                         else
                                         {
-                                            string strUMPx = argx.Result;
-                                            toast.SetText(strUMPx);
+                                            toast.SetText(argx.Result);
                                             toast.Show();
                                         }
                                     };
@@ -362,7 +360,7 @@ namespace BririVio
                         {
                             string strBarcode = null;
                             strBarcode = machinePassword.Substring(0, machinePassword.IndexOf(","));//截取出现有运转码的码机条码
-                            int isNoHaveInnerMachine = -1;
+                            int machineIndex = -1;
                             string aitemDetilID = null;
                             foreach (var itemDAQ in aitem.DAQDetail)
                             {
@@ -370,12 +368,12 @@ namespace BririVio
                                 {
                                     if (itemDAQ.MachineInfoDetail[i].Barcode == strBarcode)
                                     {
-                                        isNoHaveInnerMachine = i;
+                                        machineIndex = i;
                                         aitemDetilID = itemDAQ.DetailID;
                                     }
                                 }
                             }
-                            if (isNoHaveInnerMachine >= 0)
+                            if (machineIndex >= 0)
                             {
                                 DispatchService fuwuUMP = new DispatchService();
                                 fuwuUMP.CredentialSoapHeaderValue = header;
@@ -388,8 +386,7 @@ namespace BririVio
                                     }
                                     else
                                     {
-                                        string strUMPx = argx.Result;
-                                        toast.SetText(strUMPx);
+                                        toast.SetText(argx.Result);
                                         toast.Show();
                                     }
                                 };
@@ -402,9 +399,9 @@ namespace BririVio
                         GUID = aitem.GUID;
 
                         ISharedPreferences mPrefs_GUID = this.GetSharedPreferences("New", FileCreationMode.Private);
-                        ISharedPreferencesEditor _GUID = mPrefs_GUID.Edit();
-                        _GUID.PutString("GUID", GUID);
-                        _GUID.Commit();
+                        ISharedPreferencesEditor editor_GUID = mPrefs_GUID.Edit();
+                        editor_GUID.PutString("GUID", GUID);
+                        editor_GUID.Commit();
 
                         if (isAssistant)
                         {
@@ -946,7 +943,7 @@ namespace BririVio
             foreach (AssignItemDetail ao in item.Detail)
             {
                 J += 1;
-                ComplexUnitType context = ComplexUnitType.Dip;
+                ComplexUnitType dp = ComplexUnitType.Dip;
 
                 LinearLayout linearLayout = new LinearLayout(this);
                 linearLayout.LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
@@ -958,11 +955,11 @@ namespace BririVio
                 LinearLayout.LayoutParams param1 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                 LinearLayout.LayoutParams param2 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 1.0f);
                 textView.Text = "产品型号" + (J > 0 ? J.ToString() : "") + ":";
-                textView.SetTextSize(context, 17);
+                textView.SetTextSize(dp, 17);
                 textView.SetTextColor(new Color(51, 51, 51));
                 textView2.Text = ao.ProductName;
                 textView2.LayoutParameters = param2;
-                textView2.SetTextSize(context, 17);
+                textView2.SetTextSize(dp, 17);
                 textView2.SetTextColor(new Color(153, 153, 153));
                 R_Layout.AddView(textView, param1);
                 linearLayout.AddView(textView2);
@@ -970,19 +967,19 @@ namespace BririVio
                 TextView number = new TextView(this);
                 LinearLayout.LayoutParams param3 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent, 5f);
                 LinearLayout linearLayout3 = new LinearLayout(this);
-                RelativeLayout linearLayout4 = new RelativeLayout(this);
+                RelativeLayout relativeLayout = new RelativeLayout(this);
                 linearLayout3.LayoutParameters = param3;
-                linearLayout4.LayoutParameters = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.MatchParent, RelativeLayout.LayoutParams.MatchParent);
-                RelativeLayout.LayoutParams LinearLayout3_1 = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.WrapContent, RelativeLayout.LayoutParams.WrapContent);
-                LinearLayout3_1.AddRule(LayoutRules.CenterInParent);
+                relativeLayout.LayoutParameters = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.MatchParent, RelativeLayout.LayoutParams.MatchParent);
+                RelativeLayout.LayoutParams numberParam = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.WrapContent, RelativeLayout.LayoutParams.WrapContent);
+                numberParam.AddRule(LayoutRules.CenterInParent);
 
                 param3.SetMargins(10, 0, 0, 0);
-                number.LayoutParameters = LinearLayout3_1;
+                number.LayoutParameters = numberParam;
                 number.Text = "x" + ao.Quantity.ToString();
-                linearLayout4.AddView(number);
-                linearLayout3.AddView(linearLayout4);
+                relativeLayout.AddView(number);
+                linearLayout3.AddView(relativeLayout);
 
-                number.SetTextSize(context, 17);
+                number.SetTextSize(dp, 17);
                 number.SetTextColor(new Color(153, 153, 153));
                 linearLayout.AddView(linearLayout3);
                 R_Layout.AddView(linearLayout);
@@ -1022,11 +1019,11 @@ namespace BririVio
         {
             base.OnPause();
             ISharedPreferences spre = this.GetSharedPreferences("New", FileCreationMode.Private);
-            string t = jm.MD5Encrypt(dh, key);
-            string p = jm.MD5Encrypt(WorkType, key);
+            string encryptedDh = jm.MD5Encrypt(dh, key);
+            string encryptedWorkType = jm.MD5Encrypt(WorkType, key);
             ISharedPreferencesEditor editor = spre.Edit();
-            editor.PutString("D_H", t);
-            editor.PutString("D_W", p);
+            editor.PutString("D_H", encryptedDh);
+            editor.PutString("D_W", encryptedWorkType);
             editor.Commit();
         }
 
@@ -1103,7 +1100,7 @@ namespace BririVio
             }
             else
             {
-                dizhi = location.AddrStr.ToString();
+                dizhi = location.AddrStr;
                 Shen = location.Province;
                 Shi = location.City;
                 Quxian = location.District;

@@ -62,7 +62,7 @@ namespace BririVio
                     }
 
                     DispatchService fuwu = new DispatchService();
-                    mPrefs = GetSharedPreferences("DengLu", 0);
+                    mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
                     //获取Preferences
                     userID = mPrefs.GetString("U_N", "");
                     token = mPrefs.GetString("U_T", "");
@@ -95,11 +95,11 @@ namespace BririVio
                     {
                         if (info.IndexOf("warning") >= 0)
                         {
-                            Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this).SetTitle("提示").SetMessage(info).SetNegativeButton("确定", (EventHandler<Android.Content.DialogClickEventArgs>)((object o, Android.Content.DialogClickEventArgs ea) =>
+                            Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this).SetTitle("提示").SetMessage(info).SetNegativeButton("确定", (object o, Android.Content.DialogClickEventArgs ea) =>
                             {
                                 this.SetResult(Android.App.Result.Ok);
                                 Finish();
-                            }));
+                            });
                             fragment = CardDialogFragment.newInstance(this, builder);
                             fragment.Show(FragmentManager.BeginTransaction(), fragment.Class.Name);
                         }
@@ -136,24 +136,24 @@ namespace BririVio
         public void OnReceiveLocation(BDLocation location)
         {
             Button dk_dy = FindViewById<Button>(Resource.Id.dk_dy);
-            TextView dizhi = FindViewById<TextView>(Resource.Id.dizhi_text);
+            TextView dizhi_text = FindViewById<TextView>(Resource.Id.dizhi_text);
             if (string.IsNullOrWhiteSpace(location.AddrStr))
             {
                 GPS_Time++;
                 if (GPS_Time >= 5)
                 {
-                    dizhi.Text = "网络无连接，当前经度:" + location.Longitude + "纬度:" + location.Latitude;
+                    dizhi_text.Text = "网络无连接，当前经度:" + location.Longitude + "纬度:" + location.Latitude;
                     position.Latitude = location.Latitude;
                     position.Longitude = location.Longitude;
-                    this.dizhi = dizhi.Text;
+                    this.dizhi = dizhi_text.Text;
                     dk_dy.Visibility = ViewStates.Visible;
                     mLocationClient.Stop();
                 }
             }
             else
             {
-                dizhi.Text = location.AddrStr;
-                this.dizhi = dizhi.Text;
+                dizhi_text.Text = location.AddrStr;
+                this.dizhi = dizhi_text.Text;
                 position.Address = location.AddrStr;
                 position.City = location.City;
                 position.Country = location.Country;

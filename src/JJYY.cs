@@ -51,16 +51,16 @@ namespace BririVio
 			BtQuding.Click += delegate {
 				try{
 					RadioGroup RG=FindViewById<RadioGroup>(Resource.Id.radiogroup);
-					RadioButton btnr=FindViewById<RadioButton>(RG.CheckedRadioButtonId);
-					string sbtnr=btnr.Text;
-					if (string.IsNullOrWhiteSpace(ejjyy.Text.ToString()) && sbtnr.IndexOf("其他原因")>=0) {
+					RadioButton checkedButton=FindViewById<RadioButton>(RG.CheckedRadioButtonId);
+					string checkedReason=checkedButton.Text;
+					if (string.IsNullOrWhiteSpace(ejjyy.Text) && checkedReason.IndexOf("其他原因")>=0) {
 						
 						toast.SetText("请输入拒绝原因");
 						toast.Show();
 						return;
 					}
-					if(sbtnr.IndexOf("其他原因")<0) remark=sbtnr;
-					if(sbtnr.IndexOf("其他原因")>=0) remark=ejjyy.Text.ToString();
+					if(checkedReason.IndexOf("其他原因")<0) remark=checkedReason;
+					if(checkedReason.IndexOf("其他原因")>=0) remark=ejjyy.Text;
 					DispatchService fuwu = new DispatchService ();
 					authcode = Intent.GetStringExtra ("authcode");
 					userID=Intent.GetStringExtra("userID");
@@ -70,7 +70,7 @@ namespace BririVio
                         header.UserID = userID;
                         header.Token = token;
 					} else {
-                        mPrefs = GetSharedPreferences ("DengLu", 0);
+                        mPrefs = GetSharedPreferences ("DengLu", FileCreationMode.Private);
                         userID = mPrefs.GetString ("U_N", "");
                         token = mPrefs.GetString ("U_T", "");
 						userID = jm.MD5Decrypt (userID, key);
@@ -89,7 +89,7 @@ namespace BririVio
 						string result =arg.Result;
 						if (result.IndexOf ("error") < 0) {					
 							Toast.MakeText (this, result, ToastLength.Short).Show ();
-							SetResult ((Result)(-1));
+							SetResult (Result.Ok);
 							Finish ();
 						} else {
 							toast.SetText(result);

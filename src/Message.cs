@@ -47,7 +47,7 @@ namespace BririVio
 			BtWancheng.Click += delegate {
 				try{
 					DispatchService fuwu=new DispatchService();
-                    mPrefs = GetSharedPreferences("DengLu", 0);
+                    mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
                     userID = mPrefs.GetString("U_N", "");
                     token = mPrefs.GetString("U_T", "");
                     userID = jm.MD5Decrypt(userID, key);
@@ -68,7 +68,7 @@ namespace BririVio
 					string results = arg.Result;
 					if (results.IndexOf ("error") < 0) {
 						new Android.App.AlertDialog.Builder (this).SetMessage ("验证完成").SetPositiveButton ("确定", delegate(object obj, DialogClickEventArgs e) {
-							SetResult((Result)(-1));
+							SetResult(Result.Ok);
 							Finish ();
 						}).Show ();
 					} else {
