@@ -267,7 +267,7 @@ namespace BririVio
             try
             {
                 string unique_id = null;
-                string strPhoneNo = ((TextView)editText1).Text.ToString();
+                string strPhoneNo = editText1.Text;
                 var spinner_country = FindViewById<Spinner>(Resource.Id.spinner1);//sp选择下拉框
                 TelephonyManager telephonyManager = (TelephonyManager)GetSystemService(Context.TelephonyService);//获得手机的唯一编码
                 if (telephonyManager.DeviceId != null)
@@ -281,7 +281,7 @@ namespace BririVio
 
                 if ((strPhoneNo.Length >= 12 || !Regex.IsMatch(strPhoneNo, @"^1\d*$")) && strPhoneNo.Length > 0)
                 {
-                    BaseUser user = fuwu.LoginWithMobileInfo(((TextView)editText1).Text, ((TextView)editText2).Text, Banben, mobilemodel, null);//登录时带入机型版本号参数登录
+                    BaseUser user = fuwu.LoginWithMobileInfo(editText1.Text, editText2.Text, Banben, mobilemodel, null);//登录时带入机型版本号参数登录
                     if (user != null)
                     {
                         isForced = fuwu.ForcedUseJalsatoPhoneByIDorStore(user.UserID, user.StoreNo, mobilemodel);
@@ -311,8 +311,8 @@ namespace BririVio
                             string empId = jm.MD5Encrypt(user.EmpID, key);
                             string userName = jm.MD5Encrypt(user.UserName, key);
                             string storeName = jm.MD5Encrypt(user.StoreName, key);
-                            string username_text = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                            string password_text = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
+                            string username_text = jm.MD5Encrypt(editText1.Text, key);
+                            string password_text = check.Checked ? jm.MD5Encrypt(editText2.Text, key) : "";
                             string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                             string mobilephone = jm.MD5Encrypt(user.Mobile, key);
@@ -416,8 +416,8 @@ namespace BririVio
                                 string v4 = jm.MD5Encrypt(item.UserName, key);
                                 string v6 = jm.MD5Encrypt(item.StoreName, key);
 
-                                string v7 = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                                string v8 = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
+                                string v7 = jm.MD5Encrypt(editText1.Text, key);
+                                string v8 = check.Checked ? jm.MD5Encrypt(editText2.Text, key) : "";
                                 string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                                 string v10 = jm.MD5Encrypt(item.Mobile, key);
@@ -496,8 +496,8 @@ namespace BririVio
                             string v4 = jm.MD5Encrypt(item.UserName, key);
                             string v6 = jm.MD5Encrypt(item.StoreName, key);
 
-                            string v7 = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                            string v8 = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
+                            string v7 = jm.MD5Encrypt(editText1.Text, key);
+                            string v8 = check.Checked ? jm.MD5Encrypt(editText2.Text, key) : "";
                             string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                             string v10 = jm.MD5Encrypt(item.Mobile, key);
@@ -639,7 +639,7 @@ namespace BririVio
             FailTime = 0;
             Spinner Number = FindViewById<Spinner>(Resource.Id.spinner1);
             editText1 = FindViewById<EditText>(Resource.Id.dl_telphone_number);
-            string strPhoneNo = ((TextView)editText1).Text.ToString();
+            string strPhoneNo = editText1.Text;
             editText2 = FindViewById<EditText>(Resource.Id.dl_tel_password);
             RelativeLayout RL_SP = FindViewById<RelativeLayout>(Resource.Id.RL_spinner);
             RelativeLayout RL_ZH = FindViewById<RelativeLayout>(Resource.Id.RL_ZH);
