@@ -38,8 +38,8 @@ namespace BririVio
         Android.Content.ISharedPreferences sp;
         CheckBox check;
 
-        EditText editText1;
-        EditText editText2;
+        EditText accountEdit;
+        EditText passwordEdit;
 
         bool isValue;
 
@@ -57,7 +57,7 @@ namespace BririVio
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.login);
             string phonenumber = Intent.GetStringExtra("phone");
-            editText1 = FindViewById<EditText>(Resource.Id.dl_telphone_number);
+            accountEdit = FindViewById<EditText>(Resource.Id.dl_telphone_number);
 
             if ((int)Android.OS.Build.VERSION.SdkInt >= 26)
             {
@@ -90,10 +90,10 @@ namespace BririVio
                 StartActivity(i);
             };
 
-            editText2 = FindViewById<EditText>(Resource.Id.dl_tel_password);
+            passwordEdit = FindViewById<EditText>(Resource.Id.dl_tel_password);
             var loginButton = FindViewById<Button>(Resource.Id.button1);
             check = FindViewById<CheckBox>(Resource.Id.checkBox1);
-            editText1.AddTextChangedListener(this);
+            accountEdit.AddTextChangedListener(this);
 
             //读取账号密码
             sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
@@ -136,8 +136,8 @@ namespace BririVio
                         if (_judgeText.Equals("True") || _judgeText.Equals("False"))
                         {
                             check.Checked = _judgeText.Equals("True");
-                            editText1.Text = _userNameText;
-                            editText2.Text = check.Checked ? _passwordText : "";
+                            accountEdit.Text = _userNameText;
+                            passwordEdit.Text = check.Checked ? _passwordText : "";
                         }
                     }
                     else
@@ -175,14 +175,14 @@ namespace BririVio
                                 if (_judgeText.Equals("True"))
                                 {
                                     check.Checked = true;
-                                    editText1.Text = _userNameText;
-                                    editText2.Text = _passwordText;
+                                    accountEdit.Text = _userNameText;
+                                    passwordEdit.Text = _passwordText;
                                 }
                                 if (_judgeText.Equals("False"))
                                 {
                                     check.Checked = false;
-                                    editText1.Text = _userNameText;
-                                    editText2.Text = "";
+                                    accountEdit.Text = _userNameText;
+                                    passwordEdit.Text = "";
                                 }
                             }).SetCancelable(false);
                             ad1.Show();
@@ -193,14 +193,14 @@ namespace BririVio
                             if (_judgeText.Equals("True"))
                             {
                                 check.Checked = true;
-                                editText1.Text = _userNameText;
-                                editText2.Text = _passwordText;
+                                accountEdit.Text = _userNameText;
+                                passwordEdit.Text = _passwordText;
                             }
                             if (_judgeText.Equals("False"))
                             {
                                 check.Checked = false;
-                                editText1.Text = _userNameText;
-                                editText2.Text = "";
+                                accountEdit.Text = _userNameText;
+                                passwordEdit.Text = "";
                             }
 
                         }
@@ -222,23 +222,23 @@ namespace BririVio
                     arg1 = check.Checked;
                 };
             if (!string.IsNullOrWhiteSpace(phonenumber))
-                editText1.Text = phonenumber;
+                accountEdit.Text = phonenumber;
                         
                         loginButton.Click += (object sender, EventArgs e) => {//按钮点击事件
 
-                            int isfaceLogin = fuwu.ForcedFaceLogin(editText1.Text);//人脸开关  0关闭人脸校验/1开启人脸校验
+                            int isfaceLogin = fuwu.ForcedFaceLogin(accountEdit.Text);//人脸开关  0关闭人脸校验/1开启人脸校验
 
                             if (isfaceLogin == 1)//开启人脸校验
                             {
                                 Intent faceLogin_intent = new Intent(this, typeof(Login_face));
-                                faceLogin_intent.PutExtra("edtfaceregiser", editText1.Text);
+                                faceLogin_intent.PutExtra("edtfaceregiser", accountEdit.Text);
                                 faceLogin_intent.PutExtra("registerorvalidate", "FaceValidate");
                                 Log.Info("失败次数：", FailTime.ToString());
                                 StartActivity(faceLogin_intent);
                             }
                             else//关闭人脸校验
                             {
-                                if (IsLegalPWD(editText2.Text) == 0)
+                                if (IsLegalPWD(passwordEdit.Text) == 0)
                                 {
                                     AlertDialog.Builder ad = new AlertDialog.Builder(this).SetTitle("注意")
                                                             .SetMessage("密码比较弱，请修改密码。新密码必须是8-20个英文字母、数字或符号（除空格），且字母、数字和符号至少包含两种")
@@ -267,7 +267,7 @@ namespace BririVio
             try
             {
                 string unique_id = null;
-                string strPhoneNo = editText1.Text;
+                string strPhoneNo = accountEdit.Text;
                 var spinner_country = FindViewById<Spinner>(Resource.Id.spinner1);//sp选择下拉框
                 TelephonyManager telephonyManager = (TelephonyManager)GetSystemService(Context.TelephonyService);//获得手机的唯一编码
                 if (telephonyManager.DeviceId != null)
@@ -281,7 +281,7 @@ namespace BririVio
 
                 if ((strPhoneNo.Length >= 12 || !Regex.IsMatch(strPhoneNo, @"^1\d*$")) && strPhoneNo.Length > 0)
                 {
-                    BaseUser user = fuwu.LoginWithMobileInfo(editText1.Text, editText2.Text, Banben, mobilemodel, null);//登录时带入机型版本号参数登录
+                    BaseUser user = fuwu.LoginWithMobileInfo(accountEdit.Text, passwordEdit.Text, Banben, mobilemodel, null);//登录时带入机型版本号参数登录
                     if (user != null)
                     {
                         isForced = fuwu.ForcedUseJalsatoPhoneByIDorStore(user.UserID, user.StoreNo, mobilemodel);
@@ -311,8 +311,8 @@ namespace BririVio
                             string empId = jm.MD5Encrypt(user.EmpID, key);
                             string userName = jm.MD5Encrypt(user.UserName, key);
                             string storeName = jm.MD5Encrypt(user.StoreName, key);
-                            string username_text = jm.MD5Encrypt(editText1.Text, key);
-                            string password_text = check.Checked ? jm.MD5Encrypt(editText2.Text, key) : "";
+                            string username_text = jm.MD5Encrypt(accountEdit.Text, key);
+                            string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
                             string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                             string mobilephone = jm.MD5Encrypt(user.Mobile, key);
@@ -332,7 +332,7 @@ namespace BririVio
                             {
                                 Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
                                 Intent FaceRegiter = new Intent(this, typeof(Login_face));
-                                FaceRegiter.PutExtra("edtfaceregiser", editText1.Text);
+                                FaceRegiter.PutExtra("edtfaceregiser", accountEdit.Text);
                                 FaceRegiter.PutExtra("registerorvalidate", "FaceRegiter");
                                 StartActivity(FaceRegiter);
                                 return;
@@ -416,8 +416,8 @@ namespace BririVio
                                 string v4 = jm.MD5Encrypt(item.UserName, key);
                                 string v6 = jm.MD5Encrypt(item.StoreName, key);
 
-                                string v7 = jm.MD5Encrypt(editText1.Text, key);
-                                string v8 = check.Checked ? jm.MD5Encrypt(editText2.Text, key) : "";
+                                string v7 = jm.MD5Encrypt(accountEdit.Text, key);
+                                string v8 = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
                                 string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                                 string v10 = jm.MD5Encrypt(item.Mobile, key);
@@ -431,7 +431,7 @@ namespace BririVio
                                 {
                                     Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
                                     Intent FaceRegiter = new Intent(this, typeof(Login_face));
-                                    FaceRegiter.PutExtra("edtfaceregiser", editText1.Text);
+                                    FaceRegiter.PutExtra("edtfaceregiser", accountEdit.Text);
                                     FaceRegiter.PutExtra("registerorvalidate", "FaceRegiter");
                                     StartActivity(FaceRegiter);
                                     return;
@@ -496,8 +496,8 @@ namespace BririVio
                             string v4 = jm.MD5Encrypt(item.UserName, key);
                             string v6 = jm.MD5Encrypt(item.StoreName, key);
 
-                            string v7 = jm.MD5Encrypt(editText1.Text, key);
-                            string v8 = check.Checked ? jm.MD5Encrypt(editText2.Text, key) : "";
+                            string v7 = jm.MD5Encrypt(accountEdit.Text, key);
+                            string v8 = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
                             string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                             string v10 = jm.MD5Encrypt(item.Mobile, key);
@@ -512,7 +512,7 @@ namespace BririVio
                             {
                                 Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
                                 Intent FaceRegiter = new Intent(this, typeof(Login_face));
-                                FaceRegiter.PutExtra("edtfaceregiser", editText1.Text);
+                                FaceRegiter.PutExtra("edtfaceregiser", accountEdit.Text);
                                 FaceRegiter.PutExtra("registerorvalidate", "FaceRegiter");
                                 StartActivity(FaceRegiter);
                                 return;
@@ -551,7 +551,7 @@ namespace BririVio
                                             .SetPositiveButton("激活", (obj, e) =>
                                             {
                                                 Intent intent = new Intent(this, typeof(Confirmation));
-                                                intent.PutExtra("PhoneNo", editText1.Text);
+                                                intent.PutExtra("PhoneNo", accountEdit.Text);
                                                 StartActivity(intent);
                                             })
                                             .SetNegativeButton("不激活", (obj, e) =>
@@ -584,7 +584,7 @@ namespace BririVio
         void DL_Register_Click(object sender, EventArgs e)
         {
             Intent faceRegister_intent = new Intent(this, typeof(Login_face));
-            faceRegister_intent.PutExtra("edtfaceregiser", editText1.Text);
+            faceRegister_intent.PutExtra("edtfaceregiser", accountEdit.Text);
             faceRegister_intent.PutExtra("registerorvalidate", "FaceRegiter");
             StartActivity(faceRegister_intent);
         }
@@ -638,9 +638,9 @@ namespace BririVio
         {
             FailTime = 0;
             Spinner Number = FindViewById<Spinner>(Resource.Id.spinner1);
-            editText1 = FindViewById<EditText>(Resource.Id.dl_telphone_number);
-            string strPhoneNo = editText1.Text;
-            editText2 = FindViewById<EditText>(Resource.Id.dl_tel_password);
+            accountEdit = FindViewById<EditText>(Resource.Id.dl_telphone_number);
+            string strPhoneNo = accountEdit.Text;
+            passwordEdit = FindViewById<EditText>(Resource.Id.dl_tel_password);
             RelativeLayout RL_SP = FindViewById<RelativeLayout>(Resource.Id.RL_spinner);
             RelativeLayout RL_ZH = FindViewById<RelativeLayout>(Resource.Id.RL_ZH);
             RelativeLayout RL_MM = FindViewById<RelativeLayout>(Resource.Id.RL_MM);
@@ -731,7 +731,7 @@ namespace BririVio
                                     {
                                         Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
                                         Intent FaceRegiter = new Intent(this, typeof(Login_face));
-                                        FaceRegiter.PutExtra("edtfaceregiser", editText1.Text);
+                                        FaceRegiter.PutExtra("edtfaceregiser", accountEdit.Text);
                                         FaceRegiter.PutExtra("registerorvalidate", "FaceRegiter");
                                         StartActivity(FaceRegiter); 
                                         return;
