@@ -410,22 +410,22 @@ namespace BririVio
                                 sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
 
                                 string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                                string v1 = jm.MD5Encrypt(mobilesingleuser.Credential.UserID, key);
-                                string v2 = jm.MD5Encrypt(mobilesingleuser.Credential.Token, key);
-                                string v3 = jm.MD5Encrypt(item.EmpID, key);
-                                string v4 = jm.MD5Encrypt(item.UserName, key);
-                                string v6 = jm.MD5Encrypt(item.StoreName, key);
+                                string userId = jm.MD5Encrypt(mobilesingleuser.Credential.UserID, key);
+                                string userToken = jm.MD5Encrypt(mobilesingleuser.Credential.Token, key);
+                                string empId = jm.MD5Encrypt(item.EmpID, key);
+                                string userName = jm.MD5Encrypt(item.UserName, key);
+                                string storeName = jm.MD5Encrypt(item.StoreName, key);
 
-                                string v7 = jm.MD5Encrypt(accountEdit.Text, key);
-                                string v8 = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
-                                string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
+                                string username_text = jm.MD5Encrypt(accountEdit.Text, key);
+                                string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
+                                string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
 
-                                string v10 = jm.MD5Encrypt(item.Mobile, key);
-                                string v11 = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                                string v12 = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                                string v13 = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                                string v14 = jm.MD5Encrypt(item.Identity.ToString(), key);
-                                string v15 = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
+                                string mobilephone = jm.MD5Encrypt(item.Mobile, key);
+                                string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
+                                string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
+                                string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                                string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
+                                string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
                                 string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
                                 if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
                                 {
@@ -439,21 +439,21 @@ namespace BririVio
                                 UserMessage.UserID = mobilesingleuser.Credential.UserID;
                                 //记住账号密码
                                 var editor = sp.Edit();
-                                editor.PutString("U_N", v1);
-                                editor.PutString("U_T", v2);
-                                editor.PutString("U_M", v3);
-                                editor.PutString("U_N_M", v4);
-                                editor.PutString("U_S_M", v6);
-                                editor.PutString("U_N_T", v7);
-                                editor.PutString("P_W_T", v8);
-                                editor.PutString("J_D_T", v9);
-                                editor.PutString("U_M_L", v10);
-                                editor.PutString("InsuranceInvalidTime", v13);
+                                editor.PutString("U_N", userId);
+                                editor.PutString("U_T", userToken);
+                                editor.PutString("U_M", empId);
+                                editor.PutString("U_N_M", userName);
+                                editor.PutString("U_S_M", storeName);
+                                editor.PutString("U_N_T", username_text);
+                                editor.PutString("P_W_T", password_text);
+                                editor.PutString("J_D_T", judge_text);
+                                editor.PutString("U_M_L", mobilephone);
+                                editor.PutString("InsuranceInvalidTime", time);
                                 editor.PutString("machinepasswordtype", machinepasswordtype);
-                                editor.PutString("CollectQuantity", v12);
-                                editor.PutString("CollectProjectQuantity", v11);
-                                editor.PutString("Identity", v14);
-                                editor.PutString("IdentityMatchStatus", v15);
+                                editor.PutString("CollectQuantity", Quantity);
+                                editor.PutString("CollectProjectQuantity", ProjectQuantity);
+                                editor.PutString("Identity", identity);
+                                editor.PutString("IdentityMatchStatus", isMatchStatus);
                                 editor.PutString("UserID", UserID);
                                 editor.Commit();
                                 
@@ -490,22 +490,22 @@ namespace BririVio
                             sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
 
                             string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                            string v1 = jm.MD5Encrypt(mobileuser.Credential.UserID, key);
-                            string v2 = jm.MD5Encrypt(mobileuser.Credential.Token, key);
-                            string v3 = jm.MD5Encrypt(item.EmpID, key);
-                            string v4 = jm.MD5Encrypt(item.UserName, key);
-                            string v6 = jm.MD5Encrypt(item.StoreName, key);
+                            string userId = jm.MD5Encrypt(mobileuser.Credential.UserID, key);
+                            string userToken = jm.MD5Encrypt(mobileuser.Credential.Token, key);
+                            string empId = jm.MD5Encrypt(item.EmpID, key);
+                            string userName = jm.MD5Encrypt(item.UserName, key);
+                            string storeName = jm.MD5Encrypt(item.StoreName, key);
 
-                            string v7 = jm.MD5Encrypt(accountEdit.Text, key);
-                            string v8 = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
-                            string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
+                            string username_text = jm.MD5Encrypt(accountEdit.Text, key);
+                            string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
+                            string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
 
-                            string v10 = jm.MD5Encrypt(item.Mobile, key);
-                            string v11 = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                            string v12 = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                            string v13 = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                            string v14 = jm.MD5Encrypt(item.Identity.ToString(), key);
-                            string v15 = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
+                            string mobilephone = jm.MD5Encrypt(item.Mobile, key);
+                            string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
+                            string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
+                            string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                            string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
+                            string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
                             string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
                             UserMessage.UserID = mobileuser.Credential.UserID;
                             if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
@@ -519,21 +519,21 @@ namespace BririVio
                             }
                             //记住账号密码
                             var editor = sp.Edit();
-                            editor.PutString("U_N", v1);
-                            editor.PutString("U_T", v2);
-                            editor.PutString("U_M", v3);
-                            editor.PutString("U_N_M", v4);
-                            editor.PutString("U_S_M", v6);
-                            editor.PutString("U_N_T", v7);
-                            editor.PutString("P_W_T", v8);
-                            editor.PutString("J_D_T", v9);
-                            editor.PutString("U_M_L", v10);
+                            editor.PutString("U_N", userId);
+                            editor.PutString("U_T", userToken);
+                            editor.PutString("U_M", empId);
+                            editor.PutString("U_N_M", userName);
+                            editor.PutString("U_S_M", storeName);
+                            editor.PutString("U_N_T", username_text);
+                            editor.PutString("P_W_T", password_text);
+                            editor.PutString("J_D_T", judge_text);
+                            editor.PutString("U_M_L", mobilephone);
                             editor.PutString("machinepasswordtype", machinepasswordtype);
-                            editor.PutString("CollectQuantity", v12);
-                            editor.PutString("CollectProjectQuantity", v11);
-                            editor.PutString("InsuranceInvalidTime", v13);
-                            editor.PutString("Identity", v14);
-                            editor.PutString("IdentityMatchStatus", v15);
+                            editor.PutString("CollectQuantity", Quantity);
+                            editor.PutString("CollectProjectQuantity", ProjectQuantity);
+                            editor.PutString("InsuranceInvalidTime", time);
+                            editor.PutString("Identity", identity);
+                            editor.PutString("IdentityMatchStatus", isMatchStatus);
                             editor.PutString("UserID", UserID);
                             editor.Commit();
                             
@@ -714,17 +714,17 @@ namespace BririVio
 
                                     //record userinformation
                                     string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                                    string v1 = jm.MD5Encrypt(mobileinfo.Credential.UserID, key);
-                                    string v2 = jm.MD5Encrypt(mobileinfo.Credential.Token, key);
-                                    string v3 = jm.MD5Encrypt(item.EmpID, key);
-                                    string v4 = jm.MD5Encrypt(item.UserName, key);
-                                    string v6 = jm.MD5Encrypt(item.StoreName, key);
-                                    string v10 = jm.MD5Encrypt(item.Mobile, key);
-                                    string v11 = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                                    string v12 = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                                    string v13 = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                                    string v14 = jm.MD5Encrypt(item.Identity.ToString(), key);
-                                    string v15 = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
+                                    string userId = jm.MD5Encrypt(mobileinfo.Credential.UserID, key);
+                                    string userToken = jm.MD5Encrypt(mobileinfo.Credential.Token, key);
+                                    string empId = jm.MD5Encrypt(item.EmpID, key);
+                                    string userName = jm.MD5Encrypt(item.UserName, key);
+                                    string storeName = jm.MD5Encrypt(item.StoreName, key);
+                                    string mobilephone = jm.MD5Encrypt(item.Mobile, key);
+                                    string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
+                                    string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
+                                    string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                                    string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
+                                    string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
                                     string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
                                     UserMessage.UserID = mobileinfo.Credential.UserID;
                                     if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
@@ -739,18 +739,18 @@ namespace BririVio
 
                                     //记住账号密码
                                     var editor = sp.Edit();
-                                    editor.PutString("U_N", v1);
-                                    editor.PutString("U_T", v2);
-                                    editor.PutString("U_M", v3);
-                                    editor.PutString("U_N_M", v4);
-                                    editor.PutString("U_S_M", v6);
-                                    editor.PutString("U_M_L", v10);
+                                    editor.PutString("U_N", userId);
+                                    editor.PutString("U_T", userToken);
+                                    editor.PutString("U_M", empId);
+                                    editor.PutString("U_N_M", userName);
+                                    editor.PutString("U_S_M", storeName);
+                                    editor.PutString("U_M_L", mobilephone);
                                     editor.PutString("machinepasswordtype", machinepasswordtype);
-                                    editor.PutString("CollectQuantity", v12);
-                                    editor.PutString("CollectProjectQuantity", v11);
-                                    editor.PutString("InsuranceInvalidTime", v13);
-                                    editor.PutString("Identity", v14);
-                                    editor.PutString("IdentityMatchStatus", v15);
+                                    editor.PutString("CollectQuantity", Quantity);
+                                    editor.PutString("CollectProjectQuantity", ProjectQuantity);
+                                    editor.PutString("InsuranceInvalidTime", time);
+                                    editor.PutString("Identity", identity);
+                                    editor.PutString("IdentityMatchStatus", isMatchStatus);
                                     editor.PutString("UserID", UserID);
                                     editor.Commit();
                                 }
