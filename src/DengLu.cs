@@ -268,7 +268,7 @@ namespace BririVio
             {
                 string unique_id = null;
                 string strPhoneNo = accountEdit.Text;
-                var spinner_country = FindViewById<Spinner>(Resource.Id.spinner1);//sp选择下拉框
+                var accountSpinner = FindViewById<Spinner>(Resource.Id.spinner1);//sp选择下拉框
                 TelephonyManager telephonyManager = (TelephonyManager)GetSystemService(Context.TelephonyService);//获得手机的唯一编码
                 if (telephonyManager.DeviceId != null)
                 {
@@ -382,7 +382,7 @@ namespace BririVio
                     MobileUserLoginInfo mobileuser = fuwu.LoginByMobileWithMobileInfo(strPhoneNo, unique_id, null, null, Banben, mobilemodel, null);
                     if (mobileuser.IsValid && mobileuser.IsSingleUser == false)
                     {
-                        MobileUserLoginInfo mobilesingleuser = fuwu.LoginByMobileWithMobileInfo(strPhoneNo, unique_id, spinner_country.SelectedItem.ToString(), null, Banben, mobilemodel, null);
+                        MobileUserLoginInfo mobilesingleuser = fuwu.LoginByMobileWithMobileInfo(strPhoneNo, unique_id, accountSpinner.SelectedItem.ToString(), null, Banben, mobilemodel, null);
                         BaseUser[] userDetial = mobilesingleuser.UserDetail;
                         foreach (var item in userDetial)
                         {
@@ -401,7 +401,7 @@ namespace BririVio
                                 toast.Show();
                             }
 
-                            if (item.UserID == spinner_country.SelectedItem.ToString())
+                            if (item.UserID == accountSpinner.SelectedItem.ToString())
                             {
                                 Yonghu = item;
                                 Yonghu.Credential = mobilesingleuser.Credential;
@@ -637,7 +637,7 @@ namespace BririVio
         public void AfterTextChanged(Android.Text.IEditable s)
         {
             FailTime = 0;
-            Spinner Number = FindViewById<Spinner>(Resource.Id.spinner1);
+            Spinner accountSpinner = FindViewById<Spinner>(Resource.Id.spinner1);
             accountEdit = FindViewById<EditText>(Resource.Id.dl_telphone_number);
             string strPhoneNo = accountEdit.Text;
             passwordEdit = FindViewById<EditText>(Resource.Id.dl_tel_password);
@@ -681,13 +681,13 @@ namespace BririVio
 
                                 isValue = true;
                                 BaseUser[] user = mobileinfo.UserDetail;
-                                ArrayAdapter<string> msp = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerDropDownItem);
-                                Number.Adapter = msp;
+                                ArrayAdapter<string> adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerDropDownItem);
+                                accountSpinner.Adapter = adapter;
                                 foreach (var item in user)
                                 {
-                                    msp.Add(item.UserID);//集合中加入对应信息
+                                    adapter.Add(item.UserID);//集合中加入对应信息
                                 }
-                                if (msp.Count > 1)
+                                if (adapter.Count > 1)
                                 {
                                     RL_SP.Visibility = ViewStates.Visible;//显示账号下拉框
                                 }
