@@ -41,9 +41,9 @@ namespace BririVio
         EditText accountEdit;
         EditText passwordEdit;
 
-        bool isValue;
+        bool isMultiUser;
 
-        bool arg1;
+        bool rememberPassword;
 
         Button DL_Register;
         Toast toast;
@@ -219,7 +219,7 @@ namespace BririVio
             DL_Register.Click += DL_Register_Click;
             check.Click += delegate
                 {
-                    arg1 = check.Checked;
+                    rememberPassword = check.Checked;
                 };
             if (!string.IsNullOrWhiteSpace(phonenumber))
                 accountEdit.Text = phonenumber;
@@ -679,7 +679,7 @@ namespace BririVio
                             if (mobileinfo.IsValid && mobileinfo.IsSingleUser == false)
                             {
 
-                                isValue = true;
+                                isMultiUser = true;
                                 BaseUser[] user = mobileinfo.UserDetail;
                                 ArrayAdapter<string> adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerDropDownItem);
                                 accountSpinner.Adapter = adapter;
