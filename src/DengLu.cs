@@ -151,8 +151,8 @@ namespace BririVio
                                             .SetPositiveButton("确定", (obj, e) =>
                                             {
                                                 string path = ApplicationContext.GetExternalFilesDir(null) + "/";
-                                                DownLoadApk dd = new DownLoadApk(this, path, Banben, v);
-                                                dd.Download(o => InstallApk(o as Java.IO.File));
+                                                DownLoadApk download = new DownLoadApk(this, path, Banben, v);
+                                                download.Download(o => InstallApk(o as Java.IO.File));
                                             })
                             .SetCancelable(false);
                             ad.Show();
@@ -165,8 +165,8 @@ namespace BririVio
                                             .SetPositiveButton("确定", (obj, e) =>
                                             {
                                                 string path = ApplicationContext.GetExternalFilesDir(null) + "/";
-                                                DownLoadApk dd = new DownLoadApk(this, path, Banben, v);
-                                                dd.Download(o => InstallApk(o as Java.IO.File));
+                                                DownLoadApk download = new DownLoadApk(this, path, Banben, v);
+                                                download.Download(o => InstallApk(o as Java.IO.File));
                                             });
                             string a = "否";
 
@@ -242,7 +242,7 @@ namespace BririVio
                                 {
                                     AlertDialog.Builder ad = new AlertDialog.Builder(this).SetTitle("注意")
                                                             .SetMessage("密码比较弱，请修改密码。新密码必须是8-20个英文字母、数字或符号（除空格），且字母、数字和符号至少包含两种")
-                                                            .SetPositiveButton("确认", (obj, ssss) =>
+                                                            .SetPositiveButton("确认", (obj, args) =>
                                                             {
                                                                 Loginbuttonclick();
                                                             });
