@@ -168,9 +168,8 @@ namespace BririVio
                                                 DownLoadApk download = new DownLoadApk(this, path, Banben, v);
                                                 download.Download(o => InstallApk(o as Java.IO.File));
                                             });
-                            string a = "否";
 
-                            AlertDialog.Builder ad1 = ad.SetNegativeButton(a, (obj, e) =>
+                            ad.SetNegativeButton("否", (obj, e) =>
                             {
                                 if (_judgeText.Equals("True"))
                                 {
@@ -184,8 +183,7 @@ namespace BririVio
                                     accountEdit.Text = _userNameText;
                                     passwordEdit.Text = "";
                                 }
-                            }).SetCancelable(false);
-                            ad1.Show();
+                            }).SetCancelable(false).Show();
                         }
                         else
                         {
