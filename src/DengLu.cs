@@ -59,7 +59,7 @@ namespace BririVio
             string phonenumber = Intent.GetStringExtra("phone");
             accountEdit = FindViewById<EditText>(Resource.Id.dl_telphone_number);
 
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 26)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 Android.Content.PM.Permission permission = CheckSelfPermission(Android.Manifest.Permission.ReadPhoneState);
                 if (permission != Android.Content.PM.Permission.Granted)
