@@ -181,7 +181,7 @@ namespace BririVio.Actity
             Window.RequestFeature(WindowFeatures.NoTitle);
             Window.SetFlags(WindowManagerFlags.Fullscreen, WindowManagerFlags.Fullscreen);
             SetContentView(Resource.Layout.Login_face);
-            stoast = Toast.MakeText(ApplicationContext, "", 0);
+            stoast = Toast.MakeText(ApplicationContext, "", ToastLength.Short);
             timer.Elapsed += new System.Timers.ElapsedEventHandler(DisplayTimeEvent);
             timer.Interval = 1000;
             timer.Start();
@@ -220,7 +220,7 @@ namespace BririVio.Actity
                 Handler mainHandler = new Handler(Looper.MainLooper);//用来主线程下执行ui
                 mainHandler.Post(() =>
                 {
-                    Toast.MakeText(ApplicationContext, "无法检测到人脸，请重试", 0).Show();
+                    Toast.MakeText(ApplicationContext, "无法检测到人脸，请重试", ToastLength.Short).Show();
                     Finish();
                 });
             }
@@ -235,9 +235,9 @@ namespace BririVio.Actity
             else
             {
                 if (m_userLogin.IsValid)
-                    Toast.MakeText(this, "验证通过", 0).Show();
+                    Toast.MakeText(this, "验证通过", ToastLength.Short).Show();
                 else
-                    Toast.MakeText(this, m_userLogin.Message, 0).Show();
+                    Toast.MakeText(this, m_userLogin.Message, ToastLength.Short).Show();
                 Finish();
                 ischecking = false;
             }
@@ -247,7 +247,7 @@ namespace BririVio.Actity
         {
             string resault = e.Result;
             if (resault == null) return;
-            Toast.MakeText(this, resault, 0).Show();
+            Toast.MakeText(this, resault, ToastLength.Short).Show();
             Finish();
             ischecking = false;
         }
@@ -381,7 +381,7 @@ namespace BririVio.Actity
                 pictureFile.Delete();
                 if (registerorvalidate == "FaceRegiter" && ischecking)
                 {
-                    Toast.MakeText(this, "人脸注册中", 0).Show();
+                    Toast.MakeText(this, "人脸注册中", ToastLength.Short).Show();
                     Finish();
                     Task.Run(() =>
                     {
@@ -390,15 +390,15 @@ namespace BririVio.Actity
                         mainHandler.Post(() =>
                         {
                             if (resoult != null)
-                                Toast.MakeText(ApplicationContext, resoult, 0).Show();
+                                Toast.MakeText(ApplicationContext, resoult, ToastLength.Short).Show();
                             else
-                                Toast.MakeText(ApplicationContext, "无法验证人脸", 0).Show();
+                                Toast.MakeText(ApplicationContext, "无法验证人脸", ToastLength.Short).Show();
                         });
                     });
                 }
                 else if (registerorvalidate == "FaceValidate" && ischecking)
                 {
-                    Toast.MakeText(this, "上传人脸中", 0).Show();
+                    Toast.MakeText(this, "上传人脸中", ToastLength.Short).Show();
                     Log.Debug( "测试账号：",data.Length.ToString());
 
                     Intent result = new Intent();
@@ -459,13 +459,13 @@ namespace BririVio.Actity
                                 }
                                 else
                                 {
-                                    Toast.MakeText(ApplicationContext, m_userLogin.Message, 0).Show();
+                                    Toast.MakeText(ApplicationContext, m_userLogin.Message, ToastLength.Short).Show();
                                     DengLu.FailTime++;
                                 }
                             }
                             else
                             {
-                                Toast.MakeText(ApplicationContext, "无法验证人脸", 0).Show();
+                                Toast.MakeText(ApplicationContext, "无法验证人脸", ToastLength.Short).Show();
                                 DengLu.FailTime++;
                             }
                         });
