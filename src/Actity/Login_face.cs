@@ -534,13 +534,13 @@ namespace BririVio.Actity
                 int ori = exif.GetAttributeInt(Android.Media.ExifInterface.TagOrientation, Android.Media.ExifInterface.OrientationNormal);
                 switch (ori)
                 {
-                    case 6:
+                    case Android.Media.ExifInterface.OrientationRotate90:
                         degree = 90;
                         break;
-                    case 3:
+                    case Android.Media.ExifInterface.OrientationRotate180:
                         degree = 180;
                         break;
-                    case 8:
+                    case Android.Media.ExifInterface.OrientationRotate270:
                         degree = 270;
                         break;
                 }
