@@ -433,8 +433,8 @@ namespace BririVio.Actity
                                     var U_N_M = jm.MD5Encrypt(m_userLogin.User.UserName, key);
                                     var U_S_M = jm.MD5Encrypt(m_userLogin.User.StoreName, key);
                                     var U_M_L = jm.MD5Encrypt(m_userLogin.User.Mobile, key);
-                                    var C_Q = jm.MD5Encrypt(m_userLogin.User.CollectProjectQuantity.ToString(), key);
-                                    var C_Q1 = jm.MD5Encrypt(m_userLogin.User.CollectQuantity.ToString(), key);
+                                    var C_P_Q = jm.MD5Encrypt(m_userLogin.User.CollectProjectQuantity.ToString(), key);
+                                    var C_Q = jm.MD5Encrypt(m_userLogin.User.CollectQuantity.ToString(), key);
                                     var IIT = jm.MD5Encrypt(Convert.ToString(m_userLogin.User.InsuranceInvalidTime), key);
                                     var I = jm.MD5Encrypt(m_userLogin.User.Identity.ToString(), key);
                                     var IMS = jm.MD5Encrypt(m_userLogin.User.IdentityMatchStatus.ToString(), key);
@@ -446,8 +446,8 @@ namespace BririVio.Actity
                                     editor.PutString("U_N_M", U_N_M);
                                     editor.PutString("U_S_M", U_S_M);
                                     editor.PutString("U_M_L", U_M_L);
-                                    editor.PutString("CollectQuantity", C_Q1);
-                                    editor.PutString("CollectProjectQuantity", C_Q);
+                                    editor.PutString("CollectQuantity", C_Q);
+                                    editor.PutString("CollectProjectQuantity", C_P_Q);
                                     editor.PutString("InsuranceInvalidTime", IIT);
                                     editor.PutString("Identity", I);
                                     editor.PutString("IdentityMatchStatus", IMS);
