@@ -72,7 +72,7 @@ namespace BririVio.Class
 
         public void OnReceiveLocation(BDLocation location)
         {
-            if (location != null && location.LocType != (int)BDLocation.TypeServerError)
+            if (location != null && location.LocType != BDLocation.TypeServerError)
             {
                 this.Address = location.AddrStr;
                 Province = location.Province;
@@ -91,16 +91,16 @@ namespace BririVio.Class
                     mPosition.Latitude = location.Latitude;
                     mPosition.Longitude = location.Longitude;
                 }
-                if (location.LocType == (int)BDLocation.TypeNetWorkException)
+                if (location.LocType == BDLocation.TypeNetWorkException)
                 {
                     Address = "网络不同导致定位失败，请检查网络是否通畅";
                 }
-                else if (location.LocType == (int)BDLocation.TypeCriteriaException)
+                else if (location.LocType == BDLocation.TypeCriteriaException)
                 {
                     Address = "无法获取有效定位依据导致定位失败，没有网络及处于飞行模式下一般会造成这种结果，可以试着检查网络或重启手机";
                 }
             }
-            else if (location != null && location.LocType == (int)BDLocation.TypeServerError)
+            else if (location != null && location.LocType == BDLocation.TypeServerError)
                 Address = "服务端网络定位失败";
 
 
