@@ -56,7 +56,7 @@ namespace BririVio
                 header.UserID = userID;
                 header.Token = token;
 			} else {
-                mPrefs = GetSharedPreferences ("DengLu", 0);
+                mPrefs = GetSharedPreferences ("DengLu", FileCreationMode.Private);
                 userID = mPrefs.GetString ("U_N", "");
                 token = mPrefs.GetString ("U_T", "");
 				userID = jm.MD5Decrypt (userID, key);
