@@ -37,8 +37,7 @@ namespace BririVio
         protected override void OnCreate(Bundle bundle)
         {
 
-            WindowFeatures features = WindowFeatures.NoTitle;
-            RequestWindowFeature(features);
+            RequestWindowFeature(WindowFeatures.NoTitle);
 
             base.OnCreate(bundle);
 
