@@ -70,8 +70,7 @@ namespace BririVio.Class
         public override Dialog OnCreateDialog(Bundle savedInstanceState)
         {
             base.OnCreateDialog(savedInstanceState);
-            AlertDialog dialog = mBuilder.Create();
-            return dialog;
+            return mBuilder.Create();
         }
     }
 
