@@ -37,8 +37,7 @@ namespace BririVio
             option.InJustDecodeBounds = false;
             try
             {
-                Bitmap bitmap = BitmapFactory.DecodeFile(fileName, option);
-                return bitmap;
+                return BitmapFactory.DecodeFile(fileName, option);
             }
             catch (Exception)
             {
