@@ -154,17 +154,17 @@ namespace BririVio.CustomViews
                     //draw src into
                     cv.DrawBitmap(bitmap, 0, 0, null);//在 0，0坐标开始画入src
 
-                    TextPaint textPaint1 = new TextPaint();
-                    textPaint1.Color = Color.Red;
-                    textPaint1.TextSize = 60;
+                    TextPaint textPaint = new TextPaint();
+                    textPaint.Color = Color.Red;
+                    textPaint.TextSize = 60;
                     //设置字体格式为粗斜体
                     string familyname = "黑体";
                     Typeface font = Typeface.Create(familyname, TypefaceStyle.BoldItalic);
 
-                    textPaint1.SetTypeface(font);
+                    textPaint.SetTypeface(font);
 
                     // 从左到右书写
-                    textPaint1.TextAlign = Android.Graphics.Paint.Align.Left;
+                    textPaint.TextAlign = Android.Graphics.Paint.Align.Left;
                     double n = bitmap.Width - DateTime.Now.ToString().Length;
 
                     string timefill = "";
@@ -172,10 +172,10 @@ namespace BririVio.CustomViews
                 {
                     timefill += " ";
                 }
-                string gpspath = DateTime.Now.ToString()+ timefill+ GPSpath;
+                string watermarkText = DateTime.Now.ToString()+ timefill+ GPSpath;
 
                     //设置带文字内容的布局
-                StaticLayout layout = new StaticLayout(gpspath, textPaint1, bitmap.Width - 40,
+                StaticLayout layout = new StaticLayout(watermarkText, textPaint, bitmap.Width - 40,
                         Layout.Alignment.AlignNormal, 1.2f, 0.0f, true);
 
                     //cv移到图片底部
