@@ -38,12 +38,12 @@ namespace BririVio
         Android.Content.ISharedPreferences sp;
         CheckBox check;
 
-        EditText editText1;
-        EditText editText2;
+        EditText accountEdit;
+        EditText passwordEdit;
 
-        bool isValue;
+        bool isMultiUser;
 
-        bool arg1;
+        bool rememberPassword;
 
         Button DL_Register;
         Toast toast;
@@ -57,9 +57,9 @@ namespace BririVio
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.login);
             string phonenumber = Intent.GetStringExtra("phone");
-            editText1 = FindViewById<EditText>(Resource.Id.dl_telphone_number);
+            accountEdit = FindViewById<EditText>(Resource.Id.dl_telphone_number);
 
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 26)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 Android.Content.PM.Permission permission = CheckSelfPermission(Android.Manifest.Permission.ReadPhoneState);
                 if (permission != Android.Content.PM.Permission.Granted)
@@ -90,10 +90,10 @@ namespace BririVio
                 StartActivity(i);
             };
 
-            editText2 = FindViewById<EditText>(Resource.Id.dl_tel_password);
+            passwordEdit = FindViewById<EditText>(Resource.Id.dl_tel_password);
             var loginButton = FindViewById<Button>(Resource.Id.button1);
             check = FindViewById<CheckBox>(Resource.Id.checkBox1);
-            editText1.AddTextChangedListener(this);
+            accountEdit.AddTextChangedListener(this);
 
             //读取账号密码
             sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
@@ -136,8 +136,8 @@ namespace BririVio
                         if (_judgeText.Equals("True") || _judgeText.Equals("False"))
                         {
                             check.Checked = _judgeText.Equals("True");
-                            editText1.Text = _userNameText;
-                            editText2.Text = check.Checked ? _passwordText : "";
+                            accountEdit.Text = _userNameText;
+                            passwordEdit.Text = check.Checked ? _passwordText : "";
                         }
                     }
                     else
@@ -151,8 +151,8 @@ namespace BririVio
                                             .SetPositiveButton("确定", (obj, e) =>
                                             {
                                                 string path = ApplicationContext.GetExternalFilesDir(null) + "/";
-                                                DownLoadApk dd = new DownLoadApk(this, path, Banben, v);
-                                                dd.Download(o => InstallApk(o as Java.IO.File));
+                                                DownLoadApk download = new DownLoadApk(this, path, Banben, v);
+                                                download.Download(o => InstallApk(o as Java.IO.File));
                                             })
                             .SetCancelable(false);
                             ad.Show();
@@ -165,27 +165,25 @@ namespace BririVio
                                             .SetPositiveButton("确定", (obj, e) =>
                                             {
                                                 string path = ApplicationContext.GetExternalFilesDir(null) + "/";
-                                                DownLoadApk dd = new DownLoadApk(this, path, Banben, v);
-                                                dd.Download(o => InstallApk(o as Java.IO.File));
+                                                DownLoadApk download = new DownLoadApk(this, path, Banben, v);
+                                                download.Download(o => InstallApk(o as Java.IO.File));
                                             });
-                            string a = "否";
 
-                            AlertDialog.Builder ad1 = ad.SetNegativeButton(a, (obj, e) =>
+                            ad.SetNegativeButton("否", (obj, e) =>
                             {
                                 if (_judgeText.Equals("True"))
                                 {
                                     check.Checked = true;
-                                    editText1.Text = _userNameText;
-                                    editText2.Text = _passwordText;
+                                    accountEdit.Text = _userNameText;
+                                    passwordEdit.Text = _passwordText;
                                 }
                                 if (_judgeText.Equals("False"))
                                 {
                                     check.Checked = false;
-                                    editText1.Text = _userNameText;
-                                    editText2.Text = "";
+                                    accountEdit.Text = _userNameText;
+                                    passwordEdit.Text = "";
                                 }
-                            }).SetCancelable(false);
-                            ad1.Show();
+                            }).SetCancelable(false).Show();
                         }
                         else
                         {
@@ -193,14 +191,14 @@ namespace BririVio
                             if (_judgeText.Equals("True"))
                             {
                                 check.Checked = true;
-                                editText1.Text = _userNameText;
-                                editText2.Text = _passwordText;
+                                accountEdit.Text = _userNameText;
+                                passwordEdit.Text = _passwordText;
                             }
                             if (_judgeText.Equals("False"))
                             {
                                 check.Checked = false;
-                                editText1.Text = _userNameText;
-                                editText2.Text = "";
+                                accountEdit.Text = _userNameText;
+                                passwordEdit.Text = "";
                             }
 
                         }
@@ -219,30 +217,30 @@ namespace BririVio
             DL_Register.Click += DL_Register_Click;
             check.Click += delegate
                 {
-                    arg1 = check.Checked;
+                    rememberPassword = check.Checked;
                 };
             if (!string.IsNullOrWhiteSpace(phonenumber))
-                editText1.Text = phonenumber;
+                accountEdit.Text = phonenumber;
                         
                         loginButton.Click += (object sender, EventArgs e) => {//按钮点击事件
 
-                            int isfaceLogin = fuwu.ForcedFaceLogin(editText1.Text);//人脸开关  0关闭人脸校验/1开启人脸校验
+                            int isfaceLogin = fuwu.ForcedFaceLogin(accountEdit.Text);//人脸开关  0关闭人脸校验/1开启人脸校验
 
                             if (isfaceLogin == 1)//开启人脸校验
                             {
                                 Intent faceLogin_intent = new Intent(this, typeof(Login_face));
-                                faceLogin_intent.PutExtra("edtfaceregiser", editText1.Text);
+                                faceLogin_intent.PutExtra("edtfaceregiser", accountEdit.Text);
                                 faceLogin_intent.PutExtra("registerorvalidate", "FaceValidate");
                                 Log.Info("失败次数：", FailTime.ToString());
                                 StartActivity(faceLogin_intent);
                             }
                             else//关闭人脸校验
                             {
-                                if (IsLegalPWD(editText2.Text) == 0)
+                                if (IsLegalPWD(passwordEdit.Text) == 0)
                                 {
                                     AlertDialog.Builder ad = new AlertDialog.Builder(this).SetTitle("注意")
                                                             .SetMessage("密码比较弱，请修改密码。新密码必须是8-20个英文字母、数字或符号（除空格），且字母、数字和符号至少包含两种")
-                                                            .SetPositiveButton("确认", (obj, ssss) =>
+                                                            .SetPositiveButton("确认", (obj, args) =>
                                                             {
                                                                 Loginbuttonclick();
                                                             });
@@ -267,8 +265,8 @@ namespace BririVio
             try
             {
                 string unique_id = null;
-                string strPhoneNo = ((TextView)editText1).Text.ToString();
-                var spinner_country = FindViewById<Spinner>(Resource.Id.spinner1);//sp选择下拉框
+                string strPhoneNo = accountEdit.Text;
+                var accountSpinner = FindViewById<Spinner>(Resource.Id.spinner1);//sp选择下拉框
                 TelephonyManager telephonyManager = (TelephonyManager)GetSystemService(Context.TelephonyService);//获得手机的唯一编码
                 if (telephonyManager.DeviceId != null)
                 {
@@ -281,7 +279,7 @@ namespace BririVio
 
                 if ((strPhoneNo.Length >= 12 || !Regex.IsMatch(strPhoneNo, @"^1\d*$")) && strPhoneNo.Length > 0)
                 {
-                    BaseUser user = fuwu.LoginWithMobileInfo(((TextView)editText1).Text, ((TextView)editText2).Text, Banben, mobilemodel, null);//登录时带入机型版本号参数登录
+                    BaseUser user = fuwu.LoginWithMobileInfo(accountEdit.Text, passwordEdit.Text, Banben, mobilemodel, null);//登录时带入机型版本号参数登录
                     if (user != null)
                     {
                         isForced = fuwu.ForcedUseJalsatoPhoneByIDorStore(user.UserID, user.StoreNo, mobilemodel);
@@ -311,8 +309,8 @@ namespace BririVio
                             string empId = jm.MD5Encrypt(user.EmpID, key);
                             string userName = jm.MD5Encrypt(user.UserName, key);
                             string storeName = jm.MD5Encrypt(user.StoreName, key);
-                            string username_text = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                            string password_text = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
+                            string username_text = jm.MD5Encrypt(accountEdit.Text, key);
+                            string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
                             string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
 
                             string mobilephone = jm.MD5Encrypt(user.Mobile, key);
@@ -332,7 +330,7 @@ namespace BririVio
                             {
                                 Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
                                 Intent FaceRegiter = new Intent(this, typeof(Login_face));
-                                FaceRegiter.PutExtra("edtfaceregiser", editText1.Text);
+                                FaceRegiter.PutExtra("edtfaceregiser", accountEdit.Text);
                                 FaceRegiter.PutExtra("registerorvalidate", "FaceRegiter");
                                 StartActivity(FaceRegiter);
                                 return;
@@ -382,7 +380,7 @@ namespace BririVio
                     MobileUserLoginInfo mobileuser = fuwu.LoginByMobileWithMobileInfo(strPhoneNo, unique_id, null, null, Banben, mobilemodel, null);
                     if (mobileuser.IsValid && mobileuser.IsSingleUser == false)
                     {
-                        MobileUserLoginInfo mobilesingleuser = fuwu.LoginByMobileWithMobileInfo(strPhoneNo, unique_id, spinner_country.SelectedItem.ToString(), null, Banben, mobilemodel, null);
+                        MobileUserLoginInfo mobilesingleuser = fuwu.LoginByMobileWithMobileInfo(strPhoneNo, unique_id, accountSpinner.SelectedItem.ToString(), null, Banben, mobilemodel, null);
                         BaseUser[] userDetial = mobilesingleuser.UserDetail;
                         foreach (var item in userDetial)
                         {
@@ -401,7 +399,7 @@ namespace BririVio
                                 toast.Show();
                             }
 
-                            if (item.UserID == spinner_country.SelectedItem.ToString())
+                            if (item.UserID == accountSpinner.SelectedItem.ToString())
                             {
                                 Yonghu = item;
                                 Yonghu.Credential = mobilesingleuser.Credential;
@@ -410,28 +408,28 @@ namespace BririVio
                                 sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
 
                                 string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                                string v1 = jm.MD5Encrypt(mobilesingleuser.Credential.UserID, key);
-                                string v2 = jm.MD5Encrypt(mobilesingleuser.Credential.Token, key);
-                                string v3 = jm.MD5Encrypt(item.EmpID, key);
-                                string v4 = jm.MD5Encrypt(item.UserName, key);
-                                string v6 = jm.MD5Encrypt(item.StoreName, key);
+                                string userId = jm.MD5Encrypt(mobilesingleuser.Credential.UserID, key);
+                                string userToken = jm.MD5Encrypt(mobilesingleuser.Credential.Token, key);
+                                string empId = jm.MD5Encrypt(item.EmpID, key);
+                                string userName = jm.MD5Encrypt(item.UserName, key);
+                                string storeName = jm.MD5Encrypt(item.StoreName, key);
 
-                                string v7 = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                                string v8 = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
-                                string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
+                                string username_text = jm.MD5Encrypt(accountEdit.Text, key);
+                                string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
+                                string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
 
-                                string v10 = jm.MD5Encrypt(item.Mobile, key);
-                                string v11 = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                                string v12 = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                                string v13 = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                                string v14 = jm.MD5Encrypt(item.Identity.ToString(), key);
-                                string v15 = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
+                                string mobilephone = jm.MD5Encrypt(item.Mobile, key);
+                                string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
+                                string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
+                                string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                                string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
+                                string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
                                 string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
                                 if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
                                 {
                                     Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
                                     Intent FaceRegiter = new Intent(this, typeof(Login_face));
-                                    FaceRegiter.PutExtra("edtfaceregiser", editText1.Text);
+                                    FaceRegiter.PutExtra("edtfaceregiser", accountEdit.Text);
                                     FaceRegiter.PutExtra("registerorvalidate", "FaceRegiter");
                                     StartActivity(FaceRegiter);
                                     return;
@@ -439,21 +437,21 @@ namespace BririVio
                                 UserMessage.UserID = mobilesingleuser.Credential.UserID;
                                 //记住账号密码
                                 var editor = sp.Edit();
-                                editor.PutString("U_N", v1);
-                                editor.PutString("U_T", v2);
-                                editor.PutString("U_M", v3);
-                                editor.PutString("U_N_M", v4);
-                                editor.PutString("U_S_M", v6);
-                                editor.PutString("U_N_T", v7);
-                                editor.PutString("P_W_T", v8);
-                                editor.PutString("J_D_T", v9);
-                                editor.PutString("U_M_L", v10);
-                                editor.PutString("InsuranceInvalidTime", v13);
+                                editor.PutString("U_N", userId);
+                                editor.PutString("U_T", userToken);
+                                editor.PutString("U_M", empId);
+                                editor.PutString("U_N_M", userName);
+                                editor.PutString("U_S_M", storeName);
+                                editor.PutString("U_N_T", username_text);
+                                editor.PutString("P_W_T", password_text);
+                                editor.PutString("J_D_T", judge_text);
+                                editor.PutString("U_M_L", mobilephone);
+                                editor.PutString("InsuranceInvalidTime", time);
                                 editor.PutString("machinepasswordtype", machinepasswordtype);
-                                editor.PutString("CollectQuantity", v12);
-                                editor.PutString("CollectProjectQuantity", v11);
-                                editor.PutString("Identity", v14);
-                                editor.PutString("IdentityMatchStatus", v15);
+                                editor.PutString("CollectQuantity", Quantity);
+                                editor.PutString("CollectProjectQuantity", ProjectQuantity);
+                                editor.PutString("Identity", identity);
+                                editor.PutString("IdentityMatchStatus", isMatchStatus);
                                 editor.PutString("UserID", UserID);
                                 editor.Commit();
                                 
@@ -490,50 +488,50 @@ namespace BririVio
                             sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
 
                             string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                            string v1 = jm.MD5Encrypt(mobileuser.Credential.UserID, key);
-                            string v2 = jm.MD5Encrypt(mobileuser.Credential.Token, key);
-                            string v3 = jm.MD5Encrypt(item.EmpID, key);
-                            string v4 = jm.MD5Encrypt(item.UserName, key);
-                            string v6 = jm.MD5Encrypt(item.StoreName, key);
+                            string userId = jm.MD5Encrypt(mobileuser.Credential.UserID, key);
+                            string userToken = jm.MD5Encrypt(mobileuser.Credential.Token, key);
+                            string empId = jm.MD5Encrypt(item.EmpID, key);
+                            string userName = jm.MD5Encrypt(item.UserName, key);
+                            string storeName = jm.MD5Encrypt(item.StoreName, key);
 
-                            string v7 = jm.MD5Encrypt(((TextView)editText1).Text, key);
-                            string v8 = check.Checked ? jm.MD5Encrypt(((TextView)editText2).Text, key) : "";
-                            string v9 = jm.MD5Encrypt(check.Checked.ToString(), key);
+                            string username_text = jm.MD5Encrypt(accountEdit.Text, key);
+                            string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
+                            string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
 
-                            string v10 = jm.MD5Encrypt(item.Mobile, key);
-                            string v11 = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                            string v12 = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                            string v13 = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                            string v14 = jm.MD5Encrypt(item.Identity.ToString(), key);
-                            string v15 = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
+                            string mobilephone = jm.MD5Encrypt(item.Mobile, key);
+                            string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
+                            string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
+                            string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                            string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
+                            string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
                             string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
                             UserMessage.UserID = mobileuser.Credential.UserID;
                             if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
                             {
                                 Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
                                 Intent FaceRegiter = new Intent(this, typeof(Login_face));
-                                FaceRegiter.PutExtra("edtfaceregiser", editText1.Text);
+                                FaceRegiter.PutExtra("edtfaceregiser", accountEdit.Text);
                                 FaceRegiter.PutExtra("registerorvalidate", "FaceRegiter");
                                 StartActivity(FaceRegiter);
                                 return;
                             }
                             //记住账号密码
                             var editor = sp.Edit();
-                            editor.PutString("U_N", v1);
-                            editor.PutString("U_T", v2);
-                            editor.PutString("U_M", v3);
-                            editor.PutString("U_N_M", v4);
-                            editor.PutString("U_S_M", v6);
-                            editor.PutString("U_N_T", v7);
-                            editor.PutString("P_W_T", v8);
-                            editor.PutString("J_D_T", v9);
-                            editor.PutString("U_M_L", v10);
+                            editor.PutString("U_N", userId);
+                            editor.PutString("U_T", userToken);
+                            editor.PutString("U_M", empId);
+                            editor.PutString("U_N_M", userName);
+                            editor.PutString("U_S_M", storeName);
+                            editor.PutString("U_N_T", username_text);
+                            editor.PutString("P_W_T", password_text);
+                            editor.PutString("J_D_T", judge_text);
+                            editor.PutString("U_M_L", mobilephone);
                             editor.PutString("machinepasswordtype", machinepasswordtype);
-                            editor.PutString("CollectQuantity", v12);
-                            editor.PutString("CollectProjectQuantity", v11);
-                            editor.PutString("InsuranceInvalidTime", v13);
-                            editor.PutString("Identity", v14);
-                            editor.PutString("IdentityMatchStatus", v15);
+                            editor.PutString("CollectQuantity", Quantity);
+                            editor.PutString("CollectProjectQuantity", ProjectQuantity);
+                            editor.PutString("InsuranceInvalidTime", time);
+                            editor.PutString("Identity", identity);
+                            editor.PutString("IdentityMatchStatus", isMatchStatus);
                             editor.PutString("UserID", UserID);
                             editor.Commit();
                             
@@ -551,7 +549,7 @@ namespace BririVio
                                             .SetPositiveButton("激活", (obj, e) =>
                                             {
                                                 Intent intent = new Intent(this, typeof(Confirmation));
-                                                intent.PutExtra("PhoneNo", editText1.Text);
+                                                intent.PutExtra("PhoneNo", accountEdit.Text);
                                                 StartActivity(intent);
                                             })
                                             .SetNegativeButton("不激活", (obj, e) =>
@@ -584,7 +582,7 @@ namespace BririVio
         void DL_Register_Click(object sender, EventArgs e)
         {
             Intent faceRegister_intent = new Intent(this, typeof(Login_face));
-            faceRegister_intent.PutExtra("edtfaceregiser", editText1.Text);
+            faceRegister_intent.PutExtra("edtfaceregiser", accountEdit.Text);
             faceRegister_intent.PutExtra("registerorvalidate", "FaceRegiter");
             StartActivity(faceRegister_intent);
         }
@@ -637,10 +635,10 @@ namespace BririVio
         public void AfterTextChanged(Android.Text.IEditable s)
         {
             FailTime = 0;
-            Spinner Number = FindViewById<Spinner>(Resource.Id.spinner1);
-            editText1 = FindViewById<EditText>(Resource.Id.dl_telphone_number);
-            string strPhoneNo = ((TextView)editText1).Text.ToString();
-            editText2 = FindViewById<EditText>(Resource.Id.dl_tel_password);
+            Spinner accountSpinner = FindViewById<Spinner>(Resource.Id.spinner1);
+            accountEdit = FindViewById<EditText>(Resource.Id.dl_telphone_number);
+            string strPhoneNo = accountEdit.Text;
+            passwordEdit = FindViewById<EditText>(Resource.Id.dl_tel_password);
             RelativeLayout RL_SP = FindViewById<RelativeLayout>(Resource.Id.RL_spinner);
             RelativeLayout RL_ZH = FindViewById<RelativeLayout>(Resource.Id.RL_ZH);
             RelativeLayout RL_MM = FindViewById<RelativeLayout>(Resource.Id.RL_MM);
@@ -679,15 +677,15 @@ namespace BririVio
                             if (mobileinfo.IsValid && mobileinfo.IsSingleUser == false)
                             {
 
-                                isValue = true;
+                                isMultiUser = true;
                                 BaseUser[] user = mobileinfo.UserDetail;
-                                ArrayAdapter<string> msp = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerDropDownItem);
-                                Number.Adapter = msp;
+                                ArrayAdapter<string> adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerDropDownItem);
+                                accountSpinner.Adapter = adapter;
                                 foreach (var item in user)
                                 {
-                                    msp.Add(item.UserID);//集合中加入对应信息
+                                    adapter.Add(item.UserID);//集合中加入对应信息
                                 }
-                                if (msp.Count > 1)
+                                if (adapter.Count > 1)
                                 {
                                     RL_SP.Visibility = ViewStates.Visible;//显示账号下拉框
                                 }
@@ -714,24 +712,24 @@ namespace BririVio
 
                                     //record userinformation
                                     string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                                    string v1 = jm.MD5Encrypt(mobileinfo.Credential.UserID, key);
-                                    string v2 = jm.MD5Encrypt(mobileinfo.Credential.Token, key);
-                                    string v3 = jm.MD5Encrypt(item.EmpID, key);
-                                    string v4 = jm.MD5Encrypt(item.UserName, key);
-                                    string v6 = jm.MD5Encrypt(item.StoreName, key);
-                                    string v10 = jm.MD5Encrypt(item.Mobile, key);
-                                    string v11 = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                                    string v12 = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                                    string v13 = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                                    string v14 = jm.MD5Encrypt(item.Identity.ToString(), key);
-                                    string v15 = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
+                                    string userId = jm.MD5Encrypt(mobileinfo.Credential.UserID, key);
+                                    string userToken = jm.MD5Encrypt(mobileinfo.Credential.Token, key);
+                                    string empId = jm.MD5Encrypt(item.EmpID, key);
+                                    string userName = jm.MD5Encrypt(item.UserName, key);
+                                    string storeName = jm.MD5Encrypt(item.StoreName, key);
+                                    string mobilephone = jm.MD5Encrypt(item.Mobile, key);
+                                    string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
+                                    string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
+                                    string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                                    string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
+                                    string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
                                     string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
                                     UserMessage.UserID = mobileinfo.Credential.UserID;
                                     if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
                                     {
                                         Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
                                         Intent FaceRegiter = new Intent(this, typeof(Login_face));
-                                        FaceRegiter.PutExtra("edtfaceregiser", editText1.Text);
+                                        FaceRegiter.PutExtra("edtfaceregiser", accountEdit.Text);
                                         FaceRegiter.PutExtra("registerorvalidate", "FaceRegiter");
                                         StartActivity(FaceRegiter); 
                                         return;
@@ -739,18 +737,18 @@ namespace BririVio
 
                                     //记住账号密码
                                     var editor = sp.Edit();
-                                    editor.PutString("U_N", v1);
-                                    editor.PutString("U_T", v2);
-                                    editor.PutString("U_M", v3);
-                                    editor.PutString("U_N_M", v4);
-                                    editor.PutString("U_S_M", v6);
-                                    editor.PutString("U_M_L", v10);
+                                    editor.PutString("U_N", userId);
+                                    editor.PutString("U_T", userToken);
+                                    editor.PutString("U_M", empId);
+                                    editor.PutString("U_N_M", userName);
+                                    editor.PutString("U_S_M", storeName);
+                                    editor.PutString("U_M_L", mobilephone);
                                     editor.PutString("machinepasswordtype", machinepasswordtype);
-                                    editor.PutString("CollectQuantity", v12);
-                                    editor.PutString("CollectProjectQuantity", v11);
-                                    editor.PutString("InsuranceInvalidTime", v13);
-                                    editor.PutString("Identity", v14);
-                                    editor.PutString("IdentityMatchStatus", v15);
+                                    editor.PutString("CollectQuantity", Quantity);
+                                    editor.PutString("CollectProjectQuantity", ProjectQuantity);
+                                    editor.PutString("InsuranceInvalidTime", time);
+                                    editor.PutString("Identity", identity);
+                                    editor.PutString("IdentityMatchStatus", isMatchStatus);
                                     editor.PutString("UserID", UserID);
                                     editor.Commit();
                                 }

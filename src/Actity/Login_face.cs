@@ -181,7 +181,7 @@ namespace BririVio.Actity
             Window.RequestFeature(WindowFeatures.NoTitle);
             Window.SetFlags(WindowManagerFlags.Fullscreen, WindowManagerFlags.Fullscreen);
             SetContentView(Resource.Layout.Login_face);
-            stoast = Toast.MakeText(ApplicationContext, "", 0);
+            stoast = Toast.MakeText(ApplicationContext, "", ToastLength.Short);
             timer.Elapsed += new System.Timers.ElapsedEventHandler(DisplayTimeEvent);
             timer.Interval = 1000;
             timer.Start();
@@ -220,7 +220,7 @@ namespace BririVio.Actity
                 Handler mainHandler = new Handler(Looper.MainLooper);//用来主线程下执行ui
                 mainHandler.Post(() =>
                 {
-                    Toast.MakeText(ApplicationContext, "无法检测到人脸，请重试", 0).Show();
+                    Toast.MakeText(ApplicationContext, "无法检测到人脸，请重试", ToastLength.Short).Show();
                     Finish();
                 });
             }
@@ -235,9 +235,9 @@ namespace BririVio.Actity
             else
             {
                 if (m_userLogin.IsValid)
-                    Toast.MakeText(this, "验证通过", 0).Show();
+                    Toast.MakeText(this, "验证通过", ToastLength.Short).Show();
                 else
-                    Toast.MakeText(this, m_userLogin.Message, 0).Show();
+                    Toast.MakeText(this, m_userLogin.Message, ToastLength.Short).Show();
                 Finish();
                 ischecking = false;
             }
@@ -247,7 +247,7 @@ namespace BririVio.Actity
         {
             string resault = e.Result;
             if (resault == null) return;
-            Toast.MakeText(this, resault, 0).Show();
+            Toast.MakeText(this, resault, ToastLength.Short).Show();
             Finish();
             ischecking = false;
         }
@@ -381,7 +381,7 @@ namespace BririVio.Actity
                 pictureFile.Delete();
                 if (registerorvalidate == "FaceRegiter" && ischecking)
                 {
-                    Toast.MakeText(this, "人脸注册中", 0).Show();
+                    Toast.MakeText(this, "人脸注册中", ToastLength.Short).Show();
                     Finish();
                     Task.Run(() =>
                     {
@@ -390,15 +390,15 @@ namespace BririVio.Actity
                         mainHandler.Post(() =>
                         {
                             if (resoult != null)
-                                Toast.MakeText(ApplicationContext, resoult, 0).Show();
+                                Toast.MakeText(ApplicationContext, resoult, ToastLength.Short).Show();
                             else
-                                Toast.MakeText(ApplicationContext, "无法验证人脸", 0).Show();
+                                Toast.MakeText(ApplicationContext, "无法验证人脸", ToastLength.Short).Show();
                         });
                     });
                 }
                 else if (registerorvalidate == "FaceValidate" && ischecking)
                 {
-                    Toast.MakeText(this, "上传人脸中", 0).Show();
+                    Toast.MakeText(this, "上传人脸中", ToastLength.Short).Show();
                     Log.Debug( "测试账号：",data.Length.ToString());
 
                     Intent result = new Intent();
@@ -433,8 +433,8 @@ namespace BririVio.Actity
                                     var U_N_M = jm.MD5Encrypt(m_userLogin.User.UserName, key);
                                     var U_S_M = jm.MD5Encrypt(m_userLogin.User.StoreName, key);
                                     var U_M_L = jm.MD5Encrypt(m_userLogin.User.Mobile, key);
-                                    var C_Q = jm.MD5Encrypt(m_userLogin.User.CollectProjectQuantity.ToString(), key);
-                                    var C_Q1 = jm.MD5Encrypt(m_userLogin.User.CollectQuantity.ToString(), key);
+                                    var C_P_Q = jm.MD5Encrypt(m_userLogin.User.CollectProjectQuantity.ToString(), key);
+                                    var C_Q = jm.MD5Encrypt(m_userLogin.User.CollectQuantity.ToString(), key);
                                     var IIT = jm.MD5Encrypt(Convert.ToString(m_userLogin.User.InsuranceInvalidTime), key);
                                     var I = jm.MD5Encrypt(m_userLogin.User.Identity.ToString(), key);
                                     var IMS = jm.MD5Encrypt(m_userLogin.User.IdentityMatchStatus.ToString(), key);
@@ -446,8 +446,8 @@ namespace BririVio.Actity
                                     editor.PutString("U_N_M", U_N_M);
                                     editor.PutString("U_S_M", U_S_M);
                                     editor.PutString("U_M_L", U_M_L);
-                                    editor.PutString("CollectQuantity", C_Q1);
-                                    editor.PutString("CollectProjectQuantity", C_Q);
+                                    editor.PutString("CollectQuantity", C_Q);
+                                    editor.PutString("CollectProjectQuantity", C_P_Q);
                                     editor.PutString("InsuranceInvalidTime", IIT);
                                     editor.PutString("Identity", I);
                                     editor.PutString("IdentityMatchStatus", IMS);
@@ -459,13 +459,13 @@ namespace BririVio.Actity
                                 }
                                 else
                                 {
-                                    Toast.MakeText(ApplicationContext, m_userLogin.Message, 0).Show();
+                                    Toast.MakeText(ApplicationContext, m_userLogin.Message, ToastLength.Short).Show();
                                     DengLu.FailTime++;
                                 }
                             }
                             else
                             {
-                                Toast.MakeText(ApplicationContext, "无法验证人脸", 0).Show();
+                                Toast.MakeText(ApplicationContext, "无法验证人脸", ToastLength.Short).Show();
                                 DengLu.FailTime++;
                             }
                         });
@@ -534,13 +534,13 @@ namespace BririVio.Actity
                 int ori = exif.GetAttributeInt(Android.Media.ExifInterface.TagOrientation, Android.Media.ExifInterface.OrientationNormal);
                 switch (ori)
                 {
-                    case 6:
+                    case Android.Media.ExifInterface.OrientationRotate90:
                         degree = 90;
                         break;
-                    case 3:
+                    case Android.Media.ExifInterface.OrientationRotate180:
                         degree = 180;
                         break;
-                    case 8:
+                    case Android.Media.ExifInterface.OrientationRotate270:
                         degree = 270;
                         break;
                 }
