@@ -70,11 +70,11 @@ namespace BririVio.Actity
 
         private int GPS_Time = 0;
 
-        private string s1= null;
+        private string filePath1= null;
 
-        private string s2= null;
+        private string filePath6= null;
 
-        private string s3= null;
+        private string filePath3= null;
 
         private string NJTM= null;
 
@@ -259,9 +259,9 @@ namespace BririVio.Actity
             m.ModifyImgType = decimal.Parse(ModifyImgType);
             m.DetailID = DetailID;
             m.ProcedureID = ProcedureID;
-            m.FilePath1 = s1;
-            m.FilePath6 = s2;
-            m.FilePath3 = s3;
+            m.FilePath1 = filePath1;
+            m.FilePath6 = filePath6;
+            m.FilePath3 = filePath3;
             FileItem[] fileItems = GetFiles(m);
             if (Array.Exists(fileItems, f => f.Data == null))
             {
@@ -279,15 +279,15 @@ namespace BririVio.Actity
             switch (this.ModifyImgType)
             {
                 case "1":
-                    if (s1 == null || s2 == null)
+                    if (filePath1 == null || filePath6 == null)
                         message="请拍摄完整的照片";
                         break;
                 case "2":
-                    if (s3 == null)
+                    if (filePath3 == null)
                         message = "请拍摄完整的照片";
                         break;
                 case "3":
-                    if (s1 == null || s2 == null||s3==null)
+                    if (filePath1 == null || filePath6 == null||filePath3==null)
                         message = "请拍摄完整的照片";
                     break;
             }
@@ -345,19 +345,19 @@ namespace BririVio.Actity
                     {
                         this.bm1 = CreatPhoto.CompressImage(this.Uri_Path, BaiDuAddress.baiDuAddress.Address);
                         XG_FilePath1.SetImageBitmap(this.bm1);
-                        s1 = Uri_Path + "new.jpg";
+                        filePath1 = Uri_Path + "new.jpg";
                     }
                     if (requestCode == 2)
                     {
                         this.bm2 = CreatPhoto.CompressImage(this.Uri_Path, BaiDuAddress.baiDuAddress.Address);
                         this.XG_FilePath6.SetImageBitmap(this.bm2);
-                        s2 = Uri_Path + "new.jpg";
+                        filePath6 = Uri_Path + "new.jpg";
                     }
                     if (requestCode == 3)
                     {
                         this.bm3 = CreatPhoto.CompressImage(this.Uri_Path, BaiDuAddress.baiDuAddress.Address);
                         this.XG_FilePath3.SetImageBitmap(this.bm3);
-                        s3 = Uri_Path + "new.jpg";
+                        filePath3 = Uri_Path + "new.jpg";
                     }
                 }
                 catch (Exception ex)
