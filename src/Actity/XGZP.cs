@@ -248,11 +248,11 @@ namespace BririVio.Actity
             mag.SetCancelable(false);
             mag.Show();
             ModifyImgData m = new ModifyImgData();
-           string s= GetCompletePhotos();
-            if (s != null)
+           string message= GetCompletePhotos();
+            if (message != null)
             {
                 mag.Dismiss();
-                new AlertDialog.Builder(this).SetTitle("提示").SetMessage(s).SetPositiveButton("确定", (c, d) => { }).Show();
+                new AlertDialog.Builder(this).SetTitle("提示").SetMessage(message).SetPositiveButton("确定", (c, d) => { }).Show();
             }
             else
             {            
