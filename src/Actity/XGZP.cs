@@ -116,11 +116,10 @@ namespace BririVio.Actity
             if (arg.Error != null)
             {
                 mag.Dismiss();
-                AlertDialog.Builder k = new AlertDialog.Builder(this).SetTitle("警报").SetMessage("网络异常，请检查您的设备网络")
+                new AlertDialog.Builder(this).SetTitle("警报").SetMessage("网络异常，请检查您的设备网络")
                                .SetPositiveButton("确定", (obj, ex) =>
                                {
-                               });
-                k.Show();
+                               }).Show();
             }
             else
             {
@@ -372,33 +371,27 @@ namespace BririVio.Actity
             List<FileItem> fileItems = new List<FileItem>();
             if (!string.IsNullOrWhiteSpace(d.FilePath1))
             {
-                FileItem fileItem1 = GetItem(0, d.FilePath1);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(0, d.FilePath1));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath2))
             {
-                FileItem fileItem1 = GetItem(1,d.FilePath2);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(1,d.FilePath2));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath3))
             {
-                FileItem fileItem1 = GetItem(2, d.FilePath3);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(2, d.FilePath3));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath4))
             {
-                FileItem fileItem1 = GetItem(3, d.FilePath4);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(3, d.FilePath4));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath5))
             {
-                FileItem fileItem1 = GetItem(4, d.FilePath5);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(4, d.FilePath5));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath6))
             {
-                FileItem fileItem1 = GetItem(5, d.FilePath6);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(5, d.FilePath6));
             }
             
             return fileItems.ToArray();
