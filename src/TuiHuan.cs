@@ -72,16 +72,16 @@ namespace BririVio
                        
             try
             {
-                Dispatch.AssignItem AA = dis.GetItemInfo(dh);
-                if (AA.ProductTypeSuffix == "_sykt")
+                Dispatch.AssignItem item = dis.GetItemInfo(dh);
+                if (item.ProductTypeSuffix == "_sykt")
                 {
                     
                     TH_SY.Text="机型数据列表";
-                    CreatItems(AA, dh);
+                    CreatItems(item, dh);
                 }
                 else
-                    this.setBussinesItem(AA, dh, AA.ProductTypeName);
-                TH_ProductNO.Text = "产品总数：" + AA.Detail.Length;
+                    this.setBussinesItem(item, dh, item.ProductTypeName);
+                TH_ProductNO.Text = "产品总数：" + item.Detail.Length;
             }
             catch (Exception)
             {
@@ -263,10 +263,10 @@ namespace BririVio
             }
         }
 
-        void CreatItems(AssignItem AA, string dh)
+        void CreatItems(AssignItem item, string dh)
         {
             int Values = 0;
-            foreach (var BB in AA.Detail)
+            foreach (var BB in item.Detail)
             {
                 AssignItemDetail detail = BB;
                 Values++;
