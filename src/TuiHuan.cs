@@ -90,7 +90,7 @@ namespace BririVio
         }
         void setBussinesItem(AssignItem item, string dh,string itemtype)
         {
-            int Values = 0;
+            int number = 0;
             int size=0;
             TH_ProductNO = this.FindViewById<TextView>(Resource.Id.TuiHuan_ProductCode_Tv);
             foreach (var BB in item.Detail)
@@ -99,7 +99,7 @@ namespace BririVio
                 string DetailID = null;
                 string RefDetailID;
                size++;
-                Values++;
+                number++;
                 LinearLayout Rootlayout = new LinearLayout(this);
                 LinearLayout ChildLayout = new LinearLayout(this);
                 LinearLayout RightChildLayout = new LinearLayout(this);
@@ -236,7 +236,7 @@ namespace BririVio
                 TextView HeaderContent = new TextView(this);
                 LinearLayout.LayoutParams HeaderPara = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);
                 HeaderPara.SetMargins(0, 10, 0, 0);
-                    HeaderContent.Text = "产品"+(Values>0?Values.ToString():"")+":" + subItem.ProductName;
+                    HeaderContent.Text = "产品"+(number>0?number.ToString():"")+":" + subItem.ProductName;
                     HeaderContent.SetTextSize(cut, 17);
                     HeaderContent.SetTextColor(new Color(51, 51, 51)); 
                     HeaderContent.LayoutParameters = HeaderPara;
@@ -265,11 +265,11 @@ namespace BririVio
 
         void CreatItems(AssignItem item, string dh)
         {
-            int Values = 0;
+            int number = 0;
             foreach (var BB in item.Detail)
             {
                 AssignItemDetail detail = BB;
-                Values++;
+                number++;
                 RelativeLayout root = new RelativeLayout(this);
                 TextView Explain = new TextView(this);
                 ImageView Inspectbar = new ImageView(this);
@@ -286,7 +286,7 @@ namespace BririVio
                 InsP.AddRule(LayoutRules.AlignParentRight);
                 InsP.AddRule(LayoutRules.CenterVertical);
                 Explain.SetTextSize(ComplexUnitType.Dip, 20);
-                Explain.Text = "产品型号" + Values.ToString() + "：" + detail.ProductName + "\n产品数量："+detail.Quantity + "\n单个产品内机数量："+
+                Explain.Text = "产品型号" + number.ToString() + "：" + detail.ProductName + "\n产品数量："+detail.Quantity + "\n单个产品内机数量："+
                    detail.InsideMachineAmount + "\n单个产品外机数量："+detail.OutsideMachineAmount+ "\n未采集数量："+detail.NotCompletedAmount;
                 Explain.LayoutParameters = ExP;
                 Inspectbar.LayoutParameters = InsP;
