@@ -31,9 +31,7 @@ namespace BririVio
         CredentialSoapHeader header = new CredentialSoapHeader();
         protected override void OnCreate(Bundle bundle)
         {
-            WindowFeatures window = 0;
-            window |= WindowFeatures.NoTitle;
-            RequestWindowFeature(window);
+            RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.WuLiu);
             string dh = this.Intent.GetStringExtra("dh");
@@ -93,9 +91,8 @@ namespace BririVio
             int number = 0;
             int size=0;
             TH_ProductNO = this.FindViewById<TextView>(Resource.Id.TuiHuan_ProductCode_Tv);
-            foreach (var BB in item.Detail)
+            foreach (AssignItemDetail subItem in item.Detail)
             {
-                AssignItemDetail subItem = BB;
                 string DetailID = null;
                 string RefDetailID;
                size++;
@@ -124,9 +121,8 @@ namespace BririVio
                 ((TextView)BTN).Text = subItem.StateName;
                 BTN.Enabled = false;
                 RefDetailID = subItem.DetailID;
-                foreach (var BBB in item.DAQDetail)
+                foreach (DataDetail ddd in item.DAQDetail)
                 {
-                    DataDetail ddd = BBB;
                     string cmpRefDetailID = ddd.RefDetailID;
                     if (subItem.StateName != null)
                     {
@@ -231,13 +227,11 @@ namespace BririVio
                 ChildLayout.AddView(RightChildLayout);
                 ChildLayout.AddView(BTN);
                 
-                ComplexUnitType cut = ComplexUnitType.Px;
-                cut = ComplexUnitType.Dip;
                 TextView HeaderContent = new TextView(this);
                 LinearLayout.LayoutParams HeaderPara = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);
                 HeaderPara.SetMargins(0, 10, 0, 0);
                     HeaderContent.Text = "产品"+(number>0?number.ToString():"")+":" + subItem.ProductName;
-                    HeaderContent.SetTextSize(cut, 17);
+                    HeaderContent.SetTextSize(ComplexUnitType.Dip, 17);
                     HeaderContent.SetTextColor(new Color(51, 51, 51)); 
                     HeaderContent.LayoutParameters = HeaderPara;
                 Rootlayout.AddView(HeaderContent);
@@ -266,9 +260,8 @@ namespace BririVio
         void CreatItems(AssignItem item, string dh)
         {
             int number = 0;
-            foreach (var BB in item.Detail)
+            foreach (AssignItemDetail detail in item.Detail)
             {
-                AssignItemDetail detail = BB;
                 number++;
                 RelativeLayout root = new RelativeLayout(this);
                 TextView Explain = new TextView(this);
