@@ -89,13 +89,11 @@ namespace BririVio
         void setBussinesItem(AssignItem item, string dh,string itemtype)
         {
             int number = 0;
-            int size=0;
             TH_ProductNO = this.FindViewById<TextView>(Resource.Id.TuiHuan_ProductCode_Tv);
             foreach (AssignItemDetail subItem in item.Detail)
             {
                 string DetailID = null;
                 string RefDetailID;
-               size++;
                 number++;
                 LinearLayout Rootlayout = new LinearLayout(this);
                 LinearLayout ChildLayout = new LinearLayout(this);
