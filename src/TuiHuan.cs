@@ -115,8 +115,8 @@ namespace BririVio
                 LinearLayout.LayoutParams BTN_Params = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent, 3.0f);
                 BTN_Params.Gravity = GravityFlags.CenterVertical;
                 BTN.LayoutParameters = BTN_Params;
-                ((TextView)BTN).SetTextSize(ComplexUnitType.Dip, 20);
-                ((TextView)BTN).Text = subItem.StateName;
+                BTN.SetTextSize(ComplexUnitType.Dip, 20);
+                BTN.Text = subItem.StateName;
                 BTN.Enabled = false;
                 RefDetailID = subItem.DetailID;
                 foreach (DataDetail ddd in item.DAQDetail)
@@ -140,7 +140,7 @@ namespace BririVio
                             if (ddd.ProductTypeName.IndexOf("空调") >= 0 || ddd.ProductTypeName.IndexOf("热水器") >= 0)
                             {
                                 subTv1.Text = "原内机条码：" + ddd.OldInnerBarcode;
-                                ((TextView)BTN).Text = "换货开\n机密码";
+                                BTN.Text = "换货开\n机密码";
                                 if (!BTN.Enabled)
                                 BTN.Click += delegate
                                 {
