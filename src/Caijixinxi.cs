@@ -117,9 +117,7 @@ namespace BririVio
         Toast toast;
         protected override void OnCreate(Bundle bundle)
         {
-            WindowFeatures wf = new WindowFeatures();
-            wf = WindowFeatures.NoTitle;
-            this.RequestWindowFeature(wf);
+            this.RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(bundle);
             // Create your application here
             SetContentView(Resource.Layout.Main_caijixinxi);

@@ -13,9 +13,7 @@ namespace BririVio
     {
         protected override void OnCreate(Bundle bundle)
         {
-            WindowFeatures wf = new WindowFeatures();
-            wf = WindowFeatures.NoTitle;
-            this.RequestWindowFeature(wf);
+            this.RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(bundle);
 
             // Create your application here
