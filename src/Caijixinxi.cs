@@ -270,8 +270,7 @@ namespace BririVio
                         {
                             if (det.InnerBarcode == innerBarcode)
                             {
-                                string sqlStr = fuwu.UpdateMachinePassword(dh, det.DetailID, machinePassword);
-                                toast.SetText(sqlStr);
+                                toast.SetText(fuwu.UpdateMachinePassword(dh, det.DetailID, machinePassword));
                                 toast.Show();
 
                             }
