@@ -67,12 +67,12 @@ namespace BririVio
 
         protected override void OnPostExecute(Java.Lang.Object result)
         {
-            string[] bd = (string[])result;
+            string[] msg = (string[])result;
             mag.Dismiss();
 
             if (onPostExecuteAc != null)
             {
-                onPostExecuteAc(bd);
+                onPostExecuteAc(msg);
             }
         }
     }
