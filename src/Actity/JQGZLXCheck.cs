@@ -64,10 +64,10 @@ namespace BririVio.Actity
                         result = result + "," + item.Text;
                 }
             }
-            Intent result1 = new Intent();
-            result1.PutExtra("result", result);
+            Intent intent = new Intent();
+            intent.PutExtra("result", result);
             Console.WriteLine(result);
-            SetResult(Result.Ok, result1);
+            SetResult(Result.Ok, intent);
             Finish();
         }
 
