@@ -76,18 +76,15 @@ namespace BririVio.Actity
 
             if (arg.Error != null)
             {
-                AlertDialog.Builder sesss = new AlertDialog.Builder(this).SetTitle("警报")
+                new AlertDialog.Builder(this).SetTitle("警报")
                             .SetMessage("网络异常，请检查您的设备网络").SetPositiveButton("确定", (obj, e) =>
                             {
                                 return;
-                            });
-                sesss.Show();
+                            }).Show();
             }
             else
             {
-                DataSet test = arg.Result;
-                DataTable tbl = test.Tables[0];
-                BulidCHeckBoxItems(tbl, JQGZLcheck_LY);
+                BulidCHeckBoxItems(arg.Result.Tables[0], JQGZLcheck_LY);
             }
         }
 
