@@ -50,7 +50,7 @@ namespace BririVio
 
                     intent.PutExtra(MediaStore.ExtraOutput, Android.Net.Uri.FromFile(_file));
 
-                    StartActivityForResult(intent, 0);
+                    StartActivityForResult(intent, DO_CAMERA);
                 };
             }
 
@@ -189,7 +189,7 @@ namespace BririVio
 
             _file = new Java.IO.File(_dir, String.Format("myPhoto_{0}.jpg", Guid.NewGuid()));
             intent.PutExtra(MediaStore.ExtraOutput, Android.Net.Uri.FromFile(_file));
-            StartActivityForResult(intent, 0);
+            StartActivityForResult(intent, DO_CAMERA);
 
         }
 
