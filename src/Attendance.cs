@@ -25,7 +25,7 @@ namespace BririVio
     {
         EditText Check_time;
         TextView dizhi;
-        LinearLayout L_Top;
+        LinearLayout L_Log;
         DateTime ItemDate;
         Button AD_submit;
         ISharedPreferences mPrefs;
@@ -47,7 +47,7 @@ namespace BririVio
             Check_time = FindViewById<EditText>(Resource.Id.Check_time);
             Check_time.SetRawInputType(InputTypes.Null);
             Check_time.SetOnTouchListener(this);
-            L_Top = FindViewById<LinearLayout>(Resource.Id.L_Log);
+            L_Log = FindViewById<LinearLayout>(Resource.Id.L_Log);
             ImageView img_back = FindViewById<ImageView>(Resource.Id.Attendance_back);
             img_back.Click += delegate {
                 Finish();
@@ -88,7 +88,7 @@ namespace BririVio
             {
                 try
                 {
-                    L_Top.RemoveAllViews();
+                    L_Log.RemoveAllViews();
                     SignDutyLog[] logs = fuwu.GetDutyLog(ChoseDay);
                     LogItem(logs, true, ChoseDay);
                 }
@@ -101,7 +101,7 @@ namespace BririVio
 
         private void LogItem(SignDutyLog[] duty, bool Tiaojian, int i)
         {
-            L_Top = FindViewById<LinearLayout>(Resource.Id.L_Log);
+            L_Log = FindViewById<LinearLayout>(Resource.Id.L_Log);
             foreach (SignDutyLog log in duty)
             {
                 LinearLayout.LayoutParams wrapParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
@@ -159,12 +159,12 @@ namespace BririVio
                         itemLayout.AddView(dateText);
                         itemLayout.AddView(colorLine);
                         itemLayout.AddView(infoLayout);
-                        L_Top.AddView(itemLayout);
+                        L_Log.AddView(itemLayout);
                     }
                     else
                     {
                         itemLayout.AddView(infoLayout);
-                        L_Top.AddView(itemLayout);
+                        L_Log.AddView(itemLayout);
                     }
                 }
                 else
@@ -176,7 +176,7 @@ namespace BririVio
                         dateText.Text = string.Concat(signDate.Year, "年", signDate.Month, "月", signDate.Day, "日");
                         itemLayout.AddView(blackLine);
                         itemLayout.AddView(infoLayout);
-                        L_Top.AddView(itemLayout);
+                        L_Log.AddView(itemLayout);
                     }
                 }
             }
