@@ -99,7 +99,7 @@ namespace BririVio
             };
         }
 
-        private void LogItem(SignDutyLog[] duty, bool Tiaojian, int i)
+        private void LogItem(SignDutyLog[] duty, bool Tiaojian, int chosenDay)
         {
             L_Log = FindViewById<LinearLayout>(Resource.Id.L_Log);
             foreach (SignDutyLog log in duty)
@@ -170,7 +170,7 @@ namespace BririVio
                 else
                 {
                     days = (DateTime.Now.Date - log.SignTime.Value.Date).Days;
-                    if (days == i)
+                    if (days == chosenDay)
                     {
                         DateTime signDate = log.SignTime.Value;
                         dateText.Text = string.Concat(signDate.Year, "年", signDate.Month, "月", signDate.Day, "日");
