@@ -119,27 +119,27 @@ namespace BririVio
                 BTN.Text = subItem.StateName;
                 BTN.Enabled = false;
                 RefDetailID = subItem.DetailID;
-                foreach (DataDetail ddd in item.DAQDetail)
+                foreach (DataDetail record in item.DAQDetail)
                 {
-                    string cmpRefDetailID = ddd.RefDetailID;
+                    string cmpRefDetailID = record.RefDetailID;
                     if (subItem.StateName != null)
                     {
                         
                         if ((cmpRefDetailID == RefDetailID) && subItem.StateName.IndexOf("退货") >= 0)
                         {
-                            if (ddd.ProductTypeName.IndexOf("空调") >= 0 || ddd.ProductTypeName.IndexOf("热水器") >= 0)
-                            subTv1.Text = "内机条码：" + ddd.OldInnerBarcode;
+                            if (record.ProductTypeName.IndexOf("空调") >= 0 || record.ProductTypeName.IndexOf("热水器") >= 0)
+                            subTv1.Text = "内机条码：" + record.OldInnerBarcode;
                             else
-                                subTv1.Text = "产品条码：" + ddd.OldInnerBarcode;
-                            if (!String.IsNullOrWhiteSpace(ddd.OldOutterBarcode))
-                            subTv2.Text = "外机条码：" + ddd.OldOutterBarcode;
-                                 DetailID=ddd.DetailID;
+                                subTv1.Text = "产品条码：" + record.OldInnerBarcode;
+                            if (!String.IsNullOrWhiteSpace(record.OldOutterBarcode))
+                            subTv2.Text = "外机条码：" + record.OldOutterBarcode;
+                                 DetailID=record.DetailID;
                         }
                         if ((cmpRefDetailID == RefDetailID) && subItem.StateName.IndexOf("换货") >= 0)
                         {
-                            if (ddd.ProductTypeName.IndexOf("空调") >= 0 || ddd.ProductTypeName.IndexOf("热水器") >= 0)
+                            if (record.ProductTypeName.IndexOf("空调") >= 0 || record.ProductTypeName.IndexOf("热水器") >= 0)
                             {
-                                subTv1.Text = "原内机条码：" + ddd.OldInnerBarcode;
+                                subTv1.Text = "原内机条码：" + record.OldInnerBarcode;
                                 BTN.Text = "换货开\n机密码";
                                 if (!BTN.Enabled)
                                 BTN.Click += delegate
@@ -153,7 +153,7 @@ namespace BririVio
                                     {
                                         Bundle b = new Bundle();
                                         b.PutString("phone", userMoblie);
-                                        b.PutString("barcode", ddd.InnerBarcode);
+                                        b.PutString("barcode", record.InnerBarcode);
                                         b.PutString("owner", item.CustomerName);
                                         b.PutString("ownerPhone", item.customerPhone);
                                         it.PutExtras(b);
@@ -175,19 +175,19 @@ namespace BririVio
                             }
                             else
                             {
-                                subTv1.Text = "原产品条码：" + ddd.OldInnerBarcode;
+                                subTv1.Text = "原产品条码：" + record.OldInnerBarcode;
                             }
 
-                            if (ddd.ProductTypeName.IndexOf("空调") >= 0 || ddd.ProductTypeName.IndexOf("热水器") >= 0)
-                                subTv2.Text = "新内机条码：" + ddd.InnerBarcode;
+                            if (record.ProductTypeName.IndexOf("空调") >= 0 || record.ProductTypeName.IndexOf("热水器") >= 0)
+                                subTv2.Text = "新内机条码：" + record.InnerBarcode;
                             else
-                                subTv2.Text = "新产品条码：" + ddd.InnerBarcode;
-                            if (!String.IsNullOrWhiteSpace(ddd.OldOutterBarcode))
-                                subTv3.Text = "原外机条码" + ddd.OldOutterBarcode;
-                            if (!String.IsNullOrWhiteSpace(ddd.OutterBarcode))
-                                subTv4.Text = "新外机条码" +ddd.OutterBarcode + "\n开机密码：" + ddd.MachinePassword;
-                            if (String.IsNullOrWhiteSpace(ddd.OutterBarcode) && !String.IsNullOrWhiteSpace(ddd.InnerBarcode))
-                                subTv4.Text = "开机密码：" + ddd.MachinePassword;
+                                subTv2.Text = "新产品条码：" + record.InnerBarcode;
+                            if (!String.IsNullOrWhiteSpace(record.OldOutterBarcode))
+                                subTv3.Text = "原外机条码" + record.OldOutterBarcode;
+                            if (!String.IsNullOrWhiteSpace(record.OutterBarcode))
+                                subTv4.Text = "新外机条码" +record.OutterBarcode + "\n开机密码：" + record.MachinePassword;
+                            if (String.IsNullOrWhiteSpace(record.OutterBarcode) && !String.IsNullOrWhiteSpace(record.InnerBarcode))
+                                subTv4.Text = "开机密码：" + record.MachinePassword;
                             if (itemtype.IndexOf("冰箱") >= 0 || itemtype.IndexOf("除湿") >= 0 || itemtype.IndexOf("净水") >= 0 || itemtype.IndexOf("小家电") >= 0)
                             {
                                 if (subTv4.Text.IndexOf("\n开机密码") >= 0)
@@ -196,7 +196,7 @@ namespace BririVio
                                 }
                             }
                              //最后确定的Detail
-                            DetailID=ddd.DetailID;
+                            DetailID=record.DetailID;
                         }
                     }
                 }
