@@ -67,12 +67,12 @@ namespace BririVio
 
         protected override void OnPostExecute(Java.Lang.Object result)
         {
-            string[] bd = (string[])result;
+            string[] msg = (string[])result;
             mag.Dismiss();
 
             if (onPostExecuteAc != null)
             {
-                onPostExecuteAc(bd);
+                onPostExecuteAc(msg);
             }
         }
     }
@@ -117,9 +117,7 @@ namespace BririVio
         Toast toast;
         protected override void OnCreate(Bundle bundle)
         {
-            WindowFeatures wf = new WindowFeatures();
-            wf = WindowFeatures.NoTitle;
-            this.RequestWindowFeature(wf);
+            this.RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(bundle);
             // Create your application here
             SetContentView(Resource.Layout.Main_caijixinxi);
@@ -272,8 +270,7 @@ namespace BririVio
                         {
                             if (det.InnerBarcode == innerBarcode)
                             {
-                                string sqlStr = fuwu.UpdateMachinePassword(dh, det.DetailID, machinePassword);
-                                toast.SetText(sqlStr);
+                                toast.SetText(fuwu.UpdateMachinePassword(dh, det.DetailID, machinePassword));
                                 toast.Show();
 
                             }

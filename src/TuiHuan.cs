@@ -31,9 +31,7 @@ namespace BririVio
         CredentialSoapHeader header = new CredentialSoapHeader();
         protected override void OnCreate(Bundle bundle)
         {
-            WindowFeatures window = 0;
-            window |= WindowFeatures.NoTitle;
-            RequestWindowFeature(window);
+            RequestWindowFeature(WindowFeatures.NoTitle);
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.WuLiu);
             string dh = this.Intent.GetStringExtra("dh");
@@ -72,16 +70,16 @@ namespace BririVio
                        
             try
             {
-                Dispatch.AssignItem AA = dis.GetItemInfo(dh);
-                if (AA.ProductTypeSuffix == "_sykt")
+                Dispatch.AssignItem item = dis.GetItemInfo(dh);
+                if (item.ProductTypeSuffix == "_sykt")
                 {
                     
                     TH_SY.Text="机型数据列表";
-                    CreatItems(AA, dh);
+                    CreatItems(item, dh);
                 }
                 else
-                    this.setBussinesItem(AA, dh, AA.ProductTypeName);
-                TH_ProductNO.Text = "产品总数：" + AA.Detail.Length;
+                    this.setBussinesItem(item, dh, item.ProductTypeName);
+                TH_ProductNO.Text = "产品总数：" + item.Detail.Length;
             }
             catch (Exception)
             {
@@ -90,16 +88,13 @@ namespace BririVio
         }
         void setBussinesItem(AssignItem item, string dh,string itemtype)
         {
-            int Values = 0;
-            int size=0;
+            int number = 0;
             TH_ProductNO = this.FindViewById<TextView>(Resource.Id.TuiHuan_ProductCode_Tv);
-            foreach (var BB in item.Detail)
+            foreach (AssignItemDetail subItem in item.Detail)
             {
-                AssignItemDetail subItem = BB;
                 string DetailID = null;
                 string RefDetailID;
-               size++;
-                Values++;
+                number++;
                 LinearLayout Rootlayout = new LinearLayout(this);
                 LinearLayout ChildLayout = new LinearLayout(this);
                 LinearLayout RightChildLayout = new LinearLayout(this);
@@ -120,33 +115,32 @@ namespace BririVio
                 LinearLayout.LayoutParams BTN_Params = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent, 3.0f);
                 BTN_Params.Gravity = GravityFlags.CenterVertical;
                 BTN.LayoutParameters = BTN_Params;
-                ((TextView)BTN).SetTextSize(ComplexUnitType.Dip, 20);
-                ((TextView)BTN).Text = subItem.StateName;
+                BTN.SetTextSize(ComplexUnitType.Dip, 20);
+                BTN.Text = subItem.StateName;
                 BTN.Enabled = false;
                 RefDetailID = subItem.DetailID;
-                foreach (var BBB in item.DAQDetail)
+                foreach (DataDetail record in item.DAQDetail)
                 {
-                    DataDetail ddd = BBB;
-                    string cmpRefDetailID = ddd.RefDetailID;
+                    string cmpRefDetailID = record.RefDetailID;
                     if (subItem.StateName != null)
                     {
                         
                         if ((cmpRefDetailID == RefDetailID) && subItem.StateName.IndexOf("退货") >= 0)
                         {
-                            if (ddd.ProductTypeName.IndexOf("空调") >= 0 || ddd.ProductTypeName.IndexOf("热水器") >= 0)
-                            subTv1.Text = "内机条码：" + ddd.OldInnerBarcode;
+                            if (record.ProductTypeName.IndexOf("空调") >= 0 || record.ProductTypeName.IndexOf("热水器") >= 0)
+                            subTv1.Text = "内机条码：" + record.OldInnerBarcode;
                             else
-                                subTv1.Text = "产品条码：" + ddd.OldInnerBarcode;
-                            if (!String.IsNullOrWhiteSpace(ddd.OldOutterBarcode))
-                            subTv2.Text = "外机条码：" + ddd.OldOutterBarcode;
-                                 DetailID=ddd.DetailID;
+                                subTv1.Text = "产品条码：" + record.OldInnerBarcode;
+                            if (!String.IsNullOrWhiteSpace(record.OldOutterBarcode))
+                            subTv2.Text = "外机条码：" + record.OldOutterBarcode;
+                                 DetailID=record.DetailID;
                         }
                         if ((cmpRefDetailID == RefDetailID) && subItem.StateName.IndexOf("换货") >= 0)
                         {
-                            if (ddd.ProductTypeName.IndexOf("空调") >= 0 || ddd.ProductTypeName.IndexOf("热水器") >= 0)
+                            if (record.ProductTypeName.IndexOf("空调") >= 0 || record.ProductTypeName.IndexOf("热水器") >= 0)
                             {
-                                subTv1.Text = "原内机条码：" + ddd.OldInnerBarcode;
-                                ((TextView)BTN).Text = "换货开\n机密码";
+                                subTv1.Text = "原内机条码：" + record.OldInnerBarcode;
+                                BTN.Text = "换货开\n机密码";
                                 if (!BTN.Enabled)
                                 BTN.Click += delegate
                                 {
@@ -159,7 +153,7 @@ namespace BririVio
                                     {
                                         Bundle b = new Bundle();
                                         b.PutString("phone", userMoblie);
-                                        b.PutString("barcode", ddd.InnerBarcode);
+                                        b.PutString("barcode", record.InnerBarcode);
                                         b.PutString("owner", item.CustomerName);
                                         b.PutString("ownerPhone", item.customerPhone);
                                         it.PutExtras(b);
@@ -181,19 +175,19 @@ namespace BririVio
                             }
                             else
                             {
-                                subTv1.Text = "原产品条码：" + ddd.OldInnerBarcode;
+                                subTv1.Text = "原产品条码：" + record.OldInnerBarcode;
                             }
 
-                            if (ddd.ProductTypeName.IndexOf("空调") >= 0 || ddd.ProductTypeName.IndexOf("热水器") >= 0)
-                                subTv2.Text = "新内机条码：" + ddd.InnerBarcode;
+                            if (record.ProductTypeName.IndexOf("空调") >= 0 || record.ProductTypeName.IndexOf("热水器") >= 0)
+                                subTv2.Text = "新内机条码：" + record.InnerBarcode;
                             else
-                                subTv2.Text = "新产品条码：" + ddd.InnerBarcode;
-                            if (!String.IsNullOrWhiteSpace(ddd.OldOutterBarcode))
-                                subTv3.Text = "原外机条码" + ddd.OldOutterBarcode;
-                            if (!String.IsNullOrWhiteSpace(ddd.OutterBarcode))
-                                subTv4.Text = "新外机条码" +ddd.OutterBarcode + "\n开机密码：" + ddd.MachinePassword;
-                            if (String.IsNullOrWhiteSpace(ddd.OutterBarcode) && !String.IsNullOrWhiteSpace(ddd.InnerBarcode))
-                                subTv4.Text = "开机密码：" + ddd.MachinePassword;
+                                subTv2.Text = "新产品条码：" + record.InnerBarcode;
+                            if (!String.IsNullOrWhiteSpace(record.OldOutterBarcode))
+                                subTv3.Text = "原外机条码" + record.OldOutterBarcode;
+                            if (!String.IsNullOrWhiteSpace(record.OutterBarcode))
+                                subTv4.Text = "新外机条码" +record.OutterBarcode + "\n开机密码：" + record.MachinePassword;
+                            if (String.IsNullOrWhiteSpace(record.OutterBarcode) && !String.IsNullOrWhiteSpace(record.InnerBarcode))
+                                subTv4.Text = "开机密码：" + record.MachinePassword;
                             if (itemtype.IndexOf("冰箱") >= 0 || itemtype.IndexOf("除湿") >= 0 || itemtype.IndexOf("净水") >= 0 || itemtype.IndexOf("小家电") >= 0)
                             {
                                 if (subTv4.Text.IndexOf("\n开机密码") >= 0)
@@ -202,7 +196,7 @@ namespace BririVio
                                 }
                             }
                              //最后确定的Detail
-                            DetailID=ddd.DetailID;
+                            DetailID=record.DetailID;
                         }
                     }
                 }
@@ -231,13 +225,11 @@ namespace BririVio
                 ChildLayout.AddView(RightChildLayout);
                 ChildLayout.AddView(BTN);
                 
-                ComplexUnitType cut = ComplexUnitType.Px;
-                cut = ComplexUnitType.Dip;
                 TextView HeaderContent = new TextView(this);
                 LinearLayout.LayoutParams HeaderPara = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);
                 HeaderPara.SetMargins(0, 10, 0, 0);
-                    HeaderContent.Text = "产品"+(Values>0?Values.ToString():"")+":" + subItem.ProductName;
-                    HeaderContent.SetTextSize(cut, 17);
+                    HeaderContent.Text = "产品"+(number>0?number.ToString():"")+":" + subItem.ProductName;
+                    HeaderContent.SetTextSize(ComplexUnitType.Dip, 17);
                     HeaderContent.SetTextColor(new Color(51, 51, 51)); 
                     HeaderContent.LayoutParameters = HeaderPara;
                 Rootlayout.AddView(HeaderContent);
@@ -263,13 +255,12 @@ namespace BririVio
             }
         }
 
-        void CreatItems(AssignItem AA, string dh)
+        void CreatItems(AssignItem item, string dh)
         {
-            int Values = 0;
-            foreach (var BB in AA.Detail)
+            int number = 0;
+            foreach (AssignItemDetail detail in item.Detail)
             {
-                AssignItemDetail detail = BB;
-                Values++;
+                number++;
                 RelativeLayout root = new RelativeLayout(this);
                 TextView Explain = new TextView(this);
                 ImageView Inspectbar = new ImageView(this);
@@ -286,7 +277,7 @@ namespace BririVio
                 InsP.AddRule(LayoutRules.AlignParentRight);
                 InsP.AddRule(LayoutRules.CenterVertical);
                 Explain.SetTextSize(ComplexUnitType.Dip, 20);
-                Explain.Text = "产品型号" + Values.ToString() + "：" + detail.ProductName + "\n产品数量："+detail.Quantity + "\n单个产品内机数量："+
+                Explain.Text = "产品型号" + number.ToString() + "：" + detail.ProductName + "\n产品数量："+detail.Quantity + "\n单个产品内机数量："+
                    detail.InsideMachineAmount + "\n单个产品外机数量："+detail.OutsideMachineAmount+ "\n未采集数量："+detail.NotCompletedAmount;
                 Explain.LayoutParameters = ExP;
                 Inspectbar.LayoutParameters = InsP;

@@ -70,11 +70,11 @@ namespace BririVio.Actity
 
         private int GPS_Time = 0;
 
-        private string s1= null;
+        private string filePath1= null;
 
-        private string s2= null;
+        private string filePath6= null;
 
-        private string s3= null;
+        private string filePath3= null;
 
         private string NJTM= null;
 
@@ -116,11 +116,10 @@ namespace BririVio.Actity
             if (arg.Error != null)
             {
                 mag.Dismiss();
-                AlertDialog.Builder k = new AlertDialog.Builder(this).SetTitle("警报").SetMessage("网络异常，请检查您的设备网络")
+                new AlertDialog.Builder(this).SetTitle("警报").SetMessage("网络异常，请检查您的设备网络")
                                .SetPositiveButton("确定", (obj, ex) =>
                                {
-                               });
-                k.Show();
+                               }).Show();
             }
             else
             {
@@ -248,20 +247,20 @@ namespace BririVio.Actity
             mag.SetCancelable(false);
             mag.Show();
             ModifyImgData m = new ModifyImgData();
-           string s= GetCompletePhotos();
-            if (s != null)
+           string message= GetCompletePhotos();
+            if (message != null)
             {
                 mag.Dismiss();
-                new AlertDialog.Builder(this).SetTitle("提示").SetMessage(s).SetPositiveButton("确定", (c, d) => { }).Show();
+                new AlertDialog.Builder(this).SetTitle("提示").SetMessage(message).SetPositiveButton("确定", (c, d) => { }).Show();
             }
             else
             {            
             m.ModifyImgType = decimal.Parse(ModifyImgType);
             m.DetailID = DetailID;
             m.ProcedureID = ProcedureID;
-            m.FilePath1 = s1;
-            m.FilePath6 = s2;
-            m.FilePath3 = s3;
+            m.FilePath1 = filePath1;
+            m.FilePath6 = filePath6;
+            m.FilePath3 = filePath3;
             FileItem[] fileItems = GetFiles(m);
             if (Array.Exists(fileItems, f => f.Data == null))
             {
@@ -279,15 +278,15 @@ namespace BririVio.Actity
             switch (this.ModifyImgType)
             {
                 case "1":
-                    if (s1 == null || s2 == null)
+                    if (filePath1 == null || filePath6 == null)
                         message="请拍摄完整的照片";
                         break;
                 case "2":
-                    if (s3 == null)
+                    if (filePath3 == null)
                         message = "请拍摄完整的照片";
                         break;
                 case "3":
-                    if (s1 == null || s2 == null||s3==null)
+                    if (filePath1 == null || filePath6 == null||filePath3==null)
                         message = "请拍摄完整的照片";
                     break;
             }
@@ -345,19 +344,19 @@ namespace BririVio.Actity
                     {
                         this.bm1 = CreatPhoto.CompressImage(this.Uri_Path, BaiDuAddress.baiDuAddress.Address);
                         XG_FilePath1.SetImageBitmap(this.bm1);
-                        s1 = Uri_Path + "new.jpg";
+                        filePath1 = Uri_Path + "new.jpg";
                     }
                     if (requestCode == 2)
                     {
                         this.bm2 = CreatPhoto.CompressImage(this.Uri_Path, BaiDuAddress.baiDuAddress.Address);
                         this.XG_FilePath6.SetImageBitmap(this.bm2);
-                        s2 = Uri_Path + "new.jpg";
+                        filePath6 = Uri_Path + "new.jpg";
                     }
                     if (requestCode == 3)
                     {
                         this.bm3 = CreatPhoto.CompressImage(this.Uri_Path, BaiDuAddress.baiDuAddress.Address);
                         this.XG_FilePath3.SetImageBitmap(this.bm3);
-                        s3 = Uri_Path + "new.jpg";
+                        filePath3 = Uri_Path + "new.jpg";
                     }
                 }
                 catch (Exception ex)
@@ -372,33 +371,27 @@ namespace BririVio.Actity
             List<FileItem> fileItems = new List<FileItem>();
             if (!string.IsNullOrWhiteSpace(d.FilePath1))
             {
-                FileItem fileItem1 = GetItem(0, d.FilePath1);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(0, d.FilePath1));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath2))
             {
-                FileItem fileItem1 = GetItem(1,d.FilePath2);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(1,d.FilePath2));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath3))
             {
-                FileItem fileItem1 = GetItem(2, d.FilePath3);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(2, d.FilePath3));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath4))
             {
-                FileItem fileItem1 = GetItem(3, d.FilePath4);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(3, d.FilePath4));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath5))
             {
-                FileItem fileItem1 = GetItem(4, d.FilePath5);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(4, d.FilePath5));
             }
             if (!string.IsNullOrWhiteSpace(d.FilePath6))
             {
-                FileItem fileItem1 = GetItem(5, d.FilePath6);
-                fileItems.Add(fileItem1);
+                fileItems.Add(GetItem(5, d.FilePath6));
             }
             
             return fileItems.ToArray();
