@@ -70,8 +70,8 @@ namespace BririVio.Actity
             fuwu.CredentialSoapHeaderValue = header;
             fuwu.GetCompletedItemSumForProductCompleted += fuwu_GetCompletedItemSumForProductCompleted;
             GDTJ_Back.Click += delegate { Finish(); };
-            YFKS.SetRawInputType(0);
-            YFJS.SetRawInputType(0);
+            YFKS.SetRawInputType(InputTypes.Null);
+            YFJS.SetRawInputType(InputTypes.Null);
             YFKS.Click += delegate { CheckTime(YFKS, 0, dt); };
             YFJS.Click += delegate { CheckTime(YFJS, 1, dt); };
             sp = FindViewById<Spinner>(Resource.Id.typeSp);

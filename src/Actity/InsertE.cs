@@ -580,7 +580,7 @@ namespace BririVio.Actity
             int status;
             Android.OS.Message msg = new Android.OS.Message();
             InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
-            imm.HideSoftInputFromWindow(SetEPan.WindowToken, 0);
+            imm.HideSoftInputFromWindow(SetEPan.WindowToken, HideSoftInputFlags.None);
 
             ByteBuffer[] rxBinBuffer;
             if (mcp2221Comm == null)

@@ -59,7 +59,7 @@ namespace BririVio.Actity
             BXbutton.Click += BXbutton_Click;
             BXTiaomaScan.Click += BXTiaomaScan_Click;
 
-            mPrefs = this.GetSharedPreferences("DengLu", 0);
+            mPrefs = this.GetSharedPreferences("DengLu", FileCreationMode.Private);
             userID = mPrefs.GetString("U_N", "");
             token = mPrefs.GetString("U_T", "");
 

@@ -69,7 +69,7 @@ namespace BririVio.Actity
             // Create your application here
             this.SetContentView(Resource.Layout.SFXXQR);
 
-            mPrefs = this.GetSharedPreferences("DengLu", 0);
+            mPrefs = this.GetSharedPreferences("DengLu", FileCreationMode.Private);
             dh = Intent.GetStringExtra("dh");
             userID = mPrefs.GetString("U_N", "");
             Token = mPrefs.GetString("U_T", "");
