@@ -55,7 +55,7 @@ namespace BririVio.Terminal
         {
             switch (opResult)
             {
-                case 0:
+                case Mcp2221Constants.ERROR_SUCCESSFUL:
                     printText("OK", DARK_GREEN);
                     break;
                 case -4:
@@ -124,7 +124,7 @@ namespace BririVio.Terminal
                 case -12:
                     printText("Wrong PEC value. Error code: " + opResult, Color.Red);
                     break;
-                case 0:
+                case Mcp2221Constants.ERROR_SUCCESSFUL:
                     printText("烧录成功", DARK_GREEN);
                     break;
                 case 1:
