@@ -232,7 +232,7 @@ namespace BririVio.Actity
             EdtDaima.AfterTextChanged += EdtDaima_AfterTextChanged;
             InsertE_Back.Click += (c, d) => { Finish(); };
             SpannableStringBuilder ss = new SpannableStringBuilder("温馨提示：" + '\n');
-            ss.SetSpan(new StyleSpan((Android.Graphics.TypefaceStyle)TypefaceStyle.Bold), 0, 5, SpanTypes.ExclusiveExclusive);
+            ss.SetSpan(new StyleSpan(TypefaceStyle.Bold), 0, 5, SpanTypes.ExclusiveExclusive);
             txt_ENull.Append(ss);
             ss = new SpannableStringBuilder("       此机型无需搭配E盘，直接更换电器盒即可");
             txt_ENull.Append(ss);
@@ -410,7 +410,7 @@ namespace BririVio.Actity
                             //call method to set up device communication
                             Constants status = mcp2221.open();
 
-                            if (status != (Constants)Constants.SUCCESS)
+                            if (status != Constants.SUCCESS)
                             {
                                 sToast.SetText("Could not open MCP2221 connection");
                                 sToast.Show();

@@ -632,7 +632,7 @@ namespace BririVio.Actity
                 using (FileStream fs = new FileStream(filePath, FileMode.Open))
                 {
                     buffer = new byte[fs.Length];
-                    fs.Read(buffer, 0, (int)buffer.Length);
+                    fs.Read(buffer, 0, buffer.Length);
                     fs.Close();
                 }
             }

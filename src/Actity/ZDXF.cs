@@ -129,7 +129,7 @@ namespace BririVio.Actity
                 }
                 new AlertDialog.Builder(this).
                                SetTitle("密码").
-                               SetMessage(pwd.ToString()).
+                               SetMessage(pwd).
                                SetPositiveButton("关闭", (v, w) => { }).
                                Show();
             };
