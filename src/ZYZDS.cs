@@ -119,8 +119,7 @@ namespace BririVio
                 if (reslut.Length > 0)
                 {
                     bitmap = BitmapFactory.DecodeByteArray(reslut[0].Data.ToArray(), 0, reslut[0].Data.Length);
-                    Bitmap bitmap1 = createScaleBitmap(bitmap, img.LayoutParameters.Width, img.LayoutParameters.Height, 1);
-                    img.SetImageBitmap(bitmap1);
+                    img.SetImageBitmap(createScaleBitmap(bitmap, img.LayoutParameters.Width, img.LayoutParameters.Height, 1));
                 }
             }
         }

@@ -95,8 +95,7 @@ namespace BririVio.Actity
                 {
                     list.Add(dt.Rows[i]["productName"].ToString());
                 }
-                ArrayAdapter adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, list);
-                sp.Adapter = adapter;
+                sp.Adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, list);
             };
             fuwu.GetAllProductTypeAsync();
         }

@@ -355,8 +355,7 @@ namespace BririVio.Actity
             txtMessage.Text = string.Empty;
             Binbyte = null;
             string a = ChoseCode.SelectedItem.ToString();
-            int GB = GrowSL.CheckedRadioButtonId;
-            if (GB == Resource.Id.SLSpecial)
+            if (GrowSL.CheckedRadioButtonId == Resource.Id.SLSpecial)
                 fuwu.GetEDiskWriteDataByEWriteCodeAsync(dh, EdtDaima.Text.Trim());
             else
             switch (a)
@@ -383,8 +382,7 @@ namespace BririVio.Actity
                 SetEPan.Enabled = false;
                 progress_bar_h.Visibility = ViewStates.Visible;
 
-                Java.Lang.Thread th = new Java.Lang.Thread(this);
-                th.Start();
+                new Java.Lang.Thread(this).Start();
             }
             else
             {

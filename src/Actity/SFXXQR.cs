@@ -371,8 +371,7 @@ namespace BririVio.Actity
                 {
                     try
                     {
-                        Java.IO.File _FileS = new Java.IO.File(path);
-                        _FileS.Delete();
+                        new Java.IO.File(path).Delete();
                     }
                     catch (Exception ex) {
                         new AlertDialog.Builder(this).SetMessage(ex.Message).Show();
@@ -438,8 +437,7 @@ namespace BririVio.Actity
             //把压缩好的图片保存到movie data流对象中
             MemoryStream movieStream = new MemoryStream(stream.ToArray());
             // 以byte数组作为参数创建Bitmap对象
-            Bitmap bm = BitmapFactory.DecodeStream(movieStream, null, null);
-            return bm;
+            return BitmapFactory.DecodeStream(movieStream, null, null);
         }
 
         /**
@@ -596,18 +594,15 @@ namespace BririVio.Actity
             List<FileItem> items = new List<FileItem>();
             if (!string.IsNullOrWhiteSpace(files[0]))
             {
-                FileItem item1 = GetItem(0, files[0]);
-                items.Add(item1);
+                items.Add(GetItem(0, files[0]));
             }
             if (!string.IsNullOrWhiteSpace(files[1]))
             {
-                FileItem item2 = GetItem(1, files[1]);
-                items.Add(item2);
+                items.Add(GetItem(1, files[1]));
             }
             if (!string.IsNullOrWhiteSpace(files[2]))
             {
-                FileItem item3 = GetItem(2, files[2]);
-                items.Add(item3);
+                items.Add(GetItem(2, files[2]));
             }
 
             return items.ToArray();
