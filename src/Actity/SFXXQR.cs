@@ -30,9 +30,9 @@ namespace BririVio.Actity
         RadioGroup SFRG;
         RadioButton btn;
         Bitmap bm;
-        Bitmap bm1;
-        Bitmap bm2;
-        Bitmap bm3;
+        Bitmap SFZZM_Bitmap;
+        Bitmap SFZFM_Bitmap;
+        Bitmap SFGRTX_Bitmap;
         TextView SFXX;
         Button SFYZ_save;
 
@@ -152,18 +152,18 @@ namespace BririVio.Actity
                     {
                         if (result[i].Index == 0)
                         {
-                            bm1 = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
-                            SFZZM.SetImageBitmap(bm1);
+                            SFZZM_Bitmap = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
+                            SFZZM.SetImageBitmap(SFZZM_Bitmap);
                         }
                         if (result[i].Index == 1)
                         {
-                            bm2 = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
-                            SFZFM.SetImageBitmap(bm2);
+                            SFZFM_Bitmap = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
+                            SFZFM.SetImageBitmap(SFZFM_Bitmap);
                         }
                         if (result[i].Index == 2)
                         {
-                            bm3 = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
-                            SFGRTX.SetImageBitmap(bm3);
+                            SFGRTX_Bitmap = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
+                            SFGRTX.SetImageBitmap(SFGRTX_Bitmap);
                         }
                     }
                 }
@@ -533,21 +533,21 @@ namespace BririVio.Actity
                     switch (requestCode)
                     {
                         case 0:
-                            bm1 = CompressImage(Uri_Path);
+                            SFZZM_Bitmap = CompressImage(Uri_Path);
                             SFZZM_Path = Uri_Path + "new.jpg";
-                            SFZZM.SetImageBitmap(bm1);                                     
+                            SFZZM.SetImageBitmap(SFZZM_Bitmap);                                     
 
                             break;
                         case 1:
-                            bm2 = CompressImage(Uri_Path);
+                            SFZFM_Bitmap = CompressImage(Uri_Path);
                             SFZFM_Path = Uri_Path + "new.jpg";
-                            SFZFM.SetImageBitmap(bm2);
+                            SFZFM.SetImageBitmap(SFZFM_Bitmap);
                             break;
 
                         case 2:
-                            bm3 = CompressImage(Uri_Path);
+                            SFGRTX_Bitmap = CompressImage(Uri_Path);
                             SFGRTX_Path =Uri_Path + "new.jpg";
-                            SFGRTX.SetImageBitmap(bm3);
+                            SFGRTX.SetImageBitmap(SFGRTX_Bitmap);
                             break;
                     }
                 }
@@ -562,28 +562,28 @@ namespace BririVio.Actity
         {
             base.OnDestroy();
 
-            if (bm1 != null)
+            if (SFZZM_Bitmap != null)
             {
-                if (!bm1.IsRecycled)
+                if (!SFZZM_Bitmap.IsRecycled)
                 {
-                    bm1.Recycle();
-                    bm1 = null;
+                    SFZZM_Bitmap.Recycle();
+                    SFZZM_Bitmap = null;
                 }
             }
-            if (bm2 != null)
+            if (SFZFM_Bitmap != null)
             {
-                if (!bm2.IsRecycled)
+                if (!SFZFM_Bitmap.IsRecycled)
                 {
-                    bm2.Recycle();
-                    bm2 = null;
+                    SFZFM_Bitmap.Recycle();
+                    SFZFM_Bitmap = null;
                 }
             }
-            if (bm3 != null)
+            if (SFGRTX_Bitmap != null)
             {
-                if (!bm3.IsRecycled)
+                if (!SFGRTX_Bitmap.IsRecycled)
                 {
-                    bm3.Recycle();
-                    bm3 = null;
+                    SFGRTX_Bitmap.Recycle();
+                    SFGRTX_Bitmap = null;
                 }
             }
             Java.Lang.JavaSystem.Gc();
