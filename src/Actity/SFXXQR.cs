@@ -28,7 +28,7 @@ namespace BririVio.Actity
         ImageView SFZFM;
         ImageView SFGRTX;
         RadioGroup SFRG;
-        RadioButton btn;
+        RadioButton checkedButton;
         Bitmap bm;
         Bitmap SFZZM_Bitmap;
         Bitmap SFZFM_Bitmap;
@@ -186,7 +186,7 @@ namespace BririVio.Actity
 
             UIAsyncTask task = new UIAsyncTask(mag, (obj, bacAk) =>
             {
-                btn = FindViewById<RadioButton>(SFRG.CheckedRadioButtonId);
+                checkedButton = FindViewById<RadioButton>(SFRG.CheckedRadioButtonId);
                 bool result = false;
 
                 if (IdentityMatchStatus == "不一致")
@@ -208,9 +208,9 @@ namespace BririVio.Actity
                     user.UserID = userID;
                     user.Identity = Identity;
                     user.UserName = UserName;
-                    user.IdentityMatchStatus = btn.Text;
+                    user.IdentityMatchStatus = checkedButton.Text;
 
-                    result = fuwu.CheckIdentity(user, btn.Text);
+                    result = fuwu.CheckIdentity(user, checkedButton.Text);
                     if (!result)
                     {
                         bacAk(new string[] { "0", "请联系网点修改正确的身份证信息" }); 
