@@ -92,16 +92,16 @@ namespace BririVio.Actity
                 switch (msg.What)
                 {
                     case 1:
-                        InsertE.p++;
-                        progress_bar_h.Progress = InsertE.p;
+                        InsertE.progress++;
+                        progress_bar_h.Progress = InsertE.progress;
                         break;
                     case 2:
-                        p = 0;
+                        progress = 0;
                         txtWarning.Text = "";
                         txtWarning.Append(spannableStringBuilder);
                         break;
                     case 3:
-                        p = 0;
+                        progress = 0;
                         txtWarning.Text = "";
                         txtWarning.Append(spannableStringBuilder);
                         SetEPan.Enabled = true;
@@ -114,8 +114,8 @@ namespace BririVio.Actity
                     case 5:
                         txtWarning.Append(spannableStringBuilder);
                         progress_bar_Read.Visibility = ViewStates.Visible;
-                        InsertE.p++;
-                        progress_bar_Read.Progress = InsertE.p;
+                        InsertE.progress++;
+                        progress_bar_Read.Progress = InsertE.progress;
                         break;
                 }
             }
@@ -572,7 +572,7 @@ namespace BririVio.Actity
             return byteArray;
         }
 
-        private static int p = 0;
+        private static int progress = 0;
         public void SetE()
         {
             int status;
@@ -593,7 +593,7 @@ namespace BririVio.Actity
             int Speed = Cmd.getSpeed();
             progress_bar_h.Max = txBinData.Length;
             progress_bar_Read.Max = txBinData.Length;
-            p = 0;
+            progress = 0;
 
             string byteaddress = null;
             int PanCount = Binbyte.Length;
@@ -653,7 +653,7 @@ namespace BririVio.Actity
                     msg = new Android.OS.Message();
                     msg.What = 2;
                     myHandler.SendMessage(msg);
-                    p = 0;
+                    progress = 0;
                     try
                     {
                         for (int r = 0; r < txBinData.Length; r++)
