@@ -354,11 +354,11 @@ namespace BririVio.Actity
         {
             txtMessage.Text = string.Empty;
             Binbyte = null;
-            string a = ChoseCode.SelectedItem.ToString();
+            string codeType = ChoseCode.SelectedItem.ToString();
             if (GrowSL.CheckedRadioButtonId == Resource.Id.SLSpecial)
                 fuwu.GetEDiskWriteDataByEWriteCodeAsync(dh, EdtDaima.Text.Trim());
             else
-            switch (a)
+            switch (codeType)
             {
                 case "外机条码":
                     fuwu.GetEDiskWriteDataAsync(dh, EdtCode.Text, null, null);
