@@ -139,11 +139,11 @@ namespace BririVio.Actity
         {
             if (e.Error != null)
             {
-                AlertDialog.Builder c = new AlertDialog.Builder(this).SetTitle("警报").SetMessage("网络异常，请检查您的设备网络")
+                AlertDialog.Builder builder = new AlertDialog.Builder(this).SetTitle("警报").SetMessage("网络异常，请检查您的设备网络")
                                .SetPositiveButton("确定", (obj, ex) =>
                                {
                                });
-                c.Show();
+                builder.Show();
             }
             else
             {
