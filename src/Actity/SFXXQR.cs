@@ -195,10 +195,10 @@ namespace BririVio.Actity
                     return;
                 }
 
-                String str = isFullPhoto();
-                if (str != null)
+                String missingPhotos = isFullPhoto();
+                if (missingPhotos != null)
                 {
-                    bacAk(new string[] { "3", str });
+                    bacAk(new string[] { "3", missingPhotos });
                     return;
                 }
 
@@ -221,14 +221,14 @@ namespace BririVio.Actity
                     {
                         String[] files = new String[] { SFZZM_Path, SFZFM_Path, SFGRTX_Path };
 
-                        string str2 = fuwu.UpLoadIdentityImg(GetFiles(files));
+                        string uploadReply = fuwu.UpLoadIdentityImg(GetFiles(files));
 
-                        if (str2.IndexOf("error") < 0)
+                        if (uploadReply.IndexOf("error") < 0)
                         {
                             bacAk(new string[] { "1", "身份认证成功" });
                         }
                         else
-                            bacAk(new string[] { "2", str2 });
+                            bacAk(new string[] { "2", uploadReply });
                     }
 
                 }
