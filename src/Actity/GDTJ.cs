@@ -70,8 +70,8 @@ namespace BririVio.Actity
             fuwu.CredentialSoapHeaderValue = header;
             fuwu.GetCompletedItemSumForProductCompleted += fuwu_GetCompletedItemSumForProductCompleted;
             GDTJ_Back.Click += delegate { Finish(); };
-            YFKS.SetRawInputType(0);
-            YFJS.SetRawInputType(0);
+            YFKS.SetRawInputType(InputTypes.Null);
+            YFJS.SetRawInputType(InputTypes.Null);
             YFKS.Click += delegate { CheckTime(YFKS, 0, dt); };
             YFJS.Click += delegate { CheckTime(YFJS, 1, dt); };
             sp = FindViewById<Spinner>(Resource.Id.typeSp);
@@ -95,8 +95,7 @@ namespace BririVio.Actity
                 {
                     list.Add(dt.Rows[i]["productName"].ToString());
                 }
-                ArrayAdapter adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, list);
-                sp.Adapter = adapter;
+                sp.Adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, list);
             };
             fuwu.GetAllProductTypeAsync();
         }

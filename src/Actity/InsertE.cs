@@ -92,16 +92,16 @@ namespace BririVio.Actity
                 switch (msg.What)
                 {
                     case 1:
-                        InsertE.p++;
-                        progress_bar_h.Progress = InsertE.p;
+                        InsertE.progress++;
+                        progress_bar_h.Progress = InsertE.progress;
                         break;
                     case 2:
-                        p = 0;
+                        progress = 0;
                         txtWarning.Text = "";
                         txtWarning.Append(spannableStringBuilder);
                         break;
                     case 3:
-                        p = 0;
+                        progress = 0;
                         txtWarning.Text = "";
                         txtWarning.Append(spannableStringBuilder);
                         SetEPan.Enabled = true;
@@ -114,8 +114,8 @@ namespace BririVio.Actity
                     case 5:
                         txtWarning.Append(spannableStringBuilder);
                         progress_bar_Read.Visibility = ViewStates.Visible;
-                        InsertE.p++;
-                        progress_bar_Read.Progress = InsertE.p;
+                        InsertE.progress++;
+                        progress_bar_Read.Progress = InsertE.progress;
                         break;
                 }
             }
@@ -232,7 +232,7 @@ namespace BririVio.Actity
             EdtDaima.AfterTextChanged += EdtDaima_AfterTextChanged;
             InsertE_Back.Click += (c, d) => { Finish(); };
             SpannableStringBuilder ss = new SpannableStringBuilder("温馨提示：" + '\n');
-            ss.SetSpan(new StyleSpan((Android.Graphics.TypefaceStyle)TypefaceStyle.Bold), 0, 5, SpanTypes.ExclusiveExclusive);
+            ss.SetSpan(new StyleSpan(TypefaceStyle.Bold), 0, 5, SpanTypes.ExclusiveExclusive);
             txt_ENull.Append(ss);
             ss = new SpannableStringBuilder("       此机型无需搭配E盘，直接更换电器盒即可");
             txt_ENull.Append(ss);
@@ -354,12 +354,11 @@ namespace BririVio.Actity
         {
             txtMessage.Text = string.Empty;
             Binbyte = null;
-            string a = ChoseCode.SelectedItem.ToString();
-            int GB = GrowSL.CheckedRadioButtonId;
-            if (GB == Resource.Id.SLSpecial)
+            string codeType = ChoseCode.SelectedItem.ToString();
+            if (GrowSL.CheckedRadioButtonId == Resource.Id.SLSpecial)
                 fuwu.GetEDiskWriteDataByEWriteCodeAsync(dh, EdtDaima.Text.Trim());
             else
-            switch (a)
+            switch (codeType)
             {
                 case "外机条码":
                     fuwu.GetEDiskWriteDataAsync(dh, EdtCode.Text, null, null);
@@ -383,8 +382,7 @@ namespace BririVio.Actity
                 SetEPan.Enabled = false;
                 progress_bar_h.Visibility = ViewStates.Visible;
 
-                Java.Lang.Thread th = new Java.Lang.Thread(this);
-                th.Start();
+                new Java.Lang.Thread(this).Start();
             }
             else
             {
@@ -410,7 +408,7 @@ namespace BririVio.Actity
                             //call method to set up device communication
                             Constants status = mcp2221.open();
 
-                            if (status != (Constants)Constants.SUCCESS)
+                            if (status != Constants.SUCCESS)
                             {
                                 sToast.SetText("Could not open MCP2221 connection");
                                 sToast.Show();
@@ -574,13 +572,13 @@ namespace BririVio.Actity
             return byteArray;
         }
 
-        private static int p = 0;
+        private static int progress = 0;
         public void SetE()
         {
             int status;
             Android.OS.Message msg = new Android.OS.Message();
             InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
-            imm.HideSoftInputFromWindow(SetEPan.WindowToken, 0);
+            imm.HideSoftInputFromWindow(SetEPan.WindowToken, HideSoftInputFlags.None);
 
             ByteBuffer[] rxBinBuffer;
             if (mcp2221Comm == null)
@@ -595,7 +593,7 @@ namespace BririVio.Actity
             int Speed = Cmd.getSpeed();
             progress_bar_h.Max = txBinData.Length;
             progress_bar_Read.Max = txBinData.Length;
-            p = 0;
+            progress = 0;
 
             string byteaddress = null;
             int PanCount = Binbyte.Length;
@@ -655,7 +653,7 @@ namespace BririVio.Actity
                     msg = new Android.OS.Message();
                     msg.What = 2;
                     myHandler.SendMessage(msg);
-                    p = 0;
+                    progress = 0;
                     try
                     {
                         for (int r = 0; r < txBinData.Length; r++)

@@ -28,11 +28,11 @@ namespace BririVio.Actity
         ImageView SFZFM;
         ImageView SFGRTX;
         RadioGroup SFRG;
-        RadioButton btn;
+        RadioButton checkedButton;
         Bitmap bm;
-        Bitmap bm1;
-        Bitmap bm2;
-        Bitmap bm3;
+        Bitmap SFZZM_Bitmap;
+        Bitmap SFZFM_Bitmap;
+        Bitmap SFGRTX_Bitmap;
         TextView SFXX;
         Button SFYZ_save;
 
@@ -69,7 +69,7 @@ namespace BririVio.Actity
             // Create your application here
             this.SetContentView(Resource.Layout.SFXXQR);
 
-            mPrefs = this.GetSharedPreferences("DengLu", 0);
+            mPrefs = this.GetSharedPreferences("DengLu", FileCreationMode.Private);
             dh = Intent.GetStringExtra("dh");
             userID = mPrefs.GetString("U_N", "");
             Token = mPrefs.GetString("U_T", "");
@@ -152,18 +152,18 @@ namespace BririVio.Actity
                     {
                         if (result[i].Index == 0)
                         {
-                            bm1 = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
-                            SFZZM.SetImageBitmap(bm1);
+                            SFZZM_Bitmap = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
+                            SFZZM.SetImageBitmap(SFZZM_Bitmap);
                         }
                         if (result[i].Index == 1)
                         {
-                            bm2 = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
-                            SFZFM.SetImageBitmap(bm2);
+                            SFZFM_Bitmap = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
+                            SFZFM.SetImageBitmap(SFZFM_Bitmap);
                         }
                         if (result[i].Index == 2)
                         {
-                            bm3 = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
-                            SFGRTX.SetImageBitmap(bm3);
+                            SFGRTX_Bitmap = BitmapFactory.DecodeByteArray(result[i].Data.ToArray(), 0, result[i].Data.Length);
+                            SFGRTX.SetImageBitmap(SFGRTX_Bitmap);
                         }
                     }
                 }
@@ -186,7 +186,7 @@ namespace BririVio.Actity
 
             UIAsyncTask task = new UIAsyncTask(mag, (obj, bacAk) =>
             {
-                btn = FindViewById<RadioButton>(SFRG.CheckedRadioButtonId);
+                checkedButton = FindViewById<RadioButton>(SFRG.CheckedRadioButtonId);
                 bool result = false;
 
                 if (IdentityMatchStatus == "不一致")
@@ -195,10 +195,10 @@ namespace BririVio.Actity
                     return;
                 }
 
-                String str = isFullPhoto();
-                if (str != null)
+                String missingPhotos = isFullPhoto();
+                if (missingPhotos != null)
                 {
-                    bacAk(new string[] { "3", str });
+                    bacAk(new string[] { "3", missingPhotos });
                     return;
                 }
 
@@ -208,9 +208,9 @@ namespace BririVio.Actity
                     user.UserID = userID;
                     user.Identity = Identity;
                     user.UserName = UserName;
-                    user.IdentityMatchStatus = btn.Text;
+                    user.IdentityMatchStatus = checkedButton.Text;
 
-                    result = fuwu.CheckIdentity(user, btn.Text);
+                    result = fuwu.CheckIdentity(user, checkedButton.Text);
                     if (!result)
                     {
                         bacAk(new string[] { "0", "请联系网点修改正确的身份证信息" }); 
@@ -221,14 +221,14 @@ namespace BririVio.Actity
                     {
                         String[] files = new String[] { SFZZM_Path, SFZFM_Path, SFGRTX_Path };
 
-                        string str2 = fuwu.UpLoadIdentityImg(GetFiles(files));
+                        string uploadReply = fuwu.UpLoadIdentityImg(GetFiles(files));
 
-                        if (str2.IndexOf("error") < 0)
+                        if (uploadReply.IndexOf("error") < 0)
                         {
                             bacAk(new string[] { "1", "身份认证成功" });
                         }
                         else
-                            bacAk(new string[] { "2", str2 });
+                            bacAk(new string[] { "2", uploadReply });
                     }
 
                 }
@@ -371,8 +371,7 @@ namespace BririVio.Actity
                 {
                     try
                     {
-                        Java.IO.File _FileS = new Java.IO.File(path);
-                        _FileS.Delete();
+                        new Java.IO.File(path).Delete();
                     }
                     catch (Exception ex) {
                         new AlertDialog.Builder(this).SetMessage(ex.Message).Show();
@@ -438,8 +437,7 @@ namespace BririVio.Actity
             //把压缩好的图片保存到movie data流对象中
             MemoryStream movieStream = new MemoryStream(stream.ToArray());
             // 以byte数组作为参数创建Bitmap对象
-            Bitmap bm = BitmapFactory.DecodeStream(movieStream, null, null);
-            return bm;
+            return BitmapFactory.DecodeStream(movieStream, null, null);
         }
 
         /**
@@ -535,21 +533,21 @@ namespace BririVio.Actity
                     switch (requestCode)
                     {
                         case 0:
-                            bm1 = CompressImage(Uri_Path);
+                            SFZZM_Bitmap = CompressImage(Uri_Path);
                             SFZZM_Path = Uri_Path + "new.jpg";
-                            SFZZM.SetImageBitmap(bm1);                                     
+                            SFZZM.SetImageBitmap(SFZZM_Bitmap);                                     
 
                             break;
                         case 1:
-                            bm2 = CompressImage(Uri_Path);
+                            SFZFM_Bitmap = CompressImage(Uri_Path);
                             SFZFM_Path = Uri_Path + "new.jpg";
-                            SFZFM.SetImageBitmap(bm2);
+                            SFZFM.SetImageBitmap(SFZFM_Bitmap);
                             break;
 
                         case 2:
-                            bm3 = CompressImage(Uri_Path);
+                            SFGRTX_Bitmap = CompressImage(Uri_Path);
                             SFGRTX_Path =Uri_Path + "new.jpg";
-                            SFGRTX.SetImageBitmap(bm3);
+                            SFGRTX.SetImageBitmap(SFGRTX_Bitmap);
                             break;
                     }
                 }
@@ -564,28 +562,28 @@ namespace BririVio.Actity
         {
             base.OnDestroy();
 
-            if (bm1 != null)
+            if (SFZZM_Bitmap != null)
             {
-                if (!bm1.IsRecycled)
+                if (!SFZZM_Bitmap.IsRecycled)
                 {
-                    bm1.Recycle();
-                    bm1 = null;
+                    SFZZM_Bitmap.Recycle();
+                    SFZZM_Bitmap = null;
                 }
             }
-            if (bm2 != null)
+            if (SFZFM_Bitmap != null)
             {
-                if (!bm2.IsRecycled)
+                if (!SFZFM_Bitmap.IsRecycled)
                 {
-                    bm2.Recycle();
-                    bm2 = null;
+                    SFZFM_Bitmap.Recycle();
+                    SFZFM_Bitmap = null;
                 }
             }
-            if (bm3 != null)
+            if (SFGRTX_Bitmap != null)
             {
-                if (!bm3.IsRecycled)
+                if (!SFGRTX_Bitmap.IsRecycled)
                 {
-                    bm3.Recycle();
-                    bm3 = null;
+                    SFGRTX_Bitmap.Recycle();
+                    SFGRTX_Bitmap = null;
                 }
             }
             Java.Lang.JavaSystem.Gc();
@@ -596,18 +594,15 @@ namespace BririVio.Actity
             List<FileItem> items = new List<FileItem>();
             if (!string.IsNullOrWhiteSpace(files[0]))
             {
-                FileItem item1 = GetItem(0, files[0]);
-                items.Add(item1);
+                items.Add(GetItem(0, files[0]));
             }
             if (!string.IsNullOrWhiteSpace(files[1]))
             {
-                FileItem item2 = GetItem(1, files[1]);
-                items.Add(item2);
+                items.Add(GetItem(1, files[1]));
             }
             if (!string.IsNullOrWhiteSpace(files[2]))
             {
-                FileItem item3 = GetItem(2, files[2]);
-                items.Add(item3);
+                items.Add(GetItem(2, files[2]));
             }
 
             return items.ToArray();
@@ -632,7 +627,7 @@ namespace BririVio.Actity
                 using (FileStream fs = new FileStream(filePath, FileMode.Open))
                 {
                     buffer = new byte[fs.Length];
-                    fs.Read(buffer, 0, (int)buffer.Length);
+                    fs.Read(buffer, 0, buffer.Length);
                     fs.Close();
                 }
             }
