@@ -201,9 +201,9 @@ namespace BririVio
 			RequestWindowFeature(WindowFeatures.NoTitle);
 			base.OnCreate (bundle);
 			SetContentView (Resource.Layout.DataResouce_All);
-			var progressDialog=new ProgressDialog(this);
-			progressDialog.SetProgressStyle(ProgressDialogStyle.Spinner);
-			progressDialog.SetCancelable(false);
+			var mag=new ProgressDialog(this);
+			mag.SetProgressStyle(ProgressDialogStyle.Spinner);
+			mag.SetCancelable(false);
 			dh=Intent.GetStringExtra("dh");
 			DetailId=Intent.GetStringExtra("DetailId");
 			RefDetailID=Intent.GetStringExtra("RefDetailID");
@@ -1320,7 +1320,7 @@ namespace BririVio
 				#region    换货工单保存
 				TH_Tuihuo.Click+=(c,d)=>{
 						string UnNormal=null;
-						UIAsyncTask returnTask=new UIAsyncTask(progressDialog,(processLogic,backAc)=>{
+						UIAsyncTask returnTask=new UIAsyncTask(mag,(processLogic,backAc)=>{
 							//--------进行信息初始化，检查校验规则是否已经符合要求--------
 							UnNormal=TH_checkMessage(ProductName);
 							if(!string.IsNullOrWhiteSpace(UnNormal))
@@ -1410,7 +1410,7 @@ namespace BririVio
 				#region    普通保存安装工单
 				save.Click+=(c,d)=>{
 						string UnNormal=null;
-						UIAsyncTask saveTask=new UIAsyncTask(progressDialog,(processLogic,backAc)=>{
+						UIAsyncTask saveTask=new UIAsyncTask(mag,(processLogic,backAc)=>{
 							#region     进行信息初始化，检查校验规则是否已经符合要求
 							UnNormal=checkMessage(RefDetailID,ProductName,ItemType);
 
