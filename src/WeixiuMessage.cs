@@ -427,7 +427,7 @@ namespace BririVio
         /// <summary>
         /// 完成信息左按钮点击状态
         /// </summary>
-        private int click1 = 1;
+        private int otherInfoState = 1;
         /// <summary>
         /// 期修单编辑判断条件
         /// </summary>
@@ -1775,7 +1775,7 @@ namespace BririVio
         /// </summary>
         private void WXM_R_message_Click(object sender, EventArgs e)
         {
-            switch (click1)
+            switch (otherInfoState)
             {
                 case 1:
                     L_JPJBH.Visibility = ViewStates.Visible;
@@ -1783,7 +1783,7 @@ namespace BririVio
                     L_PJTM.Visibility = ViewStates.Visible;
                     L_BZ.Visibility = ViewStates.Visible;
                     WXM_Photo_Message.SetImageResource(Resource.Drawable.icon_right_click);
-                    click1 = 2;
+                    otherInfoState = 2;
                     break;
                 case 2:
                     L_JPJBH.Visibility = ViewStates.Gone;
@@ -1791,7 +1791,7 @@ namespace BririVio
                     L_PJTM.Visibility = ViewStates.Gone;
                     L_BZ.Visibility = ViewStates.Gone;
                     WXM_Photo_Message.SetImageResource(Resource.Drawable.icon_right);
-                    click1 = 1;
+                    otherInfoState = 1;
                     break;
             }
         }
