@@ -14,7 +14,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using Android.Runtime;
 
 
 namespace BririVio.Actity
