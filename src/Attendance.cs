@@ -68,8 +68,8 @@ namespace BririVio
                 mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
                 userID = mPrefs.GetString("U_N", "");
                 token = mPrefs.GetString("U_T", "");
-                userID = jm.MD5Decrypt(userID, key);
-                token = jm.MD5Decrypt(token, key);
+                userID = jm.Decrypt(userID, key);
+                token = jm.Decrypt(token, key);
                 header.UserID = userID;
                 header.Token = token;
             }

@@ -127,7 +127,7 @@ namespace BririVio
             {
                 this.mPrefs = this.GetSharedPreferences("New", FileCreationMode.Private);
                 dh = this.mPrefs.GetString("D_H", "");
-                dh = jm.MD5Decrypt(dh, key);
+                dh = jm.Decrypt(dh, key);
             }
             innerBarcode = Intent.GetStringExtra("innerBarcode");
             machinePassword = Intent.GetStringExtra("machinePassword");
@@ -166,8 +166,8 @@ namespace BririVio
                 mPrefs = this.GetSharedPreferences("DengLu", FileCreationMode.Private);
                 userID = mPrefs.GetString("U_N", "");
                  token = mPrefs.GetString("U_T", "");
-                userID = jm.MD5Decrypt(userID, key);
-                token = jm.MD5Decrypt(token, key);
+                userID = jm.Decrypt(userID, key);
+                token = jm.Decrypt(token, key);
                
                 header.UserID = userID;
                 header.Token = token;
@@ -223,7 +223,7 @@ namespace BririVio
             {
                 this.mPrefs = this.GetSharedPreferences("New", FileCreationMode.Private);
                 dh = this.mPrefs.GetString("D_H", "");
-                dh = jm.MD5Decrypt(dh, key);
+                dh = jm.Decrypt(dh, key);
             }
             int ProductsNO = 0;
             int FinishNO = 0;

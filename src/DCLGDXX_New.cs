@@ -109,7 +109,7 @@ namespace BririVio
             {
                 ISharedPreferences sp = this.GetSharedPreferences("New", FileCreationMode.Private);
                 dh = sp.GetString("D_H", "");
-                dh = jm.MD5Decrypt(dh, key);
+                dh = jm.Decrypt(dh, key);
             }
             #region 接收带入内机测试运转密码的参数
             innerBarcode = Intent.GetStringExtra("innerBarcode");
@@ -120,7 +120,7 @@ namespace BririVio
             {
                 ISharedPreferences sp = this.GetSharedPreferences("New", FileCreationMode.Private);
                 WorkType = sp.GetString("D_W", "");
-                WorkType = jm.MD5Decrypt(WorkType, key);
+                WorkType = jm.Decrypt(WorkType, key);
             }
 
             BaiDuAddress.baiDuAddress.OpenBaiDuMap(null, null);
@@ -152,9 +152,9 @@ namespace BririVio
                 userID = mPrefs.GetString("U_N", "");
                 token = mPrefs.GetString("U_T", "");
                 EmpID = mPrefs.GetString("U_M", "");
-                userID = jm.MD5Decrypt(userID, key);
-                token = jm.MD5Decrypt(token, key);
-                EmpID = jm.MD5Decrypt(EmpID, key);
+                userID = jm.Decrypt(userID, key);
+                token = jm.Decrypt(token, key);
+                EmpID = jm.Decrypt(EmpID, key);
                 header.UserID = userID;
                 header.Token = token;
             }
@@ -1019,8 +1019,8 @@ namespace BririVio
         {
             base.OnPause();
             ISharedPreferences spre = this.GetSharedPreferences("New", FileCreationMode.Private);
-            string encryptedDh = jm.MD5Encrypt(dh, key);
-            string encryptedWorkType = jm.MD5Encrypt(WorkType, key);
+            string encryptedDh = jm.Encrypt(dh, key);
+            string encryptedWorkType = jm.Encrypt(WorkType, key);
             ISharedPreferencesEditor editor = spre.Edit();
             editor.PutString("D_H", encryptedDh);
             editor.PutString("D_W", encryptedWorkType);

@@ -363,10 +363,10 @@ namespace BririVio
 				userMoblie=mPrefs.GetString("U_M_L","");
 				machinepasswordtype=mPrefs.GetString("machinepasswordtype","");//设备密码
 
-				userID=messager.MD5Decrypt(userID,key);
-				token=messager.MD5Decrypt(token,key);
-				userMoblie=messager.MD5Decrypt(userMoblie,key);
-				machinepasswordtype=messager.MD5Decrypt(machinepasswordtype,key);
+				userID=messager.Decrypt(userID,key);
+				token=messager.Decrypt(token,key);
+				userMoblie=messager.Decrypt(userMoblie,key);
+				machinepasswordtype=messager.Decrypt(machinepasswordtype,key);
 				header.UserID=userID;
 				header.Token=token;
 			}

@@ -81,11 +81,11 @@ namespace BririVio
 
                 machinepasswordtype = mPrefs.GetString("machinepasswordtype", "");
                 //解密
-                userID = jm.MD5Decrypt(userID, key);
-                token = jm.MD5Decrypt(token, key);
-                EmpID = jm.MD5Decrypt(EmpID, key);
-                userMoblie = jm.MD5Decrypt(userMoblie, key);
-                machinepasswordtype = jm.MD5Decrypt(machinepasswordtype, key);
+                userID = jm.Decrypt(userID, key);
+                token = jm.Decrypt(token, key);
+                EmpID = jm.Decrypt(EmpID, key);
+                userMoblie = jm.Decrypt(userMoblie, key);
+                machinepasswordtype = jm.Decrypt(machinepasswordtype, key);
                 //构造SOAPHeader
                 header.UserID = userID;
                 header.Token = token;

@@ -99,15 +99,15 @@ namespace BririVio
             sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
             string _userNameText = sp.GetString("U_N_T", "");
             if (!string.IsNullOrWhiteSpace(_userNameText))
-                _userNameText = jm.MD5Decrypt(_userNameText, key);
+                _userNameText = jm.Decrypt(_userNameText, key);
 
             string _passwordText = sp.GetString("P_W_T", "");
             if (!string.IsNullOrWhiteSpace(_passwordText))
-                _passwordText = jm.MD5Decrypt(_passwordText, key);
+                _passwordText = jm.Decrypt(_passwordText, key);
             
             string _judgeText = sp.GetString("J_D_T", "xx");
             if (_judgeText != "xx")
-                _judgeText = jm.MD5Decrypt(_judgeText, key);
+                _judgeText = jm.Decrypt(_judgeText, key);
 
             mobilemodel = Build.Model;
             
@@ -303,27 +303,27 @@ namespace BririVio
                             sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
                             Yonghu = user;
 
-                            string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                            string userId = jm.MD5Encrypt(user.Credential.UserID, key);
-                            string userToken = jm.MD5Encrypt(user.Credential.Token, key);
-                            string empId = jm.MD5Encrypt(user.EmpID, key);
-                            string userName = jm.MD5Encrypt(user.UserName, key);
-                            string storeName = jm.MD5Encrypt(user.StoreName, key);
-                            string username_text = jm.MD5Encrypt(accountEdit.Text, key);
-                            string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
-                            string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
+                            string machinepasswordtype = jm.Encrypt(getPassWordType, key);
+                            string userId = jm.Encrypt(user.Credential.UserID, key);
+                            string userToken = jm.Encrypt(user.Credential.Token, key);
+                            string empId = jm.Encrypt(user.EmpID, key);
+                            string userName = jm.Encrypt(user.UserName, key);
+                            string storeName = jm.Encrypt(user.StoreName, key);
+                            string username_text = jm.Encrypt(accountEdit.Text, key);
+                            string password_text = check.Checked ? jm.Encrypt(passwordEdit.Text, key) : "";
+                            string judge_text = jm.Encrypt(check.Checked.ToString(), key);
 
-                            string mobilephone = jm.MD5Encrypt(user.Mobile, key);
+                            string mobilephone = jm.Encrypt(user.Mobile, key);
 
-                            string ProjectQuantity = jm.MD5Encrypt(user.CollectProjectQuantity.ToString(), key);
+                            string ProjectQuantity = jm.Encrypt(user.CollectProjectQuantity.ToString(), key);
 
-                            string Quantity = jm.MD5Encrypt(user.CollectQuantity.ToString(), key);
+                            string Quantity = jm.Encrypt(user.CollectQuantity.ToString(), key);
 
-                            string time = jm.MD5Encrypt(Convert.ToString(user.InsuranceInvalidTime), key);
+                            string time = jm.Encrypt(Convert.ToString(user.InsuranceInvalidTime), key);
 
-                            string identity = jm.MD5Encrypt(user.Identity.ToString(), key);
+                            string identity = jm.Encrypt(user.Identity.ToString(), key);
 
-                            string isMatchStatus = jm.MD5Encrypt(user.IdentityMatchStatus.ToString(), key);
+                            string isMatchStatus = jm.Encrypt(user.IdentityMatchStatus.ToString(), key);
 
                             UserMessage.UserID= user.Credential.UserID;
                             if (user.Hasface == 0 && user.ForcedFace == 1)//没有注册,且开启
@@ -335,7 +335,7 @@ namespace BririVio
                                 StartActivity(FaceRegiter);
                                 return;
                             }
-                            string userID = jm.MD5Encrypt(user.UserID.ToString(), key);
+                            string userID = jm.Encrypt(user.UserID.ToString(), key);
                             //记住账号密码
                             var editor = sp.Edit();
                             editor.PutString("U_N", userId);
@@ -407,24 +407,24 @@ namespace BririVio
                                 //record userinformation
                                 sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
 
-                                string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                                string userId = jm.MD5Encrypt(mobilesingleuser.Credential.UserID, key);
-                                string userToken = jm.MD5Encrypt(mobilesingleuser.Credential.Token, key);
-                                string empId = jm.MD5Encrypt(item.EmpID, key);
-                                string userName = jm.MD5Encrypt(item.UserName, key);
-                                string storeName = jm.MD5Encrypt(item.StoreName, key);
+                                string machinepasswordtype = jm.Encrypt(getPassWordType, key);
+                                string userId = jm.Encrypt(mobilesingleuser.Credential.UserID, key);
+                                string userToken = jm.Encrypt(mobilesingleuser.Credential.Token, key);
+                                string empId = jm.Encrypt(item.EmpID, key);
+                                string userName = jm.Encrypt(item.UserName, key);
+                                string storeName = jm.Encrypt(item.StoreName, key);
 
-                                string username_text = jm.MD5Encrypt(accountEdit.Text, key);
-                                string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
-                                string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
+                                string username_text = jm.Encrypt(accountEdit.Text, key);
+                                string password_text = check.Checked ? jm.Encrypt(passwordEdit.Text, key) : "";
+                                string judge_text = jm.Encrypt(check.Checked.ToString(), key);
 
-                                string mobilephone = jm.MD5Encrypt(item.Mobile, key);
-                                string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                                string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                                string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                                string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
-                                string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
-                                string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
+                                string mobilephone = jm.Encrypt(item.Mobile, key);
+                                string ProjectQuantity = jm.Encrypt(item.CollectProjectQuantity.ToString(), key);
+                                string Quantity = jm.Encrypt(item.CollectQuantity.ToString(), key);
+                                string time = jm.Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                                string identity = jm.Encrypt(item.Identity.ToString(), key);
+                                string isMatchStatus = jm.Encrypt(item.IdentityMatchStatus.ToString(), key);
+                                string UserID = jm.Encrypt(item.UserID.ToString(), key);
                                 if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
                                 {
                                     Android.Widget.Toast.MakeText(this, "该账号还未注册人脸，请刷脸注册", ToastLength.Short).Show();
@@ -487,24 +487,24 @@ namespace BririVio
                             //record userinformation
                             sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
 
-                            string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                            string userId = jm.MD5Encrypt(mobileuser.Credential.UserID, key);
-                            string userToken = jm.MD5Encrypt(mobileuser.Credential.Token, key);
-                            string empId = jm.MD5Encrypt(item.EmpID, key);
-                            string userName = jm.MD5Encrypt(item.UserName, key);
-                            string storeName = jm.MD5Encrypt(item.StoreName, key);
+                            string machinepasswordtype = jm.Encrypt(getPassWordType, key);
+                            string userId = jm.Encrypt(mobileuser.Credential.UserID, key);
+                            string userToken = jm.Encrypt(mobileuser.Credential.Token, key);
+                            string empId = jm.Encrypt(item.EmpID, key);
+                            string userName = jm.Encrypt(item.UserName, key);
+                            string storeName = jm.Encrypt(item.StoreName, key);
 
-                            string username_text = jm.MD5Encrypt(accountEdit.Text, key);
-                            string password_text = check.Checked ? jm.MD5Encrypt(passwordEdit.Text, key) : "";
-                            string judge_text = jm.MD5Encrypt(check.Checked.ToString(), key);
+                            string username_text = jm.Encrypt(accountEdit.Text, key);
+                            string password_text = check.Checked ? jm.Encrypt(passwordEdit.Text, key) : "";
+                            string judge_text = jm.Encrypt(check.Checked.ToString(), key);
 
-                            string mobilephone = jm.MD5Encrypt(item.Mobile, key);
-                            string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                            string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                            string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                            string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
-                            string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
-                            string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
+                            string mobilephone = jm.Encrypt(item.Mobile, key);
+                            string ProjectQuantity = jm.Encrypt(item.CollectProjectQuantity.ToString(), key);
+                            string Quantity = jm.Encrypt(item.CollectQuantity.ToString(), key);
+                            string time = jm.Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                            string identity = jm.Encrypt(item.Identity.ToString(), key);
+                            string isMatchStatus = jm.Encrypt(item.IdentityMatchStatus.ToString(), key);
+                            string UserID = jm.Encrypt(item.UserID.ToString(), key);
                             UserMessage.UserID = mobileuser.Credential.UserID;
                             if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
                             {
@@ -711,19 +711,19 @@ namespace BririVio
                                     Yonghu.Credential = mobileinfo.Credential;
 
                                     //record userinformation
-                                    string machinepasswordtype = jm.MD5Encrypt(getPassWordType, key);
-                                    string userId = jm.MD5Encrypt(mobileinfo.Credential.UserID, key);
-                                    string userToken = jm.MD5Encrypt(mobileinfo.Credential.Token, key);
-                                    string empId = jm.MD5Encrypt(item.EmpID, key);
-                                    string userName = jm.MD5Encrypt(item.UserName, key);
-                                    string storeName = jm.MD5Encrypt(item.StoreName, key);
-                                    string mobilephone = jm.MD5Encrypt(item.Mobile, key);
-                                    string ProjectQuantity = jm.MD5Encrypt(item.CollectProjectQuantity.ToString(), key);
-                                    string Quantity = jm.MD5Encrypt(item.CollectQuantity.ToString(), key);
-                                    string time = jm.MD5Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
-                                    string identity = jm.MD5Encrypt(item.Identity.ToString(), key);
-                                    string isMatchStatus = jm.MD5Encrypt(item.IdentityMatchStatus.ToString(), key);
-                                    string UserID = jm.MD5Encrypt(item.UserID.ToString(), key);
+                                    string machinepasswordtype = jm.Encrypt(getPassWordType, key);
+                                    string userId = jm.Encrypt(mobileinfo.Credential.UserID, key);
+                                    string userToken = jm.Encrypt(mobileinfo.Credential.Token, key);
+                                    string empId = jm.Encrypt(item.EmpID, key);
+                                    string userName = jm.Encrypt(item.UserName, key);
+                                    string storeName = jm.Encrypt(item.StoreName, key);
+                                    string mobilephone = jm.Encrypt(item.Mobile, key);
+                                    string ProjectQuantity = jm.Encrypt(item.CollectProjectQuantity.ToString(), key);
+                                    string Quantity = jm.Encrypt(item.CollectQuantity.ToString(), key);
+                                    string time = jm.Encrypt(Convert.ToString(item.InsuranceInvalidTime), key);
+                                    string identity = jm.Encrypt(item.Identity.ToString(), key);
+                                    string isMatchStatus = jm.Encrypt(item.IdentityMatchStatus.ToString(), key);
+                                    string UserID = jm.Encrypt(item.UserID.ToString(), key);
                                     UserMessage.UserID = mobileinfo.Credential.UserID;
                                     if (Yonghu.Hasface == 0 && Yonghu.ForcedFace == 1)//没有注册,且开启
                                     {

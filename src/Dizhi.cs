@@ -66,8 +66,8 @@ namespace BririVio
                     //获取Preferences
                     userID = mPrefs.GetString("U_N", "");
                     token = mPrefs.GetString("U_T", "");
-                    userID = jm.MD5Decrypt(userID, key);
-                    token = jm.MD5Decrypt(token, key);
+                    userID = jm.Decrypt(userID, key);
+                    token = jm.Decrypt(token, key);
                     CredentialSoapHeader credHeader = new CredentialSoapHeader()
                     {
                         UserID = this.userID,

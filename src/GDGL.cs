@@ -25,9 +25,9 @@ namespace BririVio
             SetContentView(Resource.Layout.GDGL);
 
             ISharedPreferences sp = GetSharedPreferences("DengLu", FileCreationMode.Private);
-            string userName = jm.MD5Decrypt(sp.GetString("U_N_M", ""), key);
-            string storeName = jm.MD5Decrypt(sp.GetString("U_S_M", ""), key);
-            string userID = jm.MD5Decrypt(sp.GetString("UserID", ""), key);
+            string userName = jm.Decrypt(sp.GetString("U_N_M", ""), key);
+            string storeName = jm.Decrypt(sp.GetString("U_S_M", ""), key);
+            string userID = jm.Decrypt(sp.GetString("UserID", ""), key);
             DateTime DT = DateTime.Now;
             FindViewById<TextView>(Resource.Id.GDGL__Text1).Text = userName + "，欢迎登录";
             FindViewById<TextView>(Resource.Id.GDGL__Text2).Text = "您服务于：" + storeName;

@@ -74,12 +74,12 @@ namespace BririVio
                 StoreName = mPrefs.GetString("U_S_M", "");
 
                 //解密
-                UserName = jm.MD5Decrypt(UserName, key);
-                StoreName = jm.MD5Decrypt(StoreName, key);
+                UserName = jm.Decrypt(UserName, key);
+                StoreName = jm.Decrypt(StoreName, key);
                 userID = mPrefs.GetString("U_N", "");
                 token = mPrefs.GetString("U_T", "");
-                userID = jm.MD5Decrypt(userID, key);
-                token = jm.MD5Decrypt(token, key);
+                userID = jm.Decrypt(userID, key);
+                token = jm.Decrypt(token, key);
 
                 header.UserID = userID;
                 header.Token = token;

@@ -57,8 +57,8 @@ namespace BririVio
             {
                 JM_message jm = new JM_message();
                 ISharedPreferences mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
-                header.UserID = jm.MD5Decrypt(mPrefs.GetString("U_N", ""), key);
-                header.Token = jm.MD5Decrypt(mPrefs.GetString("U_T", ""), key);
+                header.UserID = jm.Decrypt(mPrefs.GetString("U_N", ""), key);
+                header.Token = jm.Decrypt(mPrefs.GetString("U_T", ""), key);
             }
             fuwu.CredentialSoapHeaderValue = header;
 

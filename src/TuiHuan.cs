@@ -60,9 +60,9 @@ namespace BririVio
                 userID = mPrefs.GetString("U_N", "");
                 token = mPrefs.GetString("U_T", "");
                 userMoblie = mPrefs.GetString("U_M_L", "");
-                userID = jm.MD5Decrypt(userID, key);
-                token = jm.MD5Decrypt(token, key);
-                userMoblie = jm.MD5Decrypt(userMoblie, key);
+                userID = jm.Decrypt(userID, key);
+                token = jm.Decrypt(token, key);
+                userMoblie = jm.Decrypt(userMoblie, key);
                 header.UserID = userID;
                 header.Token = token;
             }

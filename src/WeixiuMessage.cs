@@ -461,7 +461,7 @@ namespace BririVio
             childProductTypeName = Intent.GetStringExtra("ChildProductTypeName");
             mPrefs = this.GetSharedPreferences("DengLu", FileCreationMode.Private);
             EmpID = mPrefs.GetString("U_M", "");
-            EmpID = jm.MD5Decrypt(EmpID, key);
+            EmpID = jm.Decrypt(EmpID, key);
             ISharedPreferences newPrefs = this.GetSharedPreferences("New", FileCreationMode.Private);
             GUID = newPrefs.GetString("GUID", "");
             header.UserID = userid;

@@ -57,8 +57,8 @@ namespace BririVio
             mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
             userID = mPrefs.GetString("U_N", "");
             Token = mPrefs.GetString("U_T", "");
-            userID = jm.MD5Decrypt(userID, key);
-            Token = jm.MD5Decrypt(Token, key);
+            userID = jm.Decrypt(userID, key);
+            Token = jm.Decrypt(Token, key);
 
             ImageAddress = Intent.GetStringExtra("ImageAddress");
             Indexnumber = Intent.GetStringExtra("imgIndex");

@@ -55,8 +55,8 @@ namespace BririVio.Actity
             {
                 JM_message jm = new JM_message();
                 ISharedPreferences mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
-                userID = jm.MD5Decrypt(mPrefs.GetString("U_N", ""), key);
-                token = jm.MD5Decrypt(mPrefs.GetString("U_T", ""), key);
+                userID = jm.Decrypt(mPrefs.GetString("U_N", ""), key);
+                token = jm.Decrypt(mPrefs.GetString("U_T", ""), key);
             }
             header.UserID = userID;
             header.Token = token;

@@ -61,8 +61,8 @@ namespace BririVio.Actity
             mPrefs = GetSharedPreferences("DengLu", FileCreationMode.Private);
             userID = mPrefs.GetString("U_N", "");
             token = mPrefs.GetString("U_T", "");
-            userID = jm.MD5Decrypt(userID, key);
-            token = jm.MD5Decrypt(token, key);
+            userID = jm.Decrypt(userID, key);
+            token = jm.Decrypt(token, key);
             toast = Android.Widget.Toast.MakeText(this, "", Android.Widget.ToastLength.Short);
             header.UserID = userID;
             header.Token = token;

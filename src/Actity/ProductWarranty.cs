@@ -63,8 +63,8 @@ namespace BririVio.Actity
             userID = mPrefs.GetString("U_N", "");
             token = mPrefs.GetString("U_T", "");
 
-            userID = jm.MD5Decrypt(userID, key);
-            token = jm.MD5Decrypt(token, key);
+            userID = jm.Decrypt(userID, key);
+            token = jm.Decrypt(token, key);
 
             //查询维修单保修
             header.UserID = userID;

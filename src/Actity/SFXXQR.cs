@@ -76,11 +76,11 @@ namespace BririVio.Actity
             UserName = mPrefs.GetString("U_N_M", "");
             Identity = mPrefs.GetString("Identity", "");
             IdentityMatchStatus = mPrefs.GetString("IdentityMatchStatus", "");
-            userID = jm.MD5Decrypt(userID, key);
-            Token = jm.MD5Decrypt(Token, key);
-            UserName = jm.MD5Decrypt(UserName, key);
-            Identity = jm.MD5Decrypt(Identity, key);
-            IdentityMatchStatus = jm.MD5Decrypt(IdentityMatchStatus, key);
+            userID = jm.Decrypt(userID, key);
+            Token = jm.Decrypt(Token, key);
+            UserName = jm.Decrypt(UserName, key);
+            Identity = jm.Decrypt(Identity, key);
+            IdentityMatchStatus = jm.Decrypt(IdentityMatchStatus, key);
             toast = Toast.MakeText(this, "", ToastLength.Short);
             header.UserID = userID;
             header.Token = Token;

@@ -10,7 +10,7 @@ namespace BririVio.Class
     /// </summary>
     public class JM_message
     {
-        public string MD5Encrypt(string text, string key)
+        public string Encrypt(string text, string key)
         {
             if (string.IsNullOrEmpty(text))
                 return "";
@@ -29,7 +29,7 @@ namespace BririVio.Class
             }
         }
 
-        public string MD5Decrypt(string text, string key)
+        public string Decrypt(string text, string key)
         {
             if (string.IsNullOrEmpty(text))
                 return "";

@@ -34,7 +34,7 @@ namespace BririVio.Tests
         {
             var editor = new Activity().GetSharedPreferences("DengLu", Android.Content.FileCreationMode.Private).Edit();
             for (int i = 0; i < keyValues.Length; i += 2)
-                editor.PutString(keyValues[i], new JM_message().MD5Encrypt(keyValues[i + 1], Key));
+                editor.PutString(keyValues[i], new JM_message().Encrypt(keyValues[i + 1], Key));
             editor.Commit();
         }
 
